@@ -10,8 +10,16 @@ namespace VelvoDor
         static SQLiteConnection conexao;
         internal static SQLiteConnection ConexaoBanco()
         {
+            bool bancoNovo = !File.Exists(Globais.caminhoBanco + Globais.nomeBanco);
+            Directory.CreateDirectory(Globais.caminhoBanco);
             conexao = new SQLiteConnection(@"Data Source=" + Globais.caminhoBanco + Globais.nomeBanco);
             conexao.Open();
+            if (bancoNovo)
+            {
+                // Primeira inicialização: cria as tabelas e os registros iniciais a partir do script que acompanha o programa
+                using (SQLiteCommand comando = new SQLiteCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DADOS", "BancoVelvoDor.sql")), conexao))
+                    comando.ExecuteNonQuery();
+            }
             return conexao;
         }
         public static DataTable RodaScript(string sql)

@@ -11,7 +11,7 @@ namespace VelvoDor
         static MySqlConnection conexao;
         internal static MySqlConnection ConexaoBanco()
         {
-            string server = "db-server.example";
+            string server = System.Configuration.ConfigurationManager.AppSettings["servidorBanco"];
             string database = "DATABASE_REGISTRO";
             string user = "USUARIO_REGISTRO";
             string password = "SENHA_AQUI";
@@ -56,7 +56,7 @@ namespace VelvoDor
         static MySqlConnection conexao;
         internal static MySqlConnection ConexaoBanco()
         {
-            string server = "db-server.example";
+            string server = System.Configuration.ConfigurationManager.AppSettings["servidorBanco"];
             string database = "DATABASE_TREINO";
             string user = "USUARIO_TREINO";
             string password = "SENHA_AQUI";

@@ -16,10 +16,8 @@ using System.Drawing;
 using System.IO;
 using System.Net.NetworkInformation;
 using System.Runtime.CompilerServices;
-using System.Runtime.Intrinsics.X86;
 using System.Windows.Forms;
 using Acesso_Jallevo.UserControls;
-using VelvoDor.Properties;
 using VelvoDor.UserControls;
 
 namespace VelvoDor
@@ -124,7 +122,7 @@ namespace VelvoDor
             // defaults.
             menuStrip1.Renderer = new ToolStripProfessionalRenderer(new CoresStrip());
 
-            Relogio = new Timer();
+            Relogio = new System.Windows.Forms.Timer();
             Relogio.Tick += new EventHandler(Relogio_Tick);
             // Each tick drives both the clock text and the nightly backup check in Relogio_Tick.
             Relogio.Start();

@@ -31,7 +31,7 @@ namespace VelvoDor
                 // skips this branch.
                 if (requestString.StartsWith("POST /API"))
                 {
-                    HandlePostApiRequest(requestString, clientSocket);
+                    TrataRequisicao(requestString, clientSocket);
                 }
                 else if (requestString.StartsWith("POST /api/notifications/catra_event"))
                 {

@@ -15,7 +15,7 @@ namespace VelvoDor
         {
             if (requestData.StartsWith("POST /API/device_is_alive"))
             {
-                ResponderDispositivoAtivo(clientSocket);
+                SendEmptyResponse(clientSocket);
             }
             else if (requestData.StartsWith("POST /API/liberaIDBIO"))
             {
@@ -44,7 +44,7 @@ namespace VelvoDor
                     }
                     string responseMessage = "HTTP/1.1 200 OK\r\nContent-Type: text/plain; charset=UTF-8\r\nContent-Length: 2\r\n\r\nOK";
 
-                    EnviarResposta(clientSocket, responseMessage);
+                    SendResponse(clientSocket, responseMessage);
 
                     Globais.idAluno = idAlunoRec.ToString();
                     DataTable consultaHorario = Banco.RodaScript("SELECT N_IDHORARIO FROM tb_aluno WHERE N_IDALUNO = '" + Globais.idAluno + "'");
@@ -252,7 +252,7 @@ namespace VelvoDor
                     Console.WriteLine("Erro ao extrair ID da requisição: " + ex.Message);
                     string responseError = "HTTP/1.1 500 Internal Server Error\r\nContent-Type: text/plain; charset=UTF-8\r\nContent-Length: 2\r\n\r\nError";
 
-                    EnviarResposta(clientSocket, responseError);
+                    SendResponse(clientSocket, responseError);
                 }
             }
 
@@ -387,7 +387,7 @@ namespace VelvoDor
 
                     string responseObject = $"{{\"liberacao\": {liberacao}, \"sentidoGiro\": {sentidoGiro}}}";
                     string response = $"HTTP/1.1 200 OK\r\nContent-Type: application/json; charset=UTF-8\r\nContent-Length: {responseObject.Length}\r\n\r\n{responseObject}";
-                    EnviarResposta(clientSocket, response);
+                    SendResponse(clientSocket, response);
 
                     Banco.RodaScript($"INSERT INTO tb_relatorioAcessos (N_IDUSUARIO, T_DATAEHORA, N_IDEQUIP, T_TIPODEACESSO) VALUES ('{idAlunoRec}', '{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}', '{Globais.guardaIdEquip}', '{Globais.guardaTipoAcesso}')");
 
@@ -404,7 +404,7 @@ namespace VelvoDor
                 {
                     Console.WriteLine("Erro ao extrair ID da requisição: " + ex.Message);
                     string responseError = "HTTP/1.1 500 Internal Server Error\r\nContent-Type: text/plain; charset=UTF-8\r\nContent-Length: 2\r\n\r\nError";
-                    EnviarResposta(clientSocket, responseError);
+                    SendResponse(clientSocket, responseError);
                 }
             }
             else if (requestData.StartsWith("POST /API/recebeSenha"))
@@ -561,7 +561,7 @@ namespace VelvoDor
 
                     string responseObject = $"{{\"liberacao\": {liberacao}, \"sentidoGiro\": {sentidoGiro}}}";
                     string response = $"HTTP/1.1 200 OK\r\nContent-Type: application/json; charset=UTF-8\r\nContent-Length: {responseObject.Length}\r\n\r\n{responseObject}";
-                    EnviarResposta(clientSocket, response);
+                    SendResponse(clientSocket, response);
 
                     Banco.RodaScript($"INSERT INTO tb_relatorioAcessos (N_IDUSUARIO, T_DATAEHORA, N_IDEQUIP, T_TIPODEACESSO) VALUES ('{idAlunoRec}', '{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}', '{Globais.guardaIdEquip}', '{Globais.guardaTipoAcesso}')");
 
@@ -578,7 +578,7 @@ namespace VelvoDor
                 {
                     Console.WriteLine("Erro ao extrair ID e senha da requisição: " + ex.Message);
                     string responseError = "HTTP/1.1 500 Internal Server Error\r\nContent-Type: text/plain; charset=UTF-8\r\nContent-Length: 2\r\n\r\nError";
-                    EnviarResposta(clientSocket, responseError);
+                    SendResponse(clientSocket, responseError);
                 }
             }
 
@@ -595,7 +595,7 @@ namespace VelvoDor
                 {
                     if (long.TryParse(matchidTipoCatraca.Groups[1].Value, out long idTipoCatraca))
                     {
-                        tipoCatraca = VerificaIDCatraca(idTipoCatraca);
+                        tipoCatraca = FormatComponentId(idTipoCatraca);
                     }
                 }
 
@@ -828,7 +828,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nLiberado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.timeAcesso = "";
@@ -863,7 +863,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.timeAcesso = "";
@@ -901,7 +901,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -937,7 +937,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -996,7 +996,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nLiberado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -1032,7 +1032,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -1087,7 +1087,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -1123,7 +1123,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -1165,7 +1165,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nLiberado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -1201,7 +1201,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -1240,7 +1240,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -1276,7 +1276,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -1333,7 +1333,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nLiberado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -1368,7 +1368,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -1434,7 +1434,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -1469,7 +1469,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -1563,7 +1563,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nLiberado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -1599,7 +1599,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -1679,7 +1679,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -1715,7 +1715,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -1773,7 +1773,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nLiberado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -1809,7 +1809,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -1864,7 +1864,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -1900,7 +1900,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -1980,7 +1980,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nLiberado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -2016,7 +2016,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -2094,7 +2094,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -2130,7 +2130,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -2211,7 +2211,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nLiberado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -2247,7 +2247,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -2325,7 +2325,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -2361,7 +2361,7 @@ namespace VelvoDor
 
                                         access_answer = Globais.liberacaoModelo;
                                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                        EnviarRespostaAcesso(clientSocket);
+                                        SendAccessAnswer(clientSocket);
                                         Globais.idAluno = "";
                                         Globais.nomeAlunoReconhecido = "";
                                         Globais.monitorVencimento = "";
@@ -2423,7 +2423,7 @@ namespace VelvoDor
 
                                     access_answer = Globais.liberacaoModelo;
                                     Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nLiberado primeiro acesso!\r\n";
-                                    EnviarRespostaAcesso(clientSocket);
+                                    SendAccessAnswer(clientSocket);
                                     Globais.idAluno = "";
                                     Globais.nomeAlunoReconhecido = "";
                                     Globais.monitorVencimento = "";
@@ -2460,7 +2460,7 @@ namespace VelvoDor
 
                                     access_answer = Globais.liberacaoModelo;
                                     Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nLiberado segundo acesso!\r\n";
-                                    EnviarRespostaAcesso(clientSocket);
+                                    SendAccessAnswer(clientSocket);
                                     Globais.idAluno = "";
                                     Globais.nomeAlunoReconhecido = "";
                                     Globais.monitorVencimento = "";
@@ -2496,7 +2496,7 @@ namespace VelvoDor
 
                                     access_answer = Globais.liberacaoModelo;
                                     Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                    EnviarRespostaAcesso(clientSocket);
+                                    SendAccessAnswer(clientSocket);
                                     Globais.idAluno = "";
                                     Globais.nomeAlunoReconhecido = "";
                                     Globais.monitorVencimento = "";
@@ -2552,7 +2552,7 @@ namespace VelvoDor
 
                                     access_answer = Globais.liberacaoModelo;
                                     Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nLiberado primeiro acesso!\r\n";
-                                    EnviarRespostaAcesso(clientSocket);
+                                    SendAccessAnswer(clientSocket);
                                     Globais.idAluno = "";
                                     Globais.nomeAlunoReconhecido = "";
                                     Globais.monitorVencimento = "";
@@ -2589,7 +2589,7 @@ namespace VelvoDor
 
                                     access_answer = Globais.liberacaoModelo;
                                     Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nLiberado segundo acesso!\r\n";
-                                    EnviarRespostaAcesso(clientSocket);
+                                    SendAccessAnswer(clientSocket);
                                     Globais.idAluno = "";
                                     Globais.nomeAlunoReconhecido = "";
                                     Globais.monitorVencimento = "";
@@ -2625,7 +2625,7 @@ namespace VelvoDor
 
                                     access_answer = Globais.liberacaoModelo;
                                     Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                    EnviarRespostaAcesso(clientSocket);
+                                    SendAccessAnswer(clientSocket);
                                     Globais.idAluno = "";
                                     Globais.nomeAlunoReconhecido = "";
                                     Globais.monitorVencimento = "";
@@ -2665,7 +2665,7 @@ namespace VelvoDor
 
                                     access_answer = Globais.liberacaoModelo;
                                     Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nLiberado primeiro acesso!\r\n";
-                                    EnviarRespostaAcesso(clientSocket);
+                                    SendAccessAnswer(clientSocket);
                                     Globais.idAluno = "";
                                     Globais.nomeAlunoReconhecido = "";
                                     Globais.monitorVencimento = "";
@@ -2702,7 +2702,7 @@ namespace VelvoDor
 
                                     access_answer = Globais.liberacaoModelo;
                                     Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nLiberado segundo acesso!\r\n";
-                                    EnviarRespostaAcesso(clientSocket);
+                                    SendAccessAnswer(clientSocket);
                                     Globais.idAluno = "";
                                     Globais.nomeAlunoReconhecido = "";
                                     Globais.monitorVencimento = "";
@@ -2738,7 +2738,7 @@ namespace VelvoDor
 
                                     access_answer = Globais.liberacaoModelo;
                                     Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nAluno: " + Globais.nomeAlunoReconhecido + "\r\nBloqueado!\r\n";
-                                    EnviarRespostaAcesso(clientSocket);
+                                    SendAccessAnswer(clientSocket);
                                     Globais.idAluno = "";
                                     Globais.nomeAlunoReconhecido = "";
                                     Globais.monitorVencimento = "";
@@ -2780,7 +2780,7 @@ namespace VelvoDor
                                             "}";
 
                         Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nNão identificado!\r\n";
-                        EnviarRespostaAcesso(clientSocket);
+                        SendAccessAnswer(clientSocket);
                         Globais.idAluno = "";
                         Globais.nomeAlunoReconhecido = "";
                         Globais.monitorVencimento = "";
@@ -2817,7 +2817,7 @@ namespace VelvoDor
                                     "}";
 
                     Globais.textoLog = "\r\n[" + DateTime.Now.ToString() + "] \r\nNão identificado!\r\n";
-                    EnviarRespostaAcesso(clientSocket);
+                    SendAccessAnswer(clientSocket);
                     Globais.idAluno = "";
                     Globais.nomeAlunoReconhecido = "";
                     Globais.monitorVencimento = "";
@@ -2829,7 +2829,7 @@ namespace VelvoDor
             else
             {
                 string responseMessage = "HTTP/1.1 404 Not Found\r\nContent-Length: 0\r\n\r\n";
-                EnviarResposta(clientSocket, responseMessage);
+                SendResponse(clientSocket, responseMessage);
             }
         }
     }

@@ -91,8 +91,8 @@ namespace VelvoDor
                 // to waiting.
                 while (true)
                     {
-                        Socket clientSocket = await F_MonitorConexao.bd(listener);
-                        ThreadPool.QueueUserWorkItem(F_MonitorConexao.be, clientSocket);
+                        Socket clientSocket = await F_MonitorConexao.AcceptAsync(listener);
+                        ThreadPool.QueueUserWorkItem(F_MonitorConexao.ClientThread, clientSocket);
                     }
             }
 

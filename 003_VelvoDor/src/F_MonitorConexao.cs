@@ -305,12 +305,12 @@ namespace VelvoDor
                         enviaServidorJallevo();
                         break;
                     default:
-                        enviaServidorControlID();
+                        RegisterServerOnDevice();
                         break;
                 }
             }
 
-            bc(Globais.serverPort1);
+            StartAccessServer(Globais.serverPort1);
             tb_log.Text += "Servidores iniciados!!\r\n";
             tb_log.Text += $"\r\nIP do Servidor 1: {Globais.ipServer}:{Globais.serverPort1}\r\n";
             // Disabling the button prevents a second click from registering the devices again and
@@ -330,7 +330,7 @@ namespace VelvoDor
                 string nomeString = dadosAluno.Rows[0]["T_NOMECOMPLETO"].ToString();
                 // The photo file name combines the id and the CPF, so id 42 with CPF 12345678900
                 // looks for DADOS\WEBCAM\42_12345678900.jpg under the current directory.
-                string caminhoFoto = Path.Combine(Environment.CurrentDirectory, "DADOS\\WEBCAM\\", idRecebido.ToString() + "_" + cpf + ".jpg");
+                string caminhoFoto = Path.Combine(Environment.CurrentDirectory, "DADOS", "WEBCAM", idRecebido.ToString() + "_" + cpf + ".jpg");
                 string defaultImagePath = Path.Combine(Application.StartupPath, "DADOS", "IMG", "aluno300x300.png");
 
                 lb_nome.Invoke(new MethodInvoker(() =>

@@ -1,3 +1,5 @@
+using System.Drawing;
+
 namespace VelvoDor
 {
     partial class F_Pagamentos

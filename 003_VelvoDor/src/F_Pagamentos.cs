@@ -1,6 +1,7 @@
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.Data;
+using System.Drawing;
 using System.Globalization;
 using Font = iTextSharp.text.Font;
 
@@ -215,7 +216,7 @@ namespace VelvoDor
 
                             // Título "RECIBO DE PAGAMENTO" em negrito e centralizado
                             string title = "RECIBO DE PAGAMENTO";
-                            Font titleFont = new Font(Font.FontFamily.HELVETICA, 16, Font.BOLD);
+                            Font titleFont = new Font(iTextSharp.text.Font.FontFamily.HELVETICA, 16, iTextSharp.text.Font.BOLD);
                             Paragraph titlePara = new Paragraph(title, titleFont)
                             {
                                 Alignment = Element.ALIGN_CENTER,
@@ -268,7 +269,7 @@ namespace VelvoDor
                             // Adiciona o cabeçalho da tabela
                             foreach (DataColumn column in dataTable.Columns)
                             {
-                                PdfPCell headerCell = new PdfPCell(new Phrase(column.ColumnName, new Font(Font.FontFamily.UNDEFINED, 10, Font.BOLD, new BaseColor(0, 0, 0))));
+                                PdfPCell headerCell = new PdfPCell(new Phrase(column.ColumnName, new Font(iTextSharp.text.Font.FontFamily.UNDEFINED, 10, iTextSharp.text.Font.BOLD, new BaseColor(0, 0, 0))));
 
                                 // Aplica alinhamento condicional nas colunas "ID", "Vencimento", "Mensalidade na Forma de pagamento"
                                 if (new[] { 0, 1, 2, 3, 4, 5 }.Contains(dataTable.Columns.IndexOf(column)))
@@ -292,19 +293,19 @@ namespace VelvoDor
                                     // Aplica alinhamento nas colunas "ID", "Vencimento", "Mensalidade" e "Data e hora"
                                     if (new[] { 0, 1, 2, 3, 4, 5 }.Contains(dataTable.Columns.IndexOf(column)))
                                     {
-                                        cell = new PdfPCell(new Phrase(row[column].ToString(), new Font(Font.FontFamily.UNDEFINED, 10, Font.NORMAL, new BaseColor(0, 0, 0))));
+                                        cell = new PdfPCell(new Phrase(row[column].ToString(), new Font(iTextSharp.text.Font.FontFamily.UNDEFINED, 10, iTextSharp.text.Font.NORMAL, new BaseColor(0, 0, 0))));
                                         cell.Padding = 5;
 
                                         // Caso seja a coluna "Mensalidade", aplica o formato de moeda
                                         if (dataTable.Columns.IndexOf(column) == 3)  // Coluna "Mensalidade"
                                         {
                                             // Cria a célula e aplica o valor
-                                            cell = new PdfPCell(new Phrase(row[column].ToString(), new Font(Font.FontFamily.UNDEFINED, 10, Font.NORMAL, new BaseColor(0, 0, 0))));
+                                            cell = new PdfPCell(new Phrase(row[column].ToString(), new Font(iTextSharp.text.Font.FontFamily.UNDEFINED, 10, iTextSharp.text.Font.NORMAL, new BaseColor(0, 0, 0))));
                                             decimal valor = Convert.ToDecimal(row[column]) / 100;
                                             cell.Padding = 5;
 
                                             string valorFormatado = String.Format(CultureInfo.CurrentCulture, "{0:C}", valor);
-                                            Font font = new Font(Font.FontFamily.HELVETICA, 10, Font.NORMAL);
+                                            Font font = new Font(iTextSharp.text.Font.FontFamily.HELVETICA, 10, iTextSharp.text.Font.NORMAL);
                                             cell = new PdfPCell(new Phrase(valorFormatado, font));
 
                                             cell.HorizontalAlignment = Element.ALIGN_CENTER;
@@ -339,7 +340,7 @@ namespace VelvoDor
                                                     formaPagamento = "Desconhecido";
                                                     break;
                                             }
-                                            cell = new PdfPCell(new Phrase(formaPagamento, new Font(Font.FontFamily.UNDEFINED, 10, Font.NORMAL, new BaseColor(0, 0, 0))));
+                                            cell = new PdfPCell(new Phrase(formaPagamento, new Font(iTextSharp.text.Font.FontFamily.UNDEFINED, 10, iTextSharp.text.Font.NORMAL, new BaseColor(0, 0, 0))));
                                             cell.HorizontalAlignment = Element.ALIGN_CENTER;
                                             cell.Padding = 5;
                                         }
@@ -348,7 +349,7 @@ namespace VelvoDor
                                         else if (dataTable.Columns.IndexOf(column) == 2)
                                         {
                                             DateTime data = Convert.ToDateTime(row[column]);
-                                            cell = new PdfPCell(new Phrase(data.ToString("dd/MM/yyyy"), new Font(Font.FontFamily.UNDEFINED, 10, Font.NORMAL, new BaseColor(0, 0, 0))));
+                                            cell = new PdfPCell(new Phrase(data.ToString("dd/MM/yyyy"), new Font(iTextSharp.text.Font.FontFamily.UNDEFINED, 10, iTextSharp.text.Font.NORMAL, new BaseColor(0, 0, 0))));
                                             cell.Padding = 5;
                                             cell.HorizontalAlignment = Element.ALIGN_CENTER;
                                         }
@@ -363,7 +364,7 @@ namespace VelvoDor
                                     }
                                     else
                                     {
-                                        cell = new PdfPCell(new Phrase(row[column].ToString(), new Font(Font.FontFamily.UNDEFINED, 10, Font.NORMAL, new BaseColor(0, 0, 0))));
+                                        cell = new PdfPCell(new Phrase(row[column].ToString(), new Font(iTextSharp.text.Font.FontFamily.UNDEFINED, 10, iTextSharp.text.Font.NORMAL, new BaseColor(0, 0, 0))));
                                         cell.Padding = 5;
                                     }
 
@@ -385,10 +386,10 @@ namespace VelvoDor
                             Paragraph textoObservacao1 = new Paragraph();
                             textoObservacao1.Add(new Chunk(
                                 $"Nós, representantes legais da empresa {dtInfosEmpresa.Rows[0]["T_RAZAO"].ToString()}, declaramos formalmente que recebemos o pagamento correspondente à mensalidade. A transação foi efetuada por {tb_nomeCompleto.Text}, portador do CPF: ",
-                                new Font(Font.FontFamily.UNDEFINED, 12, Font.NORMAL, new BaseColor(0, 0, 0))));
+                                new Font(iTextSharp.text.Font.FontFamily.UNDEFINED, 12, iTextSharp.text.Font.NORMAL, new BaseColor(0, 0, 0))));
                             textoObservacao1.Add(new Chunk(
                                 $"{cpfAlunoPagamentoPDF.Substring(0, 3)}.{cpfAlunoPagamentoPDF.Substring(3, 3)}.{cpfAlunoPagamentoPDF.Substring(6, 3)}-{cpfAlunoPagamentoPDF.Substring(9)}.",
-                                new Font(Font.FontFamily.UNDEFINED, 12, Font.BOLD, new BaseColor(0, 0, 0))));
+                                new Font(iTextSharp.text.Font.FontFamily.UNDEFINED, 12, iTextSharp.text.Font.BOLD, new BaseColor(0, 0, 0))));
                             textoObservacao1.Alignment = Element.ALIGN_CENTER;
                             doc.Add(textoObservacao1);
 

@@ -748,7 +748,6 @@ namespace VelvoDor
             this.Controls.Add(this.panel5);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
-            this.MdiChildrenMinimizedAnchorBottom = false;
             this.MinimizeBox = false;
             this.Name = "F_UsuariosSistema";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

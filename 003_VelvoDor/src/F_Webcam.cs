@@ -27,7 +27,7 @@ namespace VelvoDor
         /// Relative to the current directory, not the executable's folder. The path ends in a
         /// separator, and Path.Combine appends the file name later.
         /// </summary>
-        string webcamCapturePath = System.IO.Path.Combine(Environment.CurrentDirectory, @"DADOS\WEBCAM\");
+        string webcamCapturePath = System.IO.Path.Combine(Environment.CurrentDirectory, "DADOS", "WEBCAM") + System.IO.Path.DirectorySeparatorChar;
         public F_Webcam()
         {
             InitializeComponent();

@@ -26,7 +26,7 @@ namespace VelvoDor
         public static string nomeUsuarioLogado = "";
         public static string senhaUsuarioLogado = "";
         public static string idUsuarioLogado = "";
-        public static string servidorEmail = "smtp.hostinger.com"; // Pode ser smtp.gmail.com  |  Endereço do servidor SMTP para envio de email
+        public static string servidorEmail = System.Configuration.ConfigurationManager.AppSettings["servidorEmail"]; // Pode ser smtp.gmail.com  |  Endereço do servidor SMTP para envio de email
         public static string email = "nao-responda@empresa.example";
         public static string emailAluno = "aluno-nao-responda@empresa.example";   //*  Endereço de envio de email, seja o da academia para emails dos alunos e o do sistema para emails administrativos
         public static string senhaEmail = "SENHA_EMAIL_AQUI";   //*  Senha do endereço acima para os programas poderem se autenticar para enviar emails e poderem acessar o servidor do email.
@@ -49,10 +49,10 @@ namespace VelvoDor
         public static string caminho = Environment.CurrentDirectory;
         public static string nomeBanco = "BancoVelvoDor.db";
         /// <summary>
-        /// Ends in a backslash so nomeBanco can be appended directly. For example, a working
+        /// Ends in the platform's separator so nomeBanco can be appended directly. For example, a working
         /// directory of D:\X gives D:\X\DADOS\.
         /// </summary>
-        public static string caminhoBanco = caminho + @"\DADOS\";
+        public static string caminhoBanco = Path.Combine(caminho, "DADOS") + Path.DirectorySeparatorChar;
         public static bool primeiroRegistro = false;    //para verificar se foi feito o primeiro registro de permiss no banco de dados
         //VARIAVEIS GLOBAIS PARA CADASTRAR A PERMISSÃO DO NOVO USUARIO
         public static string MAC = "";   //buscar o mac na inicialização 

@@ -7,7 +7,6 @@
  * criaHashSenha must run before the send and update methods that put hash and salt into the
  * payload. Every outcome is appended to tb_logEnvio with a timestamp.
  */
-using VelvoDor.Data;
 using Guna.UI2.WinForms;
 using Newtonsoft.Json;
 using System;
@@ -316,7 +315,7 @@ namespace VelvoDor.UserControls
                     // Column 3 holds the address and column 2 the equipment name. ToString on an
                     // empty cell value would throw, and no caller catches that outside its
                     // per-device try.
-                    string ip = RemoverZerosAEsquerda(row.Cells[3].Value.ToString());
+                    string ip = FormatarIp(row.Cells[3].Value.ToString());
                     string nomeEquip = row.Cells[2].Value.ToString();
                     // The pipe joins the two values so callers can split them apart again with
                     // Split('|').

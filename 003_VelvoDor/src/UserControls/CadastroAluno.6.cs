@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using VelvoDor.Properties;
 using System.Windows.Forms;
 
 namespace VelvoDor.UserControls

@@ -1,7 +1,6 @@
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using Newtonsoft.Json.Linq;
-using VelvoDor.Views;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,0 +1,9 @@
+-- Stand-in for the vendor's registration database (a licence server this project cannot reach).
+-- It always refuses: tb_empresasLiberadas holds no active company, so the menu's check ends the program.
+CREATE DATABASE IF NOT EXISTS DATABASE_REGISTRO;
+CREATE USER IF NOT EXISTS 'USUARIO_REGISTRO'@'localhost' IDENTIFIED BY 'SENHA_AQUI';
+CREATE USER IF NOT EXISTS 'USUARIO_REGISTRO'@'127.0.0.1' IDENTIFIED BY 'SENHA_AQUI';
+GRANT SELECT ON DATABASE_REGISTRO.* TO 'USUARIO_REGISTRO'@'localhost';
+GRANT SELECT ON DATABASE_REGISTRO.* TO 'USUARIO_REGISTRO'@'127.0.0.1';
+USE DATABASE_REGISTRO;
+CREATE TABLE IF NOT EXISTS tb_empresasLiberadas (N_IDEMPRESA INT NOT NULL PRIMARY KEY, N_ATIVO INT NOT NULL);
