@@ -389,7 +389,7 @@ namespace VelvoDor
                     string response = $"HTTP/1.1 200 OK\r\nContent-Type: application/json; charset=UTF-8\r\nContent-Length: {responseObject.Length}\r\n\r\n{responseObject}";
                     SendResponse(clientSocket, response);
 
-                    Banco.RodaScript($"INSERT INTO tb_relatorioAcessos (N_IDUSUARIO, T_DATAEHORA, N_IDEQUIP, T_TIPODEACESSO) VALUES ('{idAlunoRec}', '{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}', '{Globais.guardaIdEquip}', '{Globais.guardaTipoAcesso}')");
+                    Banco.RodaScript($"INSERT INTO tb_relatorioAcessos (N_IDUSUARIO, T_DATAEHORA, N_IDEQUIP, T_TIPODEACESSO) VALUES ('{idAlunoRec}', '{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}', '{Globais.guardaIdEquip}', '{statusAcesso}')");
 
                     Globais.idAluno = "";
                     Globais.nomeAlunoReconhecido = "";
@@ -563,7 +563,7 @@ namespace VelvoDor
                     string response = $"HTTP/1.1 200 OK\r\nContent-Type: application/json; charset=UTF-8\r\nContent-Length: {responseObject.Length}\r\n\r\n{responseObject}";
                     SendResponse(clientSocket, response);
 
-                    Banco.RodaScript($"INSERT INTO tb_relatorioAcessos (N_IDUSUARIO, T_DATAEHORA, N_IDEQUIP, T_TIPODEACESSO) VALUES ('{idAlunoRec}', '{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}', '{Globais.guardaIdEquip}', '{Globais.guardaTipoAcesso}')");
+                    Banco.RodaScript($"INSERT INTO tb_relatorioAcessos (N_IDUSUARIO, T_DATAEHORA, N_IDEQUIP, T_TIPODEACESSO) VALUES ('{idAlunoRec}', '{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}', '{Globais.guardaIdEquip}', '{statusAcesso}')");
 
                     Globais.idAluno = "";
                     Globais.nomeAlunoReconhecido = "";

@@ -445,8 +445,10 @@ namespace VelvoDor
 
         private void F_MonitorConexao_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing this window ends the whole application, not just this form.
-            Application.Exit();
+            // Closing this window ends the whole application, not just this form. Under Mono, Exit
+            // closes this form again, so a close that Exit itself started doesn't call it again.
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+                Application.Exit();
         }
 
         protected override void Dispose(bool disposing)

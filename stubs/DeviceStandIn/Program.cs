@@ -679,8 +679,9 @@ namespace DeviceStandIn
 
         // ------------------------------------------------------------------ common
 
-        // One POST to the event server, headers and body in a single write (the access server reads
-        // one block), then everything up to the close. Gives back the raw answer, "" when none.
+        // One POST to the event server from the device's own address (the server finds the device by
+        // it), headers and body in a single write (the access server reads one block), then
+        // everything up to the close. Gives back the raw answer, "" when none.
         private static string Postar(string url, string corpo, string tipo)
         {
             var uri = new Uri(url);
@@ -690,7 +691,7 @@ namespace DeviceStandIn
             Console.WriteLine($"{ip} => POST {url} {Curto(corpo)}");
             try
             {
-                using (var cliente = new TcpClient())
+                using (var cliente = new TcpClient(new IPEndPoint(IPAddress.Parse(ip), 0)))
                 {
                     cliente.Connect(uri.Host, uri.Port);
                     cliente.ReceiveTimeout = 10000;

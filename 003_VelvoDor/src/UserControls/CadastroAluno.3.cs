@@ -118,7 +118,8 @@ namespace VelvoDor.UserControls
             tb_idEnvio.Text = dataGridView1.SelectedRows[0].Cells[0].Value.ToString();
             tb_nomeEnvio.Text = dataGridView1.SelectedRows[0].Cells[1].Value.ToString();
             CPF.Text = dataGridView1.SelectedRows[0].Cells[2].Value.ToString();
-            dateTimePicker3.Text = dataGridView1.SelectedRows[0].Cells[3].Value.ToString();
+            // The birth date is stored as yyyy-MM-dd; Mono's DateTimePicker.Text only accepts its display format, so it goes in as that.
+            dateTimePicker3.Text = DateTime.TryParse(dataGridView1.SelectedRows[0].Cells[3].Value.ToString(), out DateTime nascimento) ? nascimento.ToString(dateTimePicker3.CustomFormat) : "";
             Celular.Text = dataGridView1.SelectedRows[0].Cells[4].Value.ToString();
             Telefone.Text = dataGridView1.SelectedRows[0].Cells[5].Value.ToString();
             Endereço.Text = dataGridView1.SelectedRows[0].Cells[6].Value.ToString();
@@ -409,6 +410,7 @@ namespace VelvoDor.UserControls
                     if (System.IO.File.Exists(appCadastroBIO))
                     {
                         Process.Start(appCadastroBIO);
+                        await AguardarPorta(8058);
                     }
                     else
                     {
@@ -516,7 +518,7 @@ namespace VelvoDor.UserControls
                     dataGridView1.ClearSelection();
 
                     // Atualiza DataGrid
-                    string queryUpdateDataGrid = "SELECT N_IDALUNO as 'ID', T_NOMECOMPLETO as 'Aluno', N_CPF as 'CPF', D_NASCIMENTO as 'Nascimento', N_CELULAR as 'Celular', N_TELEFONE as 'Telefone', T_ENDEREÇO as 'Endereço', T_COMPLEMENTO as 'Complemento', N_CEP as 'CEP', T_CIDADE as 'Cidade', N_MENSALIDADE as 'Mensalidade', strftime('%d/%m/%Y',D_INSCRIÇAO) as 'Inscrição', strftime('%d/%m/%Y',D_VENCIMENTO) as 'Vencimento', N_SENHA as 'Senha', N_IDHORARIO as 'Horario', T_OBSERVACAO as 'Observação' FROM tb_aluno WHERE N_TIPO = 1";
+                    string queryUpdateDataGrid = "SELECT N_IDALUNO as 'ID', T_NOMECOMPLETO as 'Aluno', N_CPF as 'CPF', D_NASCIMENTO as 'Nascimento', N_CELULAR as 'Celular', N_TELEFONE as 'Telefone', T_ENDEREÇO as 'Endereço', T_COMPLEMENTO as 'Complemento', N_CEP as 'CEP', T_CIDADE as 'Cidade', N_MENSALIDADE as 'Mensalidade', strftime('%d/%m/%Y',D_INSCRIÇAO) as 'Inscrição', strftime('%d/%m/%Y',D_VENCIMENTO) as 'Vencimento', N_SENHA as 'Senha', N_IDHORARIO as 'Horario', T_OBSERVACAO as 'Observação', T_EMAIL as 'E-mail' FROM tb_aluno WHERE N_TIPO = 1";
                     // The grid is rebound from tb_aluno with N_TIPO = 1 only. The column order of
                     // this SELECT defines the indices the double-click handler reads, and dates
                     // come back as dd/mm/yyyy text.
@@ -543,30 +545,11 @@ namespace VelvoDor.UserControls
                 }
                 else
                 {
-                    // Without the biometric setting, every entry returned by ObterListaIPs is
-                    // handled in turn. Entries have the form ip|token, and here only the IP is
-                    // used, to look up the device's model number.
-                    foreach (var item in ObterListaIPs())
-                    {
-                        var partes = item.Split('|');
-                        var ip = partes[0];
-                        var token = partes[1];
-
-                        int nSid = ObterNSidModeloPorIp(ip);
-
-                        // Model numbers 4 and 5 go to deletaJallevo and every other value to
-                        // deletaControlID, once for each device entry.
-                        switch (nSid)
-                        {
-                            case 4:
-                            case 5:
-                                deletaJallevo();
-                                break;
-                            default:
-                                deletaControlID();
-                                break;
-                        }
-                    }
+                    // Without the biometric setting, each delete method walks the ticked devices
+                    // and takes those of its own models (4 and 5, or any other). deletaJallevo
+                    // goes first: it reads tb_id before deletaControlID clears it.
+                    deletaJallevo();
+                    deletaControlID();
                 }
             }
 

@@ -27,6 +27,7 @@ namespace VelvoDor.UserControls
         /// Deletes the student from every ticked device through the login, session and
         /// destroy_objects path, then deletes its rows from four local tables and resets the form.
         /// Each device is handled in its own try, so one failing device does not stop the loop.
+        /// Devices of models 4 and 5 are left to deletaJallevo.
         /// </summary>
         private void deletaControlID()
         {
@@ -47,6 +48,7 @@ namespace VelvoDor.UserControls
                 /// ---------------------------login-----------------
                 try
                 {
+                    if (ObterNSidModeloPorIp(urlDevice) is 4 or 5) continue;
                     // Sets the shared session field that the Send call below passes to the device.
                     RealizarLogin(urlDevice, nomeEquipErro);
 
@@ -163,7 +165,7 @@ namespace VelvoDor.UserControls
         /// <summary>
         /// Deletes the student on each ticked device through a plain HTTP POST, then deletes it
         /// locally. As an async void method, the caller does not wait for it, and each await hands
-        /// the UI thread back until the response arrives.
+        /// the UI thread back until the response arrives. Only devices of models 4 and 5.
         /// </summary>
         private async void deletaJallevo()
         {
@@ -178,6 +180,7 @@ namespace VelvoDor.UserControls
 
                 try
                 {
+                    if (ObterNSidModeloPorIp(urlDevice) is not (4 or 5)) continue;
                     int idAlunoDeletar = int.Parse(idAlunoTexto);
                     string nomeAlunoDeletar = nomeCompleto.Text;
 
@@ -405,7 +408,7 @@ namespace VelvoDor.UserControls
         /// </summary>
         int ObterNSidModeloPorIp(string ip)
         {
-            string ipFormatado = FormatIp(ip);
+            string ipFormatado = FormatIp(ip.Replace("/", ""));
 
             // The address is compared in FormatIp's zero-padded, dot-free form with slashes
             // removed, so N_IPEQUIPAMENTO must be stored in that same form.
@@ -480,7 +483,7 @@ namespace VelvoDor.UserControls
         }
 
         /// <summary>
-        /// Registers the student on an HTTP-endpoint device using tb_idEnvio, tb_nomeEnvio and
+        /// Registers the student on an HTTP-endpoint device using recebeID, recebeNome and
         /// tb_senha. It runs as async void, so the caller continues before the response arrives.
         /// </summary>
         private async void EnviarParaJallevo(string urlDevice, string nomeEquipErro)
@@ -488,7 +491,7 @@ namespace VelvoDor.UserControls
             // The URL is built before the first await, so the form clearing done by the click
             // handler afterwards does not change it. The interpolated null adds nothing, giving an
             // empty cartao parameter, and the password goes in plain text from tb_senha.
-            string url = $"http://{urlDevice.Replace("/", "")}:80/salvaUsuario?id={tb_idEnvio.Text}&nome={tb_nomeEnvio.Text}&cartao={null}&senha={tb_senha.Text}";
+            string url = $"http://{urlDevice.Replace("/", "")}:80/salvaUsuario?id={recebeID}&nome={recebeNome}&cartao={null}&senha={tb_senha.Text}";
             using (HttpClient client = new HttpClient())
             {
                 try

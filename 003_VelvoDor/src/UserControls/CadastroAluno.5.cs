@@ -173,13 +173,11 @@ namespace VelvoDor.UserControls
 
         #region Jallevo
 
-        private void EnviarTodosParaJallevo(string urlDevice, string nomeEquipErro)
+        private async void EnviarTodosParaJallevo(string urlDevice, string nomeEquipErro)
         {
-            _ = Task.Run(async () =>
-            {
                 using (HttpClient client = new HttpClient())
                 {
-                    client.BaseAddress = new Uri($"http://{urlDevice}:8056/");
+                    client.BaseAddress = new Uri($"http://{urlDevice.Replace("/", "")}:8056/");
                     client.DefaultRequestHeaders.Add("Accept", "application/json");
 
                     var alunoData = new
@@ -210,7 +208,6 @@ namespace VelvoDor.UserControls
                         Console.WriteLine($"Erro: {ex.Message}");
                     }
                 }
-            });
         }
 
         #endregion
@@ -237,6 +234,26 @@ namespace VelvoDor.UserControls
             }
         }
         #endregion
+
+        // No Linux a conexão a uma porta ainda fechada é recusada na hora: espera o programa auxiliar abrir a sua porta (até 10 s)
+        private static async Task AguardarPorta(int porta)
+        {
+            for (int tentativa = 0; tentativa < 100; tentativa++)
+            {
+                try
+                {
+                    using (TcpClient cliente = new TcpClient())
+                    {
+                        await cliente.ConnectAsync(Globais.ipServer, porta);
+                        return;
+                    }
+                }
+                catch (SocketException)
+                {
+                    await Task.Delay(100);
+                }
+            }
+        }
 
         private async void btn_iniciaLeitorMesa_Click(object sender, EventArgs e)
         {
@@ -267,6 +284,7 @@ namespace VelvoDor.UserControls
             {
                 // Inicia o programa .exe
                 Process.Start(caminhoExe);
+                await AguardarPorta(8057);
             }
             else
             {

@@ -184,7 +184,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
                         //Recebe nome do equipamento
                         string nomeEquipamento = validaIP[1];
 
-                        DataTable equipamento = Banco.RodaScript("SELECT tb_equipamento.N_IDEQUIP, tb_equipamento.N_SENTIDO, tb_savemodelo.N_SIDMODELO FROM tb_equipamento JOIN tb_savemodelo ON tb_equipamento.N_IDEQUIP = tb_savemodelo.N_IDEQUIPAMENTO");
+                        DataTable equipamento = Banco.RodaScript("SELECT tb_equipamento.N_IDEQUIP, tb_equipamento.N_SENTIDO, tb_savemodelo.N_SIDMODELO FROM tb_equipamento JOIN tb_savemodelo ON tb_equipamento.N_IDEQUIP = tb_savemodelo.N_IDEQUIPAMENTO WHERE N_IPEQUIPAMENTO = " + recebeIpAntesFormatar);
 
                         if (equipamento.Rows.Count > 0)
                         {
@@ -381,7 +381,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
                             {
                                 //CATRACA CIP
 
-                                string urlRequest = "http://" + ipSelecionado + ":80/liberacaoGiro?libera=1";//endereco da API para liberarGiro
+                                string urlRequest = "http://" + validaIP[0] + ":80/liberacaoGiro?libera=1";//endereco da API para liberarGiro
 
                                 // Enviar o POST sem nenhum dado
                                 using (HttpClient client = new HttpClient())
@@ -414,7 +414,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
                             {
                                 //CATRACA CIP
 
-                                string urlRequest = "http://" + ipSelecionado + ":80/liberacaoGiro?libera=1";//endereco da API para liberarGiro
+                                string urlRequest = "http://" + validaIP[0] + ":80/liberacaoGiro?libera=1";//endereco da API para liberarGiro
 
                                 // Enviar o POST sem nenhum dado
                                 using (HttpClient client = new HttpClient())
@@ -795,7 +795,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
                         string ipSelecionado = validaIP[0] + '/';
                         string nomeEquipamento = validaIP[1];
 
-                        DataTable equipamento = Banco.RodaScript("SELECT tb_equipamento.N_IDEQUIP, tb_equipamento.N_SENTIDO, tb_savemodelo.N_SIDMODELO FROM tb_equipamento JOIN tb_savemodelo ON tb_equipamento.N_IDEQUIP = tb_savemodelo.N_IDEQUIPAMENTO");
+                        DataTable equipamento = Banco.RodaScript("SELECT tb_equipamento.N_IDEQUIP, tb_equipamento.N_SENTIDO, tb_savemodelo.N_SIDMODELO FROM tb_equipamento JOIN tb_savemodelo ON tb_equipamento.N_IDEQUIP = tb_savemodelo.N_IDEQUIPAMENTO WHERE N_IPEQUIPAMENTO = " + recebeIpAntesFormatar);
 
                         if (equipamento.Rows.Count > 0)
                         {
@@ -998,7 +998,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
                             {
                                 //CATRACA CIP
 
-                                string urlRequest = "http://" + ipSelecionado + ":80/liberacaoGiro?libera=1";//endereco da API para liberarGiro
+                                string urlRequest = "http://" + validaIP[0] + ":80/liberacaoGiro?libera=1";//endereco da API para liberarGiro
 
                                 // Enviar o POST sem nenhum dado
                                 using (HttpClient client = new HttpClient())
@@ -1044,7 +1044,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
                             {
                                 //CATRACA CIP
 
-                                string urlRequest = "http://" + ipSelecionado + ":80/liberacaoGiro?libera=1";//endereco da API para liberarGiro
+                                string urlRequest = "http://" + validaIP[0] + ":80/liberacaoGiro?libera=1";//endereco da API para liberarGiro
 
                                 // Enviar o POST sem nenhum dado
                                 using (HttpClient client = new HttpClient())

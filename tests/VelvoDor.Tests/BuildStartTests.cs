@@ -1,0 +1,38 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace VelvoDor.Tests
+{
+    /// <summary>The main program starts, and the access server's joined names answer a device.</summary>
+    public class BuildStartTests
+    {
+        [Fact]
+        public void MainAbreAJanelaDeLogin()
+        {
+            Ambiente.Novo();
+            F_Login login = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                login = Application.OpenForms.OfType<F_Login>().FirstOrDefault(f => f.Visible);
+                if (login == null) return;
+                timer.Stop();
+                login.Close();
+            };
+            timer.Start();
+            Program.Main(new string[0]);
+            Assert.NotNull(login);
+            Assert.Same(Program.MainForm, login);
+        }
+
+        [Fact]
+        public void ServidorDeAcessoRespondeDeviceIsAlive()
+        {
+            Ambiente.Novo();
+            ServidorAcesso.Iniciar();
+            string resposta = Processos.Post($"http://{ServidorAcesso.Ip}:{Globais.serverPort1}/API/device_is_alive.fcgi", "{}");
+            Assert.Equal("", resposta);
+        }
+    }
+}

@@ -1,0 +1,271 @@
+using System;
+using System.Collections.Concurrent;
+using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using VelvoDor.UserControls;
+using Xunit;
+
+namespace VelvoDor.Tests
+{
+    /// <summary>The access monitor and the release screen against device stand-ins on 127.0.0.10-19 (issue 10).</summary>
+    public class MonitorReleaseTests
+    {
+        /// <summary>A device stand-in; what it prints (requests and changes) is kept in Saida.</summary>
+        sealed class Equipamento : IDisposable
+        {
+            readonly Process processo;
+            public readonly ConcurrentQueue<string> Saida = new ConcurrentQueue<string>();
+
+            public Equipamento(string ip, string familia)
+            {
+                processo = Processos.Iniciar(Path.Combine(Ambiente.PastaStubs, "DeviceStandIn", "bin", "Debug", "DeviceStandIn.exe"), $"--ip {ip} --family {familia}");
+                processo.OutputDataReceived += (s, e) => { if (e.Data != null) Saida.Enqueue(e.Data); };
+                Assert.True(Processos.EsperarPorta(ip, 80), "o equipamento " + ip + " não abriu a porta 80");
+            }
+
+            public bool Disse(string texto) => Saida.Any(l => l.Contains(texto));
+
+            public void Dispose() => Processos.Parar(processo);
+        }
+
+        /// <summary>Fresh working folder laid out as the program's (DADOS/IMG), schedules 1 (always) and 2 (never), and the devices (ip, model, direction).</summary>
+        static void Preparar(params (string ip, int modelo, int sentido)[] equipamentos)
+        {
+            string pasta = Ambiente.Novo();
+            Globais.idUsuarioLogado = "1";
+            Directory.CreateDirectory(Path.Combine(pasta, "DADOS", "IMG"));
+            foreach (string arquivo in Directory.GetFiles(Path.Combine(Ambiente.PastaPrograma, "DADOS", "IMG")))
+                File.Copy(arquivo, Path.Combine(pasta, "DADOS", "IMG", Path.GetFileName(arquivo)));
+            Ambiente.Sql("INSERT INTO tb_horario (T_NOMEHORARIO) VALUES ('Livre'), ('Nunca')");
+            Ambiente.Sql("INSERT INTO tb_faixasDeHorario VALUES (1, '00:00', '23:59', 1, 1, 1, 1, 1, 1, 1), (2, '00:00', '23:59', 0, 0, 0, 0, 0, 0, 0)");
+            foreach (var (ip, modelo, sentido) in equipamentos)
+            {
+                string numero = string.Concat(ip.Split('.').Select(p => p.PadLeft(3, '0')));
+                Ambiente.Sql($"INSERT INTO tb_equipamento (T_NOMEEQUIPAMENTO, N_IPEQUIPAMENTO, N_PORTA, T_USUARIO, T_SENHA, N_SENTIDO) VALUES ('Catraca {ip}', {numero}, 80, 'admin', 'admin', {sentido})");
+                Ambiente.Sql($"INSERT INTO tb_saveModelo (N_IDEQUIPAMENTO, N_SIDMODELO) VALUES ((SELECT MAX(N_IDEQUIP) FROM tb_equipamento), {modelo})");
+            }
+        }
+
+        /// <summary>A student due in diasAteVencer days on schedule horario, with a webcam photo.</summary>
+        static void Aluno(int id, string nome, int diasAteVencer, int horario = 1, string senha = "")
+        {
+            string cpf = "1234567890" + id;
+            Ambiente.Sql("INSERT INTO tb_aluno (N_IDALUNO, T_NOMECOMPLETO, N_CPF, D_VENCIMENTO, N_TIPO, N_SENHA, N_IDHORARIO) " +
+                         $"VALUES ({id}, '{nome}', '{cpf}', '{DateTime.Today.AddDays(diasAteVencer):yyyy-MM-dd}', 1, '{senha}', {horario})");
+            using (var foto = new Bitmap(60, 80))
+                foto.Save(Path.Combine(Environment.CurrentDirectory, "DADOS", "WEBCAM", $"{id}_{cpf}.jpg"), ImageFormat.Jpeg);
+        }
+
+        /// <summary>Opens the monitor and clicks CONECTAR, as the menu and the user do.</summary>
+        static F_MonitorConexao Monitor()
+        {
+            var monitor = new F_MonitorConexao();
+            // The placeholder photo lies beside the program's exe (Application.StartupPath); under the test host that is the host's folder.
+            typeof(F_MonitorConexao).GetField("defaultImagePath", BindingFlags.Instance | BindingFlags.NonPublic)
+                .SetValue(monitor, Path.Combine(Ambiente.PastaPrograma, "DADOS", "IMG", "aluno300x300.png"));
+            Dialogos.Capturar(() => monitor.Show());
+            Assert.Empty(Dialogos.Capturar(() => Reflexao.Chamar(monitor, "btn_conectar_Click")));
+            Assert.True(Processos.EsperarPorta(ServidorAcesso.Ip, Globais.serverPort1, 5000), "o servidor de acesso não abriu a porta");
+            return monitor;
+        }
+
+        static void Fechar(F_MonitorConexao monitor)
+        {
+            Reflexao.Campo<System.Threading.Timer>(monitor, "fotoTimer")?.Dispose();
+            monitor.Dispose();
+        }
+
+        /// <summary>A person at the device's reader (stand-in hook); pumps the window while the device asks the access server.</summary>
+        static JObject Apresentar(string ip, string consulta)
+        {
+            var pedido = Task.Run(() => Processos.Post($"http://{ip}/standin/apresentar?{consulta}", ""));
+            Reflexao.Esperar(20000, () => pedido.IsCompleted);
+            Reflexao.Esperar(300);
+            return JObject.Parse(pedido.Result);
+        }
+
+        static string Sessao(string ip) =>
+            (string)JObject.Parse(ApiControlId.WebJson.Send($"http://{ip}/login", "{\"login\":\"admin\",\"password\":\"admin\"}"))["session"];
+
+        static JToken Json(string ip, string comando, string corpo) => JObject.Parse(ApiControlId.WebJson.Send($"http://{ip}/{comando}", corpo, Sessao(ip)));
+
+        /// <summary>The access rows written, as "user|device|type" ("user|type" when the device is left out).</summary>
+        static string[] Acessos(bool comEquipamento = true) =>
+            Ambiente.Sql("SELECT N_IDUSUARIO || '|' || " + (comEquipamento ? "N_IDEQUIP || '|' || " : "") + "T_TIPODEACESSO FROM tb_relatorioAcessos ORDER BY rowid")
+                .Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+
+        [Fact]
+        public void ConectarCadastraOServidorNosEquipamentosDasDuasFamiliasQuePassamAPerguntarPorEle()
+        {
+            Preparar(("127.0.0.10", 1, 1), ("127.0.0.11", 5, 1));
+            Aluno(1, "Ana Souza", 30);
+            using (var json = new Equipamento("127.0.0.10", "json"))
+            using (var qs = new Equipamento("127.0.0.11", "qs"))
+            {
+                Json("127.0.0.10", "create_objects", "{\"object\":\"users\",\"values\":[{\"id\":1,\"registration\":\"1\",\"name\":\"Ana Souza\"}]}");
+                var monitor = Monitor();
+                try
+                {
+                    Reflexao.Esperar(5000, () => qs.Disse("modo online"));
+                    string servidor = $"http://{ServidorAcesso.Ip}:{Globais.serverPort1}/API";
+                    string idServidor = (string)Json("127.0.0.10", "get_configuration", "{\"online_client\":[\"server_id\"]}")["online_client"]["server_id"];
+                    Assert.Contains(Json("127.0.0.10", "load_objects", "{\"object\":\"devices\"}")["devices"], d => d["id"].ToString() == idServidor && (string)d["ip"] == servidor);
+                    Assert.True(qs.Disse($"modo online \"0\" -> \"1\", servidor \"\" -> \"{servidor}\""));
+                    Assert.Contains("Servidor cadastrado com sucesso no equipamento: Catraca 127.0.0.10", monitor.tb_log.Text);
+                    Assert.Contains("Servidores iniciados!!", monitor.tb_log.Text);
+                    Assert.False(Reflexao.Campo<Button>(monitor, "btn_conectar").Enabled);
+
+                    // Both devices now ask the access server about the person at the reader.
+                    var respostaJson = Apresentar("127.0.0.10", "user_id=1");
+                    Assert.Equal(7, (int)respostaJson["event"]);
+                    Assert.Equal("sec_box 65793", (string)respostaJson["actions"][0]);
+                    var respostaQs = Apresentar("127.0.0.11", "id=1");
+                    Assert.Equal(1, (int)respostaQs["liberacao"]);
+                    Assert.Equal("ambos", (string)respostaQs["giro"]["sentido"]);
+                    Assert.Equal(new[] { "1|Liberado", "1|Liberado" }, Acessos(false));
+                }
+                finally { Fechar(monitor); }
+            }
+        }
+
+        [Fact]
+        public void AcessoPeloEquipamentoSegueHorarioEVencimentoEMostraFotoENomePorOitoSegundos()
+        {
+            Preparar(("127.0.0.12", 2, 2));
+            Aluno(1, "Ana Souza", 30);
+            Aluno(2, "Bruno Lima", -1);
+            Aluno(3, "Carla Dias", 30, horario: 2);
+            using (new Equipamento("127.0.0.12", "json"))
+            {
+                Json("127.0.0.12", "create_objects", "{\"object\":\"users\",\"values\":[{\"id\":1,\"name\":\"Ana Souza\"},{\"id\":2,\"name\":\"Bruno Lima\"},{\"id\":3,\"name\":\"Carla Dias\"}]}");
+                var monitor = Monitor();
+                try
+                {
+                    var nome = Reflexao.Campo<Label>(monitor, "lb_nome");
+                    var foto = Reflexao.Campo<PictureBox>(monitor, "pb_Foto");
+                    var liberado = Apresentar("127.0.0.12", "user_id=1");
+                    Assert.Equal(7, (int)liberado["event"]);
+                    Assert.Equal("catra clockwise", (string)liberado["actions"][0]);
+                    Assert.Equal("Nome: Ana Souza", nome.Text);
+                    Assert.Equal(new Size(foto.Width, foto.Height), foto.Image.Size);
+
+                    var vencido = Apresentar("127.0.0.12", "user_id=2");
+                    Assert.Equal(6, (int)vencido["event"]);
+                    Assert.Equal("Bloqueado!", (string)vencido["message"]);
+                    Assert.Empty(vencido["actions"]);
+                    Assert.Equal(6, (int)Apresentar("127.0.0.12", "user_id=3")["event"]);
+                    Assert.Equal(new[] { "1|1|Liberado", "2|1|Bloqueado", "3|1|Bloqueado" }, Acessos());
+
+                    Assert.Contains("Client IP: 127.000.000.012", monitor.tb_log.Text);
+                    Assert.Contains("Liberado!", monitor.tb_log.Text);
+                    Assert.Equal(2, monitor.tb_log.Text.Split(new[] { "Bloqueado!" }, StringSplitOptions.None).Length - 1);
+
+                    Assert.Equal("Nome: Carla Dias", nome.Text);
+                    Reflexao.Esperar(10000, () => nome.Text == "Nome:");
+                    Assert.Equal("Nome:", nome.Text);
+                    Assert.Equal(new Size(300, 300), foto.Image.Size);
+                }
+                finally { Fechar(monitor); }
+            }
+        }
+
+        [Fact]
+        public void EquipamentoPorIdESenhaGiraSoQuandoOServidorLibera()
+        {
+            Preparar(("127.0.0.13", 4, 3));
+            Aluno(1, "Ana Souza", 30, senha: "1234");
+            Aluno(2, "Bruno Lima", -1);
+            using (new Equipamento("127.0.0.13", "qs"))
+            {
+                var monitor = Monitor();
+                try
+                {
+                    Assert.Equal(2, (int)Apresentar("127.0.0.13", "id=2")["liberacao"]);
+                    var senhaCerta = Apresentar("127.0.0.13", "id=1&senha=1234");
+                    Assert.Equal(1, (int)senhaCerta["liberacao"]);
+                    Assert.Equal("anti-horário", (string)senhaCerta["giro"]["sentido"]);
+                    var senhaErrada = Apresentar("127.0.0.13", "id=1&senha=9999");
+                    Assert.Null(senhaErrada["giro"]);
+                    Assert.StartsWith("HTTP/1.1 500", (string)senhaErrada["resposta"]);
+                    Assert.Equal(new[] { "2|Bloqueado", "1|Liberado" }, Acessos(false));
+                    Reflexao.Esperar(2000, () => monitor.tb_log.Text.Contains("Situação: Liberado"));
+                    Assert.Contains("Situação: Bloqueado", monitor.tb_log.Text);
+                    Assert.Contains("Senha recebida do cliente: ****", monitor.tb_log.Text);
+                }
+                finally { Fechar(monitor); }
+            }
+        }
+
+        [Fact]
+        public void EventoDeGiroApareceNoLog()
+        {
+            Preparar();
+            var monitor = Monitor();
+            try
+            {
+                var envio = Task.Run(() => Processos.Post($"http://{ServidorAcesso.Ip}:{Globais.serverPort1}/api/notifications/catra_event",
+                    "{\"event\":{\"type\":7,\"name\":\"TURN_RIGHT\",\"time\":1700000000},\"device_id\":1}"));
+                Reflexao.Esperar(5000, () => envio.IsCompleted && monitor.tb_log.Text.Contains("TURN_RIGHT"));
+                Assert.Contains("Nome do Evento: TURN_RIGHT", monitor.tb_log.Text);
+                Assert.Equal("TURN_RIGHT", Globais.nomeEventoDeGiro);
+            }
+            finally { Fechar(monitor); }
+        }
+
+        [Fact]
+        public void LiberarGiroAbreACatracaMarcadaParaOAlunoEParaOVisitante()
+        {
+            Preparar(("127.0.0.14", 2, 1), ("127.0.0.15", 4, 1));
+            Aluno(1, "Ana Souza", 30);
+            using (new Equipamento("127.0.0.14", "json"))
+            using (var qs = new Equipamento("127.0.0.15", "qs"))
+            {
+                var tela = new liberarAcesso();
+                var janela = new Form { Size = new Size(1400, 900) };
+                tela.Dock = DockStyle.Fill;
+                janela.Controls.Add(tela);
+                try
+                {
+                    Dialogos.Capturar(() => janela.Show());
+                    var equipamentos = Reflexao.Campo<DataGridView>(tela, "dataGridView2");
+                    Assert.Contains(Dialogos.Capturar(() => Reflexao.Chamar(tela, "btn_liberarVisitante_Click")), m => m.Contains("Selecione pelo menos 1 equipamento"));
+
+                    // The student on the second device (query-string family).
+                    equipamentos.Rows[1].Cells[0].Value = true;
+                    var alunos = Reflexao.Campo<DataGridView>(tela, "dataGridView1");
+                    alunos.CurrentCell = alunos.Rows[0].Cells[0];
+                    alunos.Rows[0].Selected = true;
+                    Reflexao.Chamar(tela, "dataGridView1_CellDoubleClick", alunos, new DataGridViewCellEventArgs(0, 0));
+                    var nome = Reflexao.Campo<TextBox>(tela, "tb_nomeAluno");
+                    Assert.Equal("Ana Souza", nome.Text);
+                    var textos = Dialogos.Capturar(() =>
+                    {
+                        Reflexao.Chamar(tela, "btn_liberarAluno_Click");
+                        Reflexao.Esperar(10000, () => nome.Text == "");
+                    });
+                    Assert.Contains(textos, m => m.Contains("Giro liberado com sucesso!"));
+                    Assert.True(qs.Disse("giro 1 liberado sentido ambos (liberação)"));
+
+                    // A visitor on the first device (JSON family).
+                    equipamentos.Rows[1].Cells[0].Value = false;
+                    equipamentos.Rows[0].Cells[0].Value = true;
+                    Assert.Contains(Dialogos.Capturar(() => Reflexao.Chamar(tela, "btn_liberarVisitante_Click")), m => m.Contains("Liberado com sucesso equipamento: Catraca 127.0.0.14"));
+                    var giro = Json("127.0.0.14", "load_objects", "{\"object\":\"access_logs\"}")["access_logs"].Single();
+                    Assert.Equal(0, (int)giro["user_id"]);
+                    Assert.Equal(7, (int)giro["event"]);
+
+                    Assert.Equal(new[] { "1|2|Liberado", "|1|Liberado" }, Acessos());
+                }
+                finally { janela.Dispose(); }
+            }
+        }
+    }
+}
