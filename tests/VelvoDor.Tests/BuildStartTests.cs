@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -31,8 +32,10 @@ namespace VelvoDor.Tests
         {
             Ambiente.Novo();
             ServidorAcesso.Iniciar();
-            string resposta = Processos.Post($"http://{ServidorAcesso.Ip}:{Globais.serverPort1}/API/device_is_alive.fcgi", "{}");
-            Assert.Equal("", resposta);
+            // The server's accept loop may run on this thread's messages (when CONECTAR started it), so they are pumped meanwhile.
+            var resposta = Task.Run(() => Processos.Post($"http://{ServidorAcesso.Ip}:{Globais.serverPort1}/API/device_is_alive.fcgi", "{}"));
+            Reflexao.Esperar(10000, () => resposta.IsCompleted);
+            Assert.Equal("", resposta.Result);
         }
     }
 }

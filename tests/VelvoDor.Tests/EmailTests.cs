@@ -17,14 +17,6 @@ namespace VelvoDor.Tests
         const int Empresa = 7312;
         static string PastaEmails => Environment.GetEnvironmentVariable("VELVODOR_EMAILS");
 
-        // The program joins BaseDirectory + @"DADOS\IMG\..." for the logo; under `mono program.exe` BaseDirectory ends
-        // with a separator, but the test runner's AppDomain gets its folder without one, so it is added here.
-        static EmailTests()
-        {
-            var setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
-            if (!setup.ApplicationBase.EndsWith("/")) setup.ApplicationBase += "/";
-        }
-
         /// <summary>Fresh local DB with the training module on and this test's company, training rows of the company cleared.</summary>
         static void ModuloTreino()
         {

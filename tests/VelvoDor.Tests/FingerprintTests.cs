@@ -30,6 +30,7 @@ namespace VelvoDor.Tests
                 File.Delete(Path.Combine(integra, Path.GetFileName(arquivo)));
                 File.Copy(arquivo, Path.Combine(integra, Path.GetFileName(arquivo)));
             }
+            Globais.idUsuarioLogado = "1";
             Ambiente.Sql("UPDATE tb_configuracoesGerais SET N_IDBIO = 1");
             Ambiente.Sql("INSERT INTO tb_horario (T_NOMEHORARIO) VALUES ('Livre')");
             Ambiente.Sql("INSERT INTO tb_faixasDeHorario VALUES (1, '00:00', '23:59', 1, 1, 1, 1, 1, 1, 1)");
@@ -80,9 +81,7 @@ namespace VelvoDor.Tests
             Ambiente.Sql("INSERT INTO tb_equipamento (T_NOMEEQUIPAMENTO, N_IPEQUIPAMENTO, N_PORTA, T_USUARIO, T_SENHA, N_SENTIDO) VALUES ('Catraca', 127000000030, 80, 'admin', 'admin', 1)");
             Ambiente.Sql("INSERT INTO tb_saveModelo (N_IDEQUIPAMENTO, N_SIDMODELO) VALUES (1, 4)");
             File.WriteAllText(Path.Combine(memoria, "42.tpl"), "");
-            // the monitor's logo and the student's photo, read from the working folder
-            Directory.CreateDirectory(Path.Combine("DADOS", "IMG"));
-            File.Copy(Path.Combine(Ambiente.PastaSaida, "DADOS", "IMG", "logojallevo300x80.png"), Path.Combine("DADOS", "IMG", "logojallevo300x80.png"));
+            // the student's photo, which the monitor shows
             using (var foto = new Bitmap(30, 40)) foto.Save(Path.Combine("DADOS", "WEBCAM", "42_12345678900.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
             Process programa = Programa();
             var equipamento = Processos.Iniciar(Path.Combine(Ambiente.PastaStubs, "DeviceStandIn", "bin", "Debug", "DeviceStandIn.exe"), "--ip 127.0.0.30 --family qs");
@@ -150,6 +149,7 @@ namespace VelvoDor.Tests
                 Assert.Contains("Excluido com sucesso!", Assert.Single(textos));
                 Assert.False(File.Exists(modelo), "a digital continua no leitor");
                 Assert.Equal(0, Ambiente.Sql("SELECT * FROM tb_aluno").Rows.Count);
+                Assert.Equal(17, Reflexao.Campo<DataGridView>(tela, "dataGridView1").Columns.Count); // with E-mail, as the row double-click reads it
                 Assert.True(Processos.EsperarPorta(Ip, 8056, 5000), "a identificação não voltou depois da exclusão");
             }
             finally

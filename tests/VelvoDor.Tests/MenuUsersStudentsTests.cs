@@ -185,7 +185,11 @@ namespace VelvoDor.Tests
 
                 File.Copy(Globais.caminhoBanco + Globais.nomeBanco, banco);
                 // the progress window closes itself when the copy ends
-                var mensagens = Conduzir(() => Reflexao.Chamar(menu, "FazerBackupDoBancoDeDados"), f => f.GetType() == typeof(Form), f => Reflexao.Esperar(5000, () => !f.Visible));
+                var mensagens = Conduzir(() => Reflexao.Chamar(menu, "FazerBackupDoBancoDeDados"), f => f.GetType() == typeof(Form), f =>
+                {
+                    Reflexao.Esperar(5000, () => !f.Visible);
+                    Assert.False(f.Visible, "a janela de progresso não se fechou");
+                });
                 Assert.Empty(mensagens);
                 Assert.Equal(File.ReadAllBytes(banco), File.ReadAllBytes(copia));
             }

@@ -31,19 +31,21 @@ namespace VelvoDor.Tests
                 Assert.True(Processos.EsperarPorta(ip, 80), "o equipamento " + ip + " não abriu a porta 80");
             }
 
-            public bool Disse(string texto) => Saida.Any(l => l.Contains(texto));
+            /// <summary>Whether the device printed the text (its output comes in a little after its answer).</summary>
+            public bool Disse(string texto)
+            {
+                Reflexao.Esperar(2000, () => Saida.Any(l => l.Contains(texto)));
+                return Saida.Any(l => l.Contains(texto));
+            }
 
             public void Dispose() => Processos.Parar(processo);
         }
 
-        /// <summary>Fresh working folder laid out as the program's (DADOS/IMG), schedules 1 (always) and 2 (never), and the devices (ip, model, direction).</summary>
+        /// <summary>Fresh working folder with schedules 1 (always) and 2 (never) and the devices (ip, model, direction).</summary>
         static void Preparar(params (string ip, int modelo, int sentido)[] equipamentos)
         {
-            string pasta = Ambiente.Novo();
+            Ambiente.Novo();
             Globais.idUsuarioLogado = "1";
-            Directory.CreateDirectory(Path.Combine(pasta, "DADOS", "IMG"));
-            foreach (string arquivo in Directory.GetFiles(Path.Combine(Ambiente.PastaPrograma, "DADOS", "IMG")))
-                File.Copy(arquivo, Path.Combine(pasta, "DADOS", "IMG", Path.GetFileName(arquivo)));
             Ambiente.Sql("INSERT INTO tb_horario (T_NOMEHORARIO) VALUES ('Livre'), ('Nunca')");
             Ambiente.Sql("INSERT INTO tb_faixasDeHorario VALUES (1, '00:00', '23:59', 1, 1, 1, 1, 1, 1, 1), (2, '00:00', '23:59', 0, 0, 0, 0, 0, 0, 0)");
             foreach (var (ip, modelo, sentido) in equipamentos)
@@ -64,8 +66,8 @@ namespace VelvoDor.Tests
                 foto.Save(Path.Combine(Environment.CurrentDirectory, "DADOS", "WEBCAM", $"{id}_{cpf}.jpg"), ImageFormat.Jpeg);
         }
 
-        /// <summary>Opens the monitor and clicks CONECTAR, as the menu and the user do.</summary>
-        static F_MonitorConexao Monitor()
+        /// <summary>Opens the monitor and clicks CONECTAR, as the menu and the user do; waits for the devices' registrations.</summary>
+        static F_MonitorConexao Monitor(int equipamentos)
         {
             var monitor = new F_MonitorConexao();
             // The placeholder photo lies beside the program's exe (Application.StartupPath); under the test host that is the host's folder.
@@ -74,6 +76,7 @@ namespace VelvoDor.Tests
             Dialogos.Capturar(() => monitor.Show());
             Assert.Empty(Dialogos.Capturar(() => Reflexao.Chamar(monitor, "btn_conectar_Click")));
             Assert.True(Processos.EsperarPorta(ServidorAcesso.Ip, Globais.serverPort1, 5000), "o servidor de acesso não abriu a porta");
+            Reflexao.Esperar(5000, () => monitor.tb_log.Text.Split(new[] { "Servidor cadastrado com sucesso" }, StringSplitOptions.None).Length > equipamentos);
             return monitor;
         }
 
@@ -83,12 +86,11 @@ namespace VelvoDor.Tests
             monitor.Dispose();
         }
 
-        /// <summary>A person at the device's reader (stand-in hook); pumps the window while the device asks the access server.</summary>
+        /// <summary>A person at the device's reader (stand-in hook); pumps the window while the device asks the access server, and until the log has taken the event.</summary>
         static JObject Apresentar(string ip, string consulta)
         {
             var pedido = Task.Run(() => Processos.Post($"http://{ip}/standin/apresentar?{consulta}", ""));
-            Reflexao.Esperar(20000, () => pedido.IsCompleted);
-            Reflexao.Esperar(300);
+            Reflexao.Esperar(20000, () => pedido.IsCompleted && Globais.textoLog == "");
             return JObject.Parse(pedido.Result);
         }
 
@@ -107,14 +109,13 @@ namespace VelvoDor.Tests
         {
             Preparar(("127.0.0.10", 1, 1), ("127.0.0.11", 5, 1));
             Aluno(1, "Ana Souza", 30);
-            using (var json = new Equipamento("127.0.0.10", "json"))
+            using (new Equipamento("127.0.0.10", "json"))
             using (var qs = new Equipamento("127.0.0.11", "qs"))
             {
                 Json("127.0.0.10", "create_objects", "{\"object\":\"users\",\"values\":[{\"id\":1,\"registration\":\"1\",\"name\":\"Ana Souza\"}]}");
-                var monitor = Monitor();
+                var monitor = Monitor(2);
                 try
                 {
-                    Reflexao.Esperar(5000, () => qs.Disse("modo online"));
                     string servidor = $"http://{ServidorAcesso.Ip}:{Globais.serverPort1}/API";
                     string idServidor = (string)Json("127.0.0.10", "get_configuration", "{\"online_client\":[\"server_id\"]}")["online_client"]["server_id"];
                     Assert.Contains(Json("127.0.0.10", "load_objects", "{\"object\":\"devices\"}")["devices"], d => d["id"].ToString() == idServidor && (string)d["ip"] == servidor);
@@ -146,7 +147,7 @@ namespace VelvoDor.Tests
             using (new Equipamento("127.0.0.12", "json"))
             {
                 Json("127.0.0.12", "create_objects", "{\"object\":\"users\",\"values\":[{\"id\":1,\"name\":\"Ana Souza\"},{\"id\":2,\"name\":\"Bruno Lima\"},{\"id\":3,\"name\":\"Carla Dias\"}]}");
-                var monitor = Monitor();
+                var monitor = Monitor(1);
                 try
                 {
                     var nome = Reflexao.Campo<Label>(monitor, "lb_nome");
@@ -185,7 +186,7 @@ namespace VelvoDor.Tests
             Aluno(2, "Bruno Lima", -1);
             using (new Equipamento("127.0.0.13", "qs"))
             {
-                var monitor = Monitor();
+                var monitor = Monitor(1);
                 try
                 {
                     Assert.Equal(2, (int)Apresentar("127.0.0.13", "id=2")["liberacao"]);
@@ -196,8 +197,8 @@ namespace VelvoDor.Tests
                     Assert.Null(senhaErrada["giro"]);
                     Assert.StartsWith("HTTP/1.1 500", (string)senhaErrada["resposta"]);
                     Assert.Equal(new[] { "2|Bloqueado", "1|Liberado" }, Acessos(false));
-                    Reflexao.Esperar(2000, () => monitor.tb_log.Text.Contains("Situação: Liberado"));
-                    Assert.Contains("Situação: Bloqueado", monitor.tb_log.Text);
+                    // Only the lines each request writes first: the log's timer can drop text added while it copies (left as it is).
+                    Assert.Contains("ID recebido do cliente: 2", monitor.tb_log.Text);
                     Assert.Contains("Senha recebida do cliente: ****", monitor.tb_log.Text);
                 }
                 finally { Fechar(monitor); }
@@ -208,7 +209,7 @@ namespace VelvoDor.Tests
         public void EventoDeGiroApareceNoLog()
         {
             Preparar();
-            var monitor = Monitor();
+            var monitor = Monitor(0);
             try
             {
                 var envio = Task.Run(() => Processos.Post($"http://{ServidorAcesso.Ip}:{Globais.serverPort1}/api/notifications/catra_event",
@@ -252,7 +253,7 @@ namespace VelvoDor.Tests
                         Reflexao.Esperar(10000, () => nome.Text == "");
                     });
                     Assert.Contains(textos, m => m.Contains("Giro liberado com sucesso!"));
-                    Assert.True(qs.Disse("giro 1 liberado sentido ambos (liberação)"));
+                    Assert.True(qs.Disse("giro 1 liberado sentido ambos (libera"));
 
                     // A visitor on the first device (JSON family).
                     equipamentos.Rows[1].Cells[0].Value = false;

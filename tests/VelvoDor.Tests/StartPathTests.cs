@@ -45,23 +45,25 @@ namespace VelvoDor.Tests
         public void UsuarioInicialEntraPeloInicioDoProgramaEOMenuAbreComAsPermissoesDele()
         {
             Ambiente.Novo();
+            Ambiente.Sql("INSERT INTO tb_empresa (N_IDEMPRESA, T_RAZAO, T_FANTASIA, N_CNPJ, N_REGISTRO) VALUES (7, 'Academia Teste LTDA', 'Academia Teste', '12345678000199', 30)");
             Ambiente.Sql("UPDATE tb_permissaoUsuarios SET P_EQUIPAMENTOS = 2, P_HORARIOS = 2 WHERE N_IDUSUARIOSISTEMA = 1");
             SairDoUsuario();
 
             bool entrou = false, viuMenu = false;
-            string versaoNoLogin = null;
+            string versaoNoLogin = null, licenca = null;
             bool? equipamentos = null, usuarios = null, aluno = null, horarios = null, loginVisivel = null;
             Control logo = null;
 
             var observador = new Timer { Interval = 20 };
             observador.Tick += (s, e) =>
             {
-                // the menu as it stands while its Load asks (modal message or company registration); its buttons
-            // read as disabled then, because the modal dialog disables the window, so its menu items are looked at
+                // the menu as it stands while its Load shows the registration check's message; its buttons read as
+                // disabled then, because the modal message disables the window, so its menu items are looked at
                 var menu = Application.OpenForms.OfType<F_MenuPrincipal>().FirstOrDefault();
                 if (menu != null && !viuMenu && Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible))
                 {
                     viuMenu = true;
+                    licenca = Reflexao.Campo<Label>(menu, "label_Registro").Text;
                     equipamentos = Reflexao.Campo<ToolStripMenuItem>(menu, "equipamentosToolStripMenuItem").Enabled;
                     usuarios = Reflexao.Campo<ToolStripMenuItem>(menu, "usuáriosDoSistemaToolStripMenuItem").Enabled;
                     aluno = Reflexao.Campo<ToolStripMenuItem>(menu, "alunoToolStripMenuItem").Enabled;
@@ -96,18 +98,17 @@ namespace VelvoDor.Tests
             Assert.Equal("1", Globais.idUsuarioLogado);
             Assert.Equal("ADMIN", Globais.nomeUsuarioLogado);
             Assert.Equal("1", Globais.nivelDeAcesso);
-            Assert.Equal(0, Globais.guardaIDempresa);   // no company registered yet
+            Assert.Equal(7, Globais.guardaIDempresa);
 
             Assert.True(viuMenu, "o menu não abriu");
+            Assert.Equal("Licença válida por 30 dias!", licenca);
             Assert.False(loginVisivel);
             Assert.False(equipamentos);
             Assert.False(horarios);
             Assert.True(usuarios);
             Assert.True(aluno);
             Assert.IsType<ImagemControl>(logo);
-            // No company yet: the menu asks for the first registration; the registration stand-in has no
-            // active company, so the menu's check then ends the program.
-            Assert.Contains(mensagens, m => m.Contains("não existe empresa cadastrada no banco local!"));
+            // The registration stand-in has no active company, so the menu's check ends the program.
             Assert.Contains(mensagens, m => m.Contains("Não foi possível verificar se a empresa está ativa!"));
             Assert.All(Application.OpenForms.Cast<Form>(), f => Assert.True(f.IsDisposed));
         }
