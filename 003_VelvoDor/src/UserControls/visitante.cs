@@ -72,9 +72,7 @@ namespace Acesso_Jallevo.UserControls
                 using (SQLiteConnection conexao = Banco.ConexaoBanco())
                 using (SQLiteTransaction transacao = conexao.BeginTransaction())
                 {
-                    SQLiteCommand comando = new SQLiteCommand(dt.Rows.Count > 0
-                        ? "UPDATE tb_saveUltimoIDAluno SET N_ULTIMOIDALUNO = @novo WHERE N_ULTIMOIDALUNO = @antigo"
-                        : "INSERT INTO tb_saveUltimoIDAluno (N_ULTIMOIDALUNO) VALUES (@novo)", conexao, transacao);
+                    SQLiteCommand comando = new SQLiteCommand("UPDATE tb_saveUltimoIDAluno SET N_ULTIMOIDALUNO = @novo WHERE N_ULTIMOIDALUNO = @antigo", conexao, transacao);
                     comando.Parameters.AddWithValue("@novo", novoId);
                     comando.Parameters.AddWithValue("@antigo", lastId);
                     comando.ExecuteNonQuery();
