@@ -1,33 +1,16 @@
 using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
 using Acesso_Jallevo.UserControls;
 using VelvoDor.UserControls;
 using Xunit;
+using static VelvoDor.Tests.Telas;
 
 namespace VelvoDor.Tests
 {
     /// <summary>Configuration screens: equipment, general settings, schedules (issue 6).</summary>
     public class ConfigScreensTests
     {
-        /// <summary>Shows a screen of the menu panel on a form of its own, so its Load runs.</summary>
-        static Form NoPainel(UserControl tela)
-        {
-            var janela = new Form { Width = 1100, Height = 650 };
-            tela.Dock = DockStyle.Fill;
-            janela.Controls.Add(tela);
-            Dialogos.Capturar(() => janela.Show());
-            return janela;
-        }
-
-        static List<string> Clicar(object tela, string handler) => Dialogos.Capturar(() => Reflexao.Chamar(tela, handler));
-
         /// <summary>Answers the confirmation dialog with "Sim" while the action runs.</summary>
         static void ConfirmandoComSim(Action acao)
         {
@@ -42,35 +25,6 @@ namespace VelvoDor.Tests
             finally { timer.Stop(); timer.Dispose(); }
         }
 
-        /// <summary>
-        /// A JSON-family device at ipDispositivo asks the access server about a person at its reader
-        /// (new_user_identified, as the device stand-in sends it); gives back the server's answer.
-        /// </summary>
-        static string PerguntarAoServidor(string ipDispositivo, long idAluno)
-        {
-            var ouvinte = new TcpListener(IPAddress.Loopback, 0);
-            ouvinte.Start();
-            try
-            {
-                using (var dispositivo = new TcpClient(new IPEndPoint(IPAddress.Parse(ipDispositivo), 0)))
-                {
-                    dispositivo.Connect(IPAddress.Loopback, ((IPEndPoint)ouvinte.LocalEndpoint).Port);
-                    using (Socket conexao = ouvinte.AcceptSocket())
-                    {
-                        string corpo = $"identifier_id=0&component_id=810373889&event=7&duress=0&time={DateTimeOffset.UtcNow.ToUnixTimeSeconds()}&portal_id=1" +
-                                       $"&user_id={idAluno}&user_name=Aluno&user_has_image=0&device_id=1";
-                        string pedido = "POST /API/new_user_identified.fcgi HTTP/1.1\r\nHost: 127.0.0.1:8055\r\nContent-Type: application/x-www-form-urlencoded\r\n" +
-                                        $"Content-Length: {corpo.Length}\r\nConnection: close\r\n\r\n{corpo}";
-                        typeof(F_MonitorConexao).GetMethod("TrataRequisicao", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { pedido, conexao });
-                    }
-                    dispositivo.ReceiveTimeout = 5000;
-                    using (var leitor = new StreamReader(dispositivo.GetStream(), Encoding.UTF8))
-                        return leitor.ReadToEnd();
-                }
-            }
-            finally { ouvinte.Stop(); }
-        }
-
         static void Aluno(long id, object idHorario) =>
             Ambiente.Sql($"INSERT INTO tb_aluno (N_IDALUNO, T_NOMECOMPLETO, N_CPF, D_VENCIMENTO, N_TIPO, N_IDHORARIO) VALUES ({id}, 'Aluno Teste', '12345678901', '{DateTime.Today.AddDays(30):yyyy-MM-dd}', 1, {idHorario})");
 
@@ -79,8 +33,7 @@ namespace VelvoDor.Tests
         {
             Ambiente.Novo();
             Globais.idUsuarioLogado = "1";
-            var standIn = Processos.Iniciar(Path.Combine(Ambiente.PastaStubs, "DeviceStandIn", "bin", "Debug", "DeviceStandIn.exe"),
-                "--ip 127.0.0.2 --family json --login operador --password s3nha");
+            var standIn = Processos.Iniciar(Equipamentos.StandIn, "--ip 127.0.0.2 --family json --login operador --password s3nha");
             var tela = new F_CadastroEquipamento();
             try
             {
@@ -107,7 +60,7 @@ namespace VelvoDor.Tests
                 Ambiente.Sql("INSERT INTO tb_horario (T_NOMEHORARIO) VALUES ('Livre')");
                 Ambiente.Sql("INSERT INTO tb_faixasDeHorario VALUES (1, '00:00', '23:59', 1, 1, 1, 1, 1, 1, 1)");
                 Aluno(5, 1);
-                string resposta = PerguntarAoServidor("127.0.0.2", 5);
+                string resposta = ServidorAcesso.Perguntar("127.0.0.2", 5);
                 Assert.Contains("\"event\":7", resposta);
                 var acesso = Ambiente.Sql("SELECT N_IDEQUIP, T_TIPODEACESSO FROM tb_relatorioAcessos WHERE N_IDUSUARIO = 5").Rows;
                 Assert.Equal(idEquip, acesso[0]["N_IDEQUIP"].ToString());
@@ -216,7 +169,7 @@ namespace VelvoDor.Tests
                 Assert.Equal(faixaDigitada, faixa[0]["N_HORARIOINICIO"] + "-" + faixa[0]["N_HORARIOFINAL"]);
                 Assert.Equal("1", faixa[0][dias[(int)agora.DayOfWeek].Replace("cb_", "N_").ToUpper()].ToString());
 
-                Assert.Contains("\"event\":7", PerguntarAoServidor("127.0.0.2", 8));
+                Assert.Contains("\"event\":7", ServidorAcesso.Perguntar("127.0.0.2", 8));
 
                 // the same band edited to end before now (or start after it, just after midnight)
                 Reflexao.Chamar(tela, "dgv_faixas_CellClick", tela, new DataGridViewCellEventArgs(1, 0));
@@ -226,7 +179,7 @@ namespace VelvoDor.Tests
                 Clicar(tela, "btn_salvarFaixa_Click");
                 Assert.Equal(1, Ambiente.Sql($"SELECT * FROM tb_faixasDeHorario WHERE N_IDHORARIO = {idHorario}").Rows.Count);
 
-                string resposta = PerguntarAoServidor("127.0.0.2", 8);
+                string resposta = ServidorAcesso.Perguntar("127.0.0.2", 8);
                 Assert.Contains("\"event\":6", resposta);
                 Assert.Contains("Bloqueado", resposta);
 

@@ -5,60 +5,17 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Windows.Forms;
 using VelvoDor.Forms;
 using VelvoDor.UserControls;
 using Xunit;
+using static VelvoDor.Tests.Telas;
 
 namespace VelvoDor.Tests
 {
     /// <summary>The dialogs of the student screen, the payments list and the fee report, each opened by its caller.</summary>
     public class DialogsTests
     {
-        /// <summary>
-        /// Runs abrir (which opens a dialog of type T modally); when the dialog shows, agir works it. Message boxes
-        /// opened meanwhile are closed and their texts returned.
-        /// </summary>
-        static List<string> Conduzir<T>(Action abrir, Action<T> agir) where T : Form
-        {
-            var textoDe = typeof(Dialogos).GetMethod("TextoDe", BindingFlags.NonPublic | BindingFlags.Static);
-            var textos = new List<string>();
-            var abertas = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            bool ocupado = false;
-            Exception falha = null;
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                if (ocupado) return;
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (abertas.Contains(f) || !f.Visible) continue;
-                    abertas.Add(f);
-                    if (f is T alvo)
-                    {
-                        ocupado = true;
-                        try { textos.AddRange(Dialogos.Capturar(() => agir(alvo))); }
-                        catch (Exception ex) { falha = ex; }
-                        finally { ocupado = false; }
-                        if (!alvo.IsDisposed && alvo.Visible) alvo.Close();
-                    }
-                    else if (f.Modal)
-                    {
-                        textos.Add((string)textoDe.Invoke(null, new object[] { f }));
-                        f.Close();
-                    }
-                }
-            };
-            timer.Start();
-            try { abrir(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            if (falha != null) throw new Exception("falha no diálogo " + typeof(T).Name, falha);
-            return textos;
-        }
-
-        static T Controle<T>(object form, string nome) => Reflexao.Campo<T>(form, nome);
-
         static void Aluno(long id, string vencimento)
         {
             Ambiente.Sql($"INSERT INTO tb_aluno (N_IDALUNO, T_NOMECOMPLETO, N_CPF, N_MENSALIDADE, D_INSCRIÇAO, D_VENCIMENTO, N_TIPO, N_SENHA, N_IDHORARIO) " +
@@ -77,7 +34,7 @@ namespace VelvoDor.Tests
             var cadastro = new CadastroAluno();
 
             // a due date before the last one is refused
-            var textos = Conduzir<F_Renovacao>(() => Reflexao.Chamar(cadastro, "btn_renovacao_Click"), f =>
+            var textos = Dialogos.Conduzir<F_Renovacao>(() => Reflexao.Chamar(cadastro, "btn_renovacao_Click"), f =>
             {
                 Controle<DateTimePicker>(f, "dateTimePicker1").Value = new DateTime(2025, 1, 5);
                 Reflexao.Chamar(f, "btn_salvar_Click");
@@ -85,7 +42,7 @@ namespace VelvoDor.Tests
             Assert.Contains(textos, t => t.Contains("anterior ao último vencimento"));
             Assert.Equal(0, Convert.ToInt32(Ambiente.Sql("SELECT COUNT(*) FROM tb_historicoPagamentos").Rows[0][0]));
 
-            textos = Conduzir<F_Renovacao>(() => Reflexao.Chamar(cadastro, "btn_renovacao_Click"), f =>
+            textos = Dialogos.Conduzir<F_Renovacao>(() => Reflexao.Chamar(cadastro, "btn_renovacao_Click"), f =>
             {
                 Controle<DateTimePicker>(f, "dateTimePicker1").Value = new DateTime(2025, 2, 10);
                 Controle<TextBox>(f, "tb_mensalidade").Text = "16000";
@@ -130,7 +87,7 @@ namespace VelvoDor.Tests
             {
                 var grade = Controle<DataGridView>(pagamentos, "dataGridView1");
                 grade.Rows[0].Selected = true;
-                var textos = Conduzir<Acesso_Jallevo.F_editaPagamento>(
+                var textos = Dialogos.Conduzir<Acesso_Jallevo.F_editaPagamento>(
                     () => Reflexao.Chamar(pagamentos, "cmsDgvGrd_Click", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem("Editar"))),
                     f =>
                     {
@@ -208,7 +165,7 @@ namespace VelvoDor.Tests
             Globais.nomeAlunoCadastroEquip = "Maria Teste";
             var cadastro = new CadastroAluno();
             string lido = null, lidoGlobais = null;
-            Conduzir<F_QRcode>(() => Reflexao.Chamar(cadastro, "btn_gerarQrCode_Click"), f =>
+            Dialogos.Conduzir<F_QRcode>(() => Reflexao.Chamar(cadastro, "btn_gerarQrCode_Click"), f =>
             {
                 var leitor = new ZXing.BarcodeReader();
                 lido = leitor.Decode((Bitmap)Controle<PictureBox>(f, "pb_QRcode").Image)?.Text;
@@ -225,13 +182,10 @@ namespace VelvoDor.Tests
 
         static System.Diagnostics.Process Equipamento(string ip)
         {
-            var p = Processos.Iniciar(Path.Combine(Ambiente.PastaStubs, "DeviceStandIn", "bin", "Debug", "DeviceStandIn.exe"), $"--ip {ip} --family json");
+            var p = Processos.Iniciar(Equipamentos.StandIn, $"--ip {ip} --family json");
             Assert.True(Processos.EsperarPorta(ip, 80), "o equipamento não abriu a porta 80");
             return p;
         }
-
-        static string Sessao(string ip) =>
-            Newtonsoft.Json.Linq.JObject.Parse(ApiControlId.WebJson.Send($"http://{ip}/login", "{\"login\":\"admin\",\"password\":\"admin\"}"))["session"].ToString();
 
         /// <summary>A local folder per test for the photos (the screen keeps the first folder it saw).</summary>
         static string PastaFotos(string pasta)
@@ -242,7 +196,7 @@ namespace VelvoDor.Tests
 
         static void AlunoNoEquipamento(string ip, long id)
         {
-            ApiControlId.WebJson.Send($"http://{ip}/create_objects", "{\"object\":\"users\",\"values\":[{\"id\":" + id + ",\"registration\":\"" + id + "\",\"name\":\"Maria Teste\"}]}", Sessao(ip));
+            ApiControlId.WebJson.Send($"http://{ip}/create_objects", "{\"object\":\"users\",\"values\":[{\"id\":" + id + ",\"registration\":\"" + id + "\",\"name\":\"Maria Teste\"}]}", Equipamentos.Sessao(ip));
         }
 
         [Fact]
@@ -269,7 +223,7 @@ namespace VelvoDor.Tests
                 AlunoNoEquipamento("127.0.0.2", 7);
                 var cadastro = new CadastroAluno();
                 string log = null;
-                Conduzir<F_enviarFotoEquip>(() => Reflexao.Chamar(cadastro, "btn_enviaFoto_Click_1"), f =>
+                Dialogos.Conduzir<F_enviarFotoEquip>(() => Reflexao.Chamar(cadastro, "btn_enviaFoto_Click_1"), f =>
                 {
                     foreach (DataGridViewRow linha in Controle<DataGridView>(f, "dataGridView1").Rows)
                         linha.Cells[0].Value = true;
@@ -280,7 +234,7 @@ namespace VelvoDor.Tests
                 Assert.Contains("não possui envio de foto - Equipamento: Catraca QS", log);
 
                 using (var wc = new WebClient())
-                    Assert.Equal(foto, wc.UploadData($"http://127.0.0.2/user_get_image.fcgi?user_id=7&session={Sessao("127.0.0.2")}", "POST", new byte[0]));
+                    Assert.Equal(foto, wc.UploadData($"http://127.0.0.2/user_get_image.fcgi?user_id=7&session={Equipamentos.Sessao("127.0.0.2")}", "POST", new byte[0]));
             }
             finally { Processos.Parar(equipamento); }
         }
@@ -301,7 +255,7 @@ namespace VelvoDor.Tests
             {
                 AlunoNoEquipamento("127.0.0.2", 7);
                 var cadastro = new CadastroAluno();
-                var textos = Conduzir<F_selecionarEquipamento>(() => Reflexao.Chamar(cadastro, "btn_cadastroEquip_Click"),
+                var textos = Dialogos.Conduzir<F_selecionarEquipamento>(() => Reflexao.Chamar(cadastro, "btn_cadastroEquip_Click"),
                     f => Reflexao.Chamar(f, "btn_cadastrar_Click"));
                 Assert.Contains(textos, t => t.Contains("Cadastro remoto realizado com sucesso!"));
 

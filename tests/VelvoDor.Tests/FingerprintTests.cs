@@ -84,7 +84,7 @@ namespace VelvoDor.Tests
             // the student's photo, which the monitor shows
             using (var foto = new Bitmap(30, 40)) foto.Save(Path.Combine("DADOS", "WEBCAM", "42_12345678900.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
             Process programa = Programa();
-            var equipamento = Processos.Iniciar(Path.Combine(Ambiente.PastaStubs, "DeviceStandIn", "bin", "Debug", "DeviceStandIn.exe"), "--ip 127.0.0.30 --family qs");
+            var equipamento = Processos.Iniciar(Equipamentos.StandIn, "--ip 127.0.0.30 --family qs");
             var monitor = new F_MonitorConexao();
             try
             {

@@ -5,11 +5,11 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Acesso_Jallevo.UserControls;
 using VelvoDor.UserControls;
 using Xunit;
+using static VelvoDor.Tests.Telas;
 
 namespace VelvoDor.Tests
 {
@@ -19,8 +19,6 @@ namespace VelvoDor.Tests
         const int Empresa = 7409;
 
         static T C<T>(object tela, string nome) => Reflexao.Campo<T>(tela, nome);
-
-        static List<string> Clicar(object tela, string handler, params object[] args) => Dialogos.Capturar(() => Reflexao.Chamar(tela, handler, args));
 
         /// <summary>Fresh local DB with the user ADMIN logged in, the licensed student count and two schedules.</summary>
         static string Preparar(int liberados = 10)
@@ -41,49 +39,8 @@ namespace VelvoDor.Tests
                          $"VALUES ({id}, '{nome}', '{cpf}', '1990-05-10', 15000, '2025-01-10', '{vencimento:yyyy-MM-dd}', 1, '', 1, '{email}')");
         }
 
-        /// <summary>
-        /// Runs abrir; the first new window that e matches is worked by agir, and the message boxes and other
-        /// modal windows opened meanwhile are closed. Gives back the texts of the closed ones.
-        /// </summary>
-        static List<string> Conduzir(Action abrir, Func<Form, bool> e, Action<Form> agir)
-        {
-            var textoDe = typeof(Dialogos).GetMethod("TextoDe", BindingFlags.NonPublic | BindingFlags.Static);
-            var textos = new List<string>();
-            var vistas = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            bool ocupado = false;
-            Exception falha = null;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, a) =>
-            {
-                if (ocupado) return;
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (vistas.Contains(f) || !f.Visible) continue;
-                    vistas.Add(f);
-                    if (e(f))
-                    {
-                        ocupado = true;
-                        try { textos.AddRange(Dialogos.Capturar(() => agir(f))); }
-                        catch (Exception ex) { falha = ex; }
-                        finally { ocupado = false; }
-                        if (!f.IsDisposed && f.Visible) f.Close();
-                    }
-                    else if (f.Modal)
-                    {
-                        textos.Add((string)textoDe.Invoke(null, new object[] { f }));
-                        f.Close();
-                    }
-                }
-            };
-            timer.Start();
-            try { abrir(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            if (falha != null) throw new Exception("falha na janela", falha);
-            return textos;
-        }
-
         static List<string> Confirmar(object tela, string handler, string botao = "btn_sim_Click") =>
-            Conduzir(() => Reflexao.Chamar(tela, handler), f => f is F_ConfirmaDecisao, f => Reflexao.Chamar(f, botao));
+            Dialogos.Conduzir(() => Reflexao.Chamar(tela, handler), f => f is F_ConfirmaDecisao, f => Reflexao.Chamar(f, botao));
 
         static void EscolherLinha(object tela, string grade, string handler, int linha)
         {
@@ -185,7 +142,7 @@ namespace VelvoDor.Tests
 
                 File.Copy(Globais.caminhoBanco + Globais.nomeBanco, banco);
                 // the progress window closes itself when the copy ends
-                var mensagens = Conduzir(() => Reflexao.Chamar(menu, "FazerBackupDoBancoDeDados"), f => f.GetType() == typeof(Form), f =>
+                var mensagens = Dialogos.Conduzir(() => Reflexao.Chamar(menu, "FazerBackupDoBancoDeDados"), f => f.GetType() == typeof(Form), f =>
                 {
                     Reflexao.Esperar(5000, () => !f.Visible);
                     Assert.False(f.Visible, "a janela de progresso não se fechou");
@@ -550,7 +507,7 @@ namespace VelvoDor.Tests
                 EscolherLinha(tela, "dataGridView1", "dataGridView1_CellDoubleClick_1", 0);
                 Assert.Null(foto.Image);
 
-                var textos = Conduzir(() => Reflexao.Chamar(tela, "btn_AddFoto_Click"), f => f is F_Webcam, f =>
+                var textos = Dialogos.Conduzir(() => Reflexao.Chamar(tela, "btn_AddFoto_Click"), f => f is F_Webcam, f =>
                 {
                     var quadro = C<PictureBox>(f, "pb_Foto");
                     Reflexao.Esperar(5000, () => quadro.Image != null);
@@ -581,7 +538,7 @@ namespace VelvoDor.Tests
                 EscolherLinha(tela, "dataGridView1", "dataGridView1_CellDoubleClick_1", 0);
 
                 // the user types the file's path in the open dialog and clicks Open
-                var textos = Conduzir(() => Reflexao.Chamar(tela, "btn_buscarNoPC_Click"), f => f.GetType().Name == "DialogForm", f =>
+                var textos = Dialogos.Conduzir(() => Reflexao.Chamar(tela, "btn_buscarNoPC_Click"), f => f.GetType().Name == "DialogForm", f =>
                 {
                     f.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = origem;
                     f.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
@@ -610,12 +567,12 @@ namespace VelvoDor.Tests
                 Assert.True(C<Control>(tela, "btn_pagamentos").Enabled);
 
                 string[] renovacao = null;
-                Conduzir(() => Reflexao.Chamar(tela, "btn_renovacao_Click"), f => f is F_Renovacao,
+                Dialogos.Conduzir(() => Reflexao.Chamar(tela, "btn_renovacao_Click"), f => f is F_Renovacao,
                     f => renovacao = new[] { "tb_nomeCompleto", "tb_ultimoVencimento", "tb_mensalidade" }.Select(c => C<TextBox>(f, c).Text).ToArray());
                 Assert.Equal(new[] { "Bruno Lima", "10/02/2025", "150,00" }, renovacao);
 
                 List<object> pagamentos = null;
-                Conduzir(() => Reflexao.Chamar(tela, "btn_pagamentos_Click"), f => f is F_Pagamentos,
+                Dialogos.Conduzir(() => Reflexao.Chamar(tela, "btn_pagamentos_Click"), f => f is F_Pagamentos,
                     f => pagamentos = C<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value).ToList());
                 Assert.Equal(new object[] { 2L, 2L }, pagamentos);
             }

@@ -26,7 +26,7 @@ namespace VelvoDor.Tests
 
             public Equipamento(string ip, string familia)
             {
-                processo = Processos.Iniciar(Path.Combine(Ambiente.PastaStubs, "DeviceStandIn", "bin", "Debug", "DeviceStandIn.exe"), $"--ip {ip} --family {familia}");
+                processo = Processos.Iniciar(Equipamentos.StandIn, $"--ip {ip} --family {familia}");
                 processo.OutputDataReceived += (s, e) => { if (e.Data != null) Saida.Enqueue(e.Data); };
                 Assert.True(Processos.EsperarPorta(ip, 80), "o equipamento " + ip + " não abriu a porta 80");
             }
@@ -94,10 +94,7 @@ namespace VelvoDor.Tests
             return JObject.Parse(pedido.Result);
         }
 
-        static string Sessao(string ip) =>
-            (string)JObject.Parse(ApiControlId.WebJson.Send($"http://{ip}/login", "{\"login\":\"admin\",\"password\":\"admin\"}"))["session"];
-
-        static JToken Json(string ip, string comando, string corpo) => JObject.Parse(ApiControlId.WebJson.Send($"http://{ip}/{comando}", corpo, Sessao(ip)));
+        static JToken Json(string ip, string comando, string corpo) => JObject.Parse(ApiControlId.WebJson.Send($"http://{ip}/{comando}", corpo, Equipamentos.Sessao(ip)));
 
         /// <summary>The access rows written, as "user|device|type" ("user|type" when the device is left out).</summary>
         static string[] Acessos(bool comEquipamento = true) =>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -11,31 +10,19 @@ using System.Windows.Forms;
 using LiveCharts.Wpf;
 using VelvoDor.UserControls;
 using Xunit;
+using static VelvoDor.Tests.Telas;
 
 namespace VelvoDor.Tests
 {
     /// <summary>Payments and their receipt, the fee report and the access report (issue 9).</summary>
     public class PaymentsReportsTests
     {
-        /// <summary>Shows a screen of the menu panel on a form of its own, so its Load runs.</summary>
-        static Form NoPainel(UserControl tela)
-        {
-            var janela = new Form { Size = new Size(1400, 900) };
-            tela.Dock = DockStyle.Fill;
-            janela.Controls.Add(tela);
-            Dialogos.Capturar(() => janela.Show());
-            return janela;
-        }
-
-        static T Controle<T>(object tela, string nome) => Reflexao.Campo<T>(tela, nome);
-
         /// <summary>
         /// Runs acao answering what it opens as a user would: the confirmation with Sim (or Não), the save dialog
         /// with the file arquivo; message boxes are closed. Gives back the messages' texts.
         /// </summary>
         static List<string> Responder(Action acao, bool sim = true, string arquivo = null)
         {
-            var textoDe = typeof(Dialogos).GetMethod("TextoDe", BindingFlags.NonPublic | BindingFlags.Static);
             var textos = new List<string>();
             var vistas = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var timer = new Timer { Interval = 50 };
@@ -56,7 +43,7 @@ namespace VelvoDor.Tests
                     }
                     else if (f.Modal)
                     {
-                        textos.Add((string)textoDe.Invoke(null, new object[] { f }));
+                        textos.Add(Dialogos.TextoDe(f));
                         f.Close();
                     }
                 }

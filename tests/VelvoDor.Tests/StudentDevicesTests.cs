@@ -1,25 +1,21 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
-using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using VelvoDor.UserControls;
 using Xunit;
+using static VelvoDor.Tests.Telas;
 
 namespace VelvoDor.Tests
 {
     /// <summary>The student screen's device jobs and the access report's download (issue 10), against device stand-ins on 127.0.0.20-29.</summary>
     public class StudentDevicesTests
     {
-        static readonly string standIn = Path.Combine(Ambiente.PastaStubs, "DeviceStandIn", "bin", "Debug", "DeviceStandIn.exe");
-
         static Process Equipamento(string ip, string familia)
         {
-            var p = Processos.Iniciar(standIn, $"--ip {ip} --family {familia}");
+            var p = Processos.Iniciar(Equipamentos.StandIn, $"--ip {ip} --family {familia}");
             Assert.True(Processos.EsperarPorta(ip, familia == "qs" ? 8056 : 80) && Processos.EsperarPorta(ip, 80), "o equipamento " + ip + " não abriu a porta");
             return p;
         }
@@ -47,25 +43,15 @@ namespace VelvoDor.Tests
         /// <summary>Shows the screen on a form of its own (so Load runs) with every device ticked.</summary>
         static Form NaJanela(UserControl tela)
         {
-            var janela = new Form { Size = new Size(1400, 900) };
-            tela.Dock = DockStyle.Fill;
-            janela.Controls.Add(tela);
-            Dialogos.Capturar(() => janela.Show());
+            var janela = NoPainel(tela);
             foreach (DataGridViewRow linha in Controle<DataGridView>(tela, "dataGridView2").Rows)
                 linha.Cells[0].Value = true;
             return janela;
         }
 
-        static T Controle<T>(object tela, string nome) => Reflexao.Campo<T>(tela, nome);
-
-        static List<string> Clicar(object tela, string handler, params object[] args) => Dialogos.Capturar(() => Reflexao.Chamar(tela, handler, args));
-
-        static string Sessao(string ip) =>
-            (string)JObject.Parse(ApiControlId.WebJson.Send($"http://{ip}/login", "{\"login\":\"admin\",\"password\":\"admin\"}"))["session"];
-
         /// <summary>The user of a JSON-family device, or null.</summary>
         static JObject UsuarioJson(string ip, long id) =>
-            (JObject)JObject.Parse(ApiControlId.WebJson.Send($"http://{ip}/load_objects", "{\"object\":\"users\",\"where\":{\"users\":{\"id\":" + id + "}}}", Sessao(ip)))["users"].FirstOrDefault();
+            (JObject)JObject.Parse(ApiControlId.WebJson.Send($"http://{ip}/load_objects", "{\"object\":\"users\",\"where\":{\"users\":{\"id\":" + id + "}}}", Equipamentos.Sessao(ip)))["users"].FirstOrDefault();
 
         /// <summary>The user of a query-string device (updateUsuario with no field changes nothing and answers the user), or null.</summary>
         static JObject UsuarioQs(string ip, string id)
@@ -79,7 +65,7 @@ namespace VelvoDor.Tests
         /// <summary>Puts student id on both devices through their own APIs.</summary>
         static void NosEquipamentos(string ipJson, string ipQs, int id, string nome)
         {
-            ApiControlId.WebJson.Send($"http://{ipJson}/create_objects", "{\"object\":\"users\",\"values\":[{\"id\":" + id + ",\"registration\":\"" + id + "\",\"name\":\"" + nome + "\"}]}", Sessao(ipJson));
+            ApiControlId.WebJson.Send($"http://{ipJson}/create_objects", "{\"object\":\"users\",\"values\":[{\"id\":" + id + ",\"registration\":\"" + id + "\",\"name\":\"" + nome + "\"}]}", Equipamentos.Sessao(ipJson));
             Processos.Post($"http://{ipQs}/salvaUsuario?id={id}&nome={Uri.EscapeDataString(nome)}&cartao=&senha=", "");
         }
 
@@ -248,7 +234,7 @@ namespace VelvoDor.Tests
             try
             {
                 foreach (int id in new[] { 1, 2, 3 })
-                    ApiControlId.WebJson.Send("http://127.0.0.28/create_objects", "{\"object\":\"users\",\"values\":[{\"id\":" + id + ",\"name\":\"Aluno " + id + "\"}]}", Sessao("127.0.0.28"));
+                    ApiControlId.WebJson.Send("http://127.0.0.28/create_objects", "{\"object\":\"users\",\"values\":[{\"id\":" + id + ",\"name\":\"Aluno " + id + "\"}]}", Equipamentos.Sessao("127.0.0.28"));
                 Apresentar("127.0.0.28", "user_id=1");
                 Apresentar("127.0.0.28", "user_id=2");
 

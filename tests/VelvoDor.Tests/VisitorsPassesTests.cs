@@ -1,69 +1,20 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
 using Acesso_Jallevo.UserControls;
 using Newtonsoft.Json.Linq;
 using VelvoDor.UserControls;
 using Xunit;
+using static VelvoDor.Tests.Telas;
 
 namespace VelvoDor.Tests
 {
     /// <summary>Visitors, daily passes and the personal frequency report (issue 8).</summary>
     public class VisitorsPassesTests
     {
-        /// <summary>Shows a screen of the menu panel on a form of its own, so its Load runs.</summary>
-        static Form NoPainel(UserControl tela)
-        {
-            var janela = new Form { Size = new Size(1400, 900) };
-            tela.Dock = DockStyle.Fill;
-            janela.Controls.Add(tela);
-            Dialogos.Capturar(() => janela.Show());
-            return janela;
-        }
-
-        static List<string> Clicar(object tela, string handler) => Dialogos.Capturar(() => Reflexao.Chamar(tela, handler));
-
-        static T Controle<T>(object tela, string nome) => Reflexao.Campo<T>(tela, nome);
-
-        /// <summary>The device at ipDispositivo asks the access server about user idAluno (new_user_identified); gives back the answer.</summary>
-        static string PerguntarAoServidor(string ipDispositivo, long idAluno)
-        {
-            var ouvinte = new TcpListener(IPAddress.Loopback, 0);
-            ouvinte.Start();
-            try
-            {
-                using (var dispositivo = new TcpClient(new IPEndPoint(IPAddress.Parse(ipDispositivo), 0)))
-                {
-                    dispositivo.Connect(IPAddress.Loopback, ((IPEndPoint)ouvinte.LocalEndpoint).Port);
-                    using (Socket conexao = ouvinte.AcceptSocket())
-                    {
-                        string corpo = $"identifier_id=0&component_id=810373889&event=7&duress=0&time={DateTimeOffset.UtcNow.ToUnixTimeSeconds()}&portal_id=1" +
-                                       $"&user_id={idAluno}&user_name=Visitante&user_has_image=0&device_id=1";
-                        string pedido = "POST /API/new_user_identified.fcgi HTTP/1.1\r\nHost: 127.0.0.1:8055\r\nContent-Type: application/x-www-form-urlencoded\r\n" +
-                                        $"Content-Length: {corpo.Length}\r\nConnection: close\r\n\r\n{corpo}";
-                        typeof(F_MonitorConexao).GetMethod("TrataRequisicao", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { pedido, conexao });
-                    }
-                    dispositivo.ReceiveTimeout = 5000;
-                    using (var leitor = new StreamReader(dispositivo.GetStream(), Encoding.UTF8))
-                        return leitor.ReadToEnd();
-                }
-            }
-            finally { ouvinte.Stop(); }
-        }
-
-        static JArray UsuariosDoEquipamento(string ip)
-        {
-            string sessao = JObject.Parse(ApiControlId.WebJson.Send($"http://{ip}/login", "{\"login\":\"admin\",\"password\":\"admin\"}"))["session"].ToString();
-            return (JArray)JObject.Parse(ApiControlId.WebJson.Send($"http://{ip}/load_objects", "{\"object\":\"users\"}", sessao))["users"];
-        }
+        static JArray UsuariosDoEquipamento(string ip) =>
+            (JArray)JObject.Parse(ApiControlId.WebJson.Send($"http://{ip}/load_objects", "{\"object\":\"users\"}", Equipamentos.Sessao(ip)))["users"];
 
         [Fact]
         public void VisitanteCadastradoPassaDuasVezesENaTerceiraEhRecusado()
@@ -71,7 +22,7 @@ namespace VelvoDor.Tests
             Ambiente.Novo();
             Ambiente.Sql("INSERT INTO tb_equipamento (T_NOMEEQUIPAMENTO, N_IPEQUIPAMENTO, N_PORTA, T_USUARIO, T_SENHA, N_SENTIDO, N_ULTIMOIDACESSO) VALUES ('Catraca', 127000000002, 80, 'admin', 'admin', 1, 0)");
             Ambiente.Sql("INSERT INTO tb_saveModelo (N_IDEQUIPAMENTO, N_SIDMODELO) VALUES (1, 1)");
-            var equipamento = Processos.Iniciar(Path.Combine(Ambiente.PastaStubs, "DeviceStandIn", "bin", "Debug", "DeviceStandIn.exe"), "--ip 127.0.0.2 --family json");
+            var equipamento = Processos.Iniciar(Equipamentos.StandIn, "--ip 127.0.0.2 --family json");
             try
             {
                 Assert.True(Processos.EsperarPorta("127.0.0.2", 80), "o equipamento não abriu a porta 80");
@@ -93,9 +44,9 @@ namespace VelvoDor.Tests
                     Assert.Contains(UsuariosDoEquipamento("127.0.0.2"), u => (long)u["id"] == 1 && (string)u["name"] == "Visitante Teste");
 
                     // The access server lets the visitor through twice, then refuses.
-                    Assert.Contains("\"event\":7", PerguntarAoServidor("127.0.0.2", 1));
-                    Assert.Contains("\"event\":7", PerguntarAoServidor("127.0.0.2", 1));
-                    string terceira = PerguntarAoServidor("127.0.0.2", 1);
+                    Assert.Contains("\"event\":7", ServidorAcesso.Perguntar("127.0.0.2", 1, "Visitante"));
+                    Assert.Contains("\"event\":7", ServidorAcesso.Perguntar("127.0.0.2", 1, "Visitante"));
+                    string terceira = ServidorAcesso.Perguntar("127.0.0.2", 1, "Visitante");
                     Assert.Contains("\"event\":6", terceira);
                     Assert.Contains("Bloqueado!", terceira);
                     Assert.Equal(new[] { "Liberado", "Liberado", "Bloqueado" },
