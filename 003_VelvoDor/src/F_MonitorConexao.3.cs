@@ -341,6 +341,7 @@ namespace VelvoDor
                     if (resultadoEquip.Rows.Count > 0)
                     {
                         DataRow row = resultadoEquip.Rows[0];
+                        Globais.guardaIdEquip = row["N_IDEQUIP"].ToString();
                         sentidoGiro = int.Parse(row["N_SENTIDO"].ToString());
                         string ipSequencial = row["N_IPEQUIPAMENTO"].ToString();
                         ipSequencial = ipSequencial.PadLeft(12, '0');
@@ -515,6 +516,7 @@ namespace VelvoDor
                     if (resultadoEquip.Rows.Count > 0)
                     {
                         DataRow row = resultadoEquip.Rows[0];
+                        Globais.guardaIdEquip = row["N_IDEQUIP"].ToString();
                         sentidoGiro = int.Parse(row["N_SENTIDO"].ToString());
                         string ipSequencial = row["N_IPEQUIPAMENTO"].ToString();
                         ipSequencial = ipSequencial.PadLeft(12, '0');

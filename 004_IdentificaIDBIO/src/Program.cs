@@ -27,8 +27,6 @@ namespace Identifica_IDBIO
 
             _ = Task.Run(() => StartHttpServer());
 
-            _ = Task.Run(() => IdentificarUsuarios());
-
             while (isRunning)
             {
                 if (!IsSecondarySystemRunning("Jallevo-Block-Date-LITE"))
@@ -91,6 +89,9 @@ namespace Identifica_IDBIO
                 IPAddress ipAddress = IPAddress.Parse(ipServer);
                 server = new TcpListener(ipAddress, 8056);
                 server.Start();
+
+                // Reads the reader only once the port is its own: a copy that finds 8056 taken ends in the catch, before any finger
+                _ = Task.Run(() => IdentificarUsuarios());
 
                 Console.WriteLine("HTTP Server running at http://" + ipServer + ":8056/");
 

@@ -1,3 +1,5 @@
+using System.Configuration;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -8,6 +10,14 @@ namespace VelvoDor.Tests
     /// <summary>The main program starts, and the access server's joined names answer a device.</summary>
     public class BuildStartTests
     {
+        [Fact]
+        public void ProgramaConstruidoLevaAsConfiguracoesDoAppConfig()
+        {
+            var configuracoes = ConfigurationManager.OpenExeConfiguration(Path.Combine(Ambiente.PastaPrograma, "Jallevo-Block-Date-LITE.exe")).AppSettings.Settings;
+            Assert.Equal("localhost", configuracoes["servidorBanco"]?.Value);
+            Assert.Equal("localhost", configuracoes["servidorEmail"]?.Value);
+        }
+
         [Fact]
         public void MainAbreAJanelaDeLogin()
         {

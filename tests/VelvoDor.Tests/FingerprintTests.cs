@@ -75,6 +75,42 @@ namespace VelvoDor.Tests
         }
 
         [Fact]
+        public void SegundaCopiaSemAPortaTerminaSemTomarODedo()
+        {
+            string memoria = Preparar();
+            File.WriteAllText(Path.Combine(memoria, "42.tpl"), "");
+            string exe = Path.Combine(Ambiente.PastaPrograma, "integra_IDBIO", "Identifica_IDBIO.exe");
+            var leitor = new Dictionary<string, string> { ["IDBIO_MEMORIA"] = memoria };
+            Process programa = Programa();
+            var primeira = Processos.Iniciar(exe, env: leitor);
+            var lidos = new System.Collections.Concurrent.ConcurrentQueue<string>();
+            primeira.OutputDataReceived += (s, e) => { if (e.Data?.Contains("Identificado") == true) lidos.Enqueue(e.Data); };
+            try
+            {
+                Assert.True(Processos.EsperarPorta(Ip, 8056), "Identifica_IDBIO não abriu a porta 8056");
+                // the running copy held still, so that only the new one could take the finger meanwhile
+                Process.Start("kill", "-STOP " + primeira.Id).WaitForExit();
+                File.WriteAllText(Path.Combine(memoria, "dedo.novo"), "42");
+                File.Move(Path.Combine(memoria, "dedo.novo"), Path.Combine(memoria, "dedo"));
+                var segunda = Processos.Iniciar(exe, env: leitor);
+                Assert.True(segunda.WaitForExit(10000), "a segunda cópia não terminou");
+                Assert.Equal(1, segunda.ExitCode);
+                Assert.True(File.Exists(Path.Combine(memoria, "dedo")), "a segunda cópia tomou o dedo");
+
+                Process.Start("kill", "-CONT " + primeira.Id).WaitForExit();
+                Reflexao.Esperar(5000, () => !lidos.IsEmpty);
+                Assert.Equal(new[] { "ID 42 Identificado" }, lidos);
+            }
+            finally
+            {
+                Process.Start("kill", "-CONT " + primeira.Id).WaitForExit();
+                PararIdentificacao();
+                Processos.Parar(primeira);
+                Processos.Parar(programa);
+            }
+        }
+
+        [Fact]
         public void DigitalCadastradaLiberaPeloMonitorEDesconhecidaNaoEnviaNada()
         {
             string memoria = Preparar();

@@ -423,6 +423,7 @@ namespace VelvoDor.Tests
                 Assert.Equal(new DateTime(1990, 5, 10), C<DateTimePicker>(tela, "dateTimePicker3").Value.Date);
                 Assert.Equal(DateTime.Today.AddDays(30), C<DateTimePicker>(tela, "dateTimePicker2").Value.Date);
                 Assert.Equal("1", Globais.idAlunoRenovacao);
+                Assert.Equal("Manhã", C<ComboBox>(tela, "cb_horario").Text);
 
                 Clicar(tela, "btn_editar_Click_1");
                 Assert.True(C<TextBox>(tela, "nomeCompleto").Enabled);
@@ -642,14 +643,14 @@ namespace VelvoDor.Tests
         public void ProfessorCadastradoListadoEExcluido()
         {
             ModuloTreino();
-            BancoTreino.RodaScript("DELETE FROM tb_login WHERE T_CPF = '55566677788' OR T_NOMEPROFESSOR = 'Paula Treinadora'");
+            BancoTreino.RodaScript("DELETE FROM tb_login WHERE T_CPF = '55566677788' OR T_NOMEPROFESSOR = 'Paula Conceição'");
             using (var janela = Janela())
             {
                 var tela = AbrirCadastro(janela);
                 void Digitar()
                 {
                     C<MaskedTextBox>(tela, "mtb_cpfProfessor").Text = "55566677788";
-                    C<TextBox>(tela, "tb_nomeProfessor").Text = "Paula Treinadora";
+                    C<TextBox>(tela, "tb_nomeProfessor").Text = "Paula Conceição";
                     C<TextBox>(tela, "tb_emailProfessor").Text = "paula@professor.example";
                 }
                 Assert.Contains(Clicar(tela, "btn_cadastrarProfessor_Click"), m => m.Contains("Todos os campos devem ser preenchidos."));
@@ -660,14 +661,15 @@ namespace VelvoDor.Tests
                 Assert.Equal(new object[] { "55566677788", "55566677788", "paula@professor.example", 1 }, professor.ItemArray.Skip(1));
                 Assert.Equal("", C<TextBox>(tela, "tb_nomeProfessor").Text);
                 var lista = C<DataGridView>(tela, "dgv_professor");
-                Assert.Equal(new object[] { "Paula Treinadora" }, lista.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value));
+                Assert.Equal(new object[] { "Paula Conceição" }, lista.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value));
+                Assert.Equal("Usuário", lista.Columns[1].HeaderText);
 
                 Digitar();
                 Assert.Contains(Clicar(tela, "btn_cadastrarProfessor_Click"), m => m.Contains("CPF ou Nome do Professor já cadastrado."));
 
                 EscolherLinha(tela, "dgv_professor", "dgv_professor_CellDoubleClick", 0);
                 Assert.Equal(professor["N_IDUSUARIO"].ToString(), Globais.idProfessor);
-                Assert.Equal("Paula Treinadora", C<TextBox>(tela, "tb_nomeProfessor").Text);
+                Assert.Equal("Paula Conceição", C<TextBox>(tela, "tb_nomeProfessor").Text);
                 var textos = Dialogos.Capturar(() => Reflexao.Chamar(tela, "btn_excluirProfessor_Click"), DialogResult.Yes);
                 Assert.Contains(textos, m => m.Contains("Professor deletado com sucesso!"));
                 Assert.Equal(0L, Conta($"SELECT COUNT(*) FROM tb_login WHERE N_IDEMPRESA = {Empresa}"));

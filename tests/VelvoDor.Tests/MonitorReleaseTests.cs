@@ -193,10 +193,17 @@ namespace VelvoDor.Tests
                     var senhaErrada = Apresentar("127.0.0.13", "id=1&senha=9999");
                     Assert.Null(senhaErrada["giro"]);
                     Assert.StartsWith("HTTP/1.1 500", (string)senhaErrada["resposta"]);
-                    Assert.Equal(new[] { "2|Bloqueado", "1|Liberado" }, Acessos(false));
+                    Assert.Equal(new[] { "2|1|Bloqueado", "1|1|Liberado" }, Acessos());
                     // Only the lines each request writes first: the log's timer can drop text added while it copies (left as it is).
                     Assert.Contains("ID recebido do cliente: 2", monitor.tb_log.Text);
                     Assert.Contains("Senha recebida do cliente: ****", monitor.tb_log.Text);
+
+                    // both in the access report, under the device's name
+                    Ambiente.Sql($"INSERT INTO tb_guardaPeriodoAcessos VALUES ('{DateTime.Today:yyyy-MM-dd} 00:00', '{DateTime.Today:yyyy-MM-dd} 23:59')");
+                    var relatorio = new relatorioAcessos();
+                    using (Telas.NoPainel(relatorio))
+                        Assert.Equal(new[] { "Catraca 127.0.0.13|Bruno Lima|Bloqueado", "Catraca 127.0.0.13|Ana Souza|Liberado" },
+                            Reflexao.Campo<DataGridView>(relatorio, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(l => $"{l.Cells["EQUIPAMENTO"].Value}|{l.Cells["Nome"].Value}|{l.Cells["Tipo de acesso"].Value}"));
                 }
                 finally { Fechar(monitor); }
             }

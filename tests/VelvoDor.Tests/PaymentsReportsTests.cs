@@ -273,6 +273,21 @@ namespace VelvoDor.Tests
         }
 
         [Fact]
+        public void PrimeiraAberturaSemPeriodoGuardadoListaAsDeHojeSemErro()
+        {
+            Ambiente.Novo();
+            Mensalidades();
+            Ambiente.Sql("DELETE FROM tb_guardaPeriodoRelatorio");
+            var tela = new relatorioMensalidades { Dock = DockStyle.Fill };
+            using (var janela = new Form { Size = new System.Drawing.Size(1400, 900) })
+            {
+                janela.Controls.Add(tela);
+                Assert.Empty(Dialogos.Capturar(() => janela.Show()));
+                Assert.Equal(new[] { "3", "2" }, Ids(Controle<DataGridView>(tela, "dataGridView1")));
+            }
+        }
+
+        [Fact]
         public void PdfDoRelatorioDeMensalidades()
         {
             string pasta = Ambiente.Novo();

@@ -130,8 +130,9 @@ namespace VelvoDor.Tests
                     Clicar(tela, "btn_editar_Click_1");
                     Controle<TextBox>(tela, "nomeCompleto").Text = "Ana Lima";
                     Controle<TextBox>(tela, "tb_senha").Text = "4321";
-                    Controle<ComboBox>(tela, "cb_horario").SelectedIndex = 0;
+                    // the schedule as the double-click chose it
                     Assert.Contains(Clicar(tela, "btn_salvar_Click_1"), m => m.Contains("Salvo com sucesso"));
+                    Assert.Equal(new object[] { "Ana Lima", 1L }, Ambiente.Sql("SELECT T_NOMECOMPLETO, N_IDHORARIO FROM tb_aluno").Rows.Cast<DataRow>().Single().ItemArray);
 
                     Reflexao.Esperar(5000, () => (string)UsuarioQs("127.0.0.23", "1")["nome"] == "Ana Lima");
                     Assert.Equal("Ana Lima", (string)UsuarioQs("127.0.0.23", "1")["nome"]);

@@ -130,8 +130,9 @@ namespace VelvoDor.UserControls
             dateTimePicker1.Text = dataGridView1.SelectedRows[0].Cells[11].Value.ToString();
             dateTimePicker2.Text = dataGridView1.SelectedRows[0].Cells[12].Value.ToString();
             tb_senha.Text = dataGridView1.SelectedRows[0].Cells[13].Value.ToString();
-            // The schedule is chosen by value rather than by text, using the ID from column 14.
-            cb_horario.SelectedValue = dataGridView1.SelectedRows[0].Cells[14].Value.ToString();
+            // The schedule is chosen by value rather than by text, using the ID from column 14 as it is (Int64, like
+            // the combo's values: Mono matches a value only of the same type).
+            cb_horario.SelectedValue = dataGridView1.SelectedRows[0].Cells[14].Value;
             tb_observacao.Text = dataGridView1.SelectedRows[0].Cells[15].Value.ToString();
             tb_email.Text = dataGridView1.SelectedRows[0].Cells[16].Value.ToString();
 

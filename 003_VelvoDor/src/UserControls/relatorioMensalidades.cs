@@ -141,7 +141,9 @@ namespace VelvoDor.UserControls
 
             // The saved period is applied only when exactly one row exists. With no row, as on a
             // first run, or with several rows, the pickers keep their current value, which for a
-            // new DateTimePicker is the current date.
+            // new DateTimePicker is the current date and time; the end takes the start's instant,
+            // since each picker took its own at creation and the end was created first.
+            dateTimePicker2.Value = dateTimePicker1.Value;
             if (dadosRecebidosPeriodoRelatorio.Rows.Count == 1)
             {
                 string formatoData = "yyyy-MM-dd"; // Formato das datas armazenadas no banco
