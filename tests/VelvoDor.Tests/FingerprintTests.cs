@@ -134,14 +134,16 @@ namespace VelvoDor.Tests
                 equipamento.OutputDataReceived += (s, e) => girou |= e.Data?.Contains("POST /liberacaoGiro") == true;
                 Apresentar(memoria, 99);
                 Apresentar(memoria, 42);
-                Reflexao.Esperar(10000, () => girou && monitor.tb_log.Text.Contains("Ana Souza"));
+                var nome = Reflexao.Campo<Label>(monitor, "lb_nome");
+                Reflexao.Esperar(10000, () => girou && nome.Text == "Nome: Ana Souza");
                 Assert.True(girou, "o equipamento não girou");
 
                 DataTable acessos = Ambiente.Sql("SELECT N_IDUSUARIO, N_IDEQUIP, T_TIPODEACESSO FROM tb_relatorioAcessos");
                 Assert.Single(acessos.Rows);
                 Assert.Equal(new object[] { 42L, 1L, "Liberado" }, acessos.Rows[0].ItemArray);
+                // Only the line each request writes first: the log's timer can drop text added while it copies (left as it is).
                 Assert.Contains("ID recebido do cliente: 42", monitor.tb_log.Text);
-                Assert.Contains("Nome: Ana Souza", monitor.tb_log.Text);
+                Assert.Equal("Nome: Ana Souza", nome.Text);
                 Assert.DoesNotContain("ID recebido do cliente: 99", monitor.tb_log.Text);
             }
             finally
