@@ -135,7 +135,7 @@ namespace VelvoDor.Tests
                 Apresentar(memoria, 99);
                 Apresentar(memoria, 42);
                 var nome = Reflexao.Campo<Label>(monitor, "lb_nome");
-                Reflexao.Esperar(10000, () => girou && nome.Text == "Nome: Ana Souza");
+                Reflexao.Esperar(10000, () => girou && nome.Text == "Nome: Ana Souza" && Globais.textoLog == "");
                 Assert.True(girou, "o equipamento não girou");
 
                 DataTable acessos = Ambiente.Sql("SELECT N_IDUSUARIO, N_IDEQUIP, T_TIPODEACESSO FROM tb_relatorioAcessos");
