@@ -42,6 +42,18 @@ namespace VelvoDor
                 throw ex;
             }
         }
+        // Consultas novas: os valores vão como parâmetros
+        public static DataTable RodaScript(string sql, params SQLiteParameter[] parametros)
+        {
+            DataTable tabela = new DataTable();
+            using (SQLiteConnection conexao = ConexaoBanco())
+            using (SQLiteCommand comando = new SQLiteCommand(sql, conexao))
+            {
+                comando.Parameters.AddRange(parametros);
+                new SQLiteDataAdapter(comando).Fill(tabela);
+            }
+            return tabela;
+        }
 
     }
 }

@@ -10,6 +10,7 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 using System.Windows.Forms;
+using VelvoDor.UserControls;
 
 namespace VelvoDor
 {
@@ -95,13 +96,6 @@ namespace VelvoDor
             return numero;
         }
 
-        // 192168001010 -> 192.168.1.10
-        private static string NumeroParaIp(string numero)
-        {
-            numero = numero.PadLeft(12, '0');
-            return int.Parse(numero.Substring(0, 3)) + "." + int.Parse(numero.Substring(3, 3)) + "." + int.Parse(numero.Substring(6, 3)) + "." + int.Parse(numero.Substring(9, 3));
-        }
-
         private void btn_novo_Click(object sender, EventArgs e)
         {
             limpaCampos();
@@ -183,7 +177,7 @@ namespace VelvoDor
             DataGridViewRow linha = dataGridView1.Rows[e.RowIndex];
             tb_id.Text = linha.Cells["ID"].Value.ToString();
             tb_nome.Text = linha.Cells["Equipamento"].Value.ToString();
-            tb_ip.Text = NumeroParaIp(linha.Cells["IP"].Value.ToString());
+            tb_ip.Text = CadastroAluno.FormatarIp(linha.Cells["IP"].Value.ToString()).TrimEnd('/');
             tb_porta.Text = linha.Cells["Porta"].Value.ToString();
             tb_usuario.Text = linha.Cells["Usuário"].Value.ToString();
             tb_senha.Text = linha.Cells["Senha"].Value.ToString();

@@ -28,15 +28,8 @@ namespace VelvoDor
             }
 
             // O nome é gravado em maiúsculas pelo cadastro de usuários e a senha como foi digitada
-            DataTable usuario = new DataTable();
-            using (SQLiteConnection conexao = Banco.ConexaoBanco())
-            using (SQLiteCommand comando = conexao.CreateCommand())
-            {
-                comando.CommandText = "SELECT N_IDUSUARIO, T_NOMEUSUARIO, T_SENHAUSUARIO FROM tb_usuarios WHERE T_NOMEUSUARIO = @nome AND T_SENHAUSUARIO = @senha";
-                comando.Parameters.AddWithValue("@nome", tb_usuario.Text.ToUpper());
-                comando.Parameters.AddWithValue("@senha", tb_senha.Text);
-                new SQLiteDataAdapter(comando).Fill(usuario);
-            }
+            DataTable usuario = Banco.RodaScript("SELECT N_IDUSUARIO, T_NOMEUSUARIO, T_SENHAUSUARIO FROM tb_usuarios WHERE T_NOMEUSUARIO = @nome AND T_SENHAUSUARIO = @senha",
+                new SQLiteParameter("@nome", tb_usuario.Text.ToUpper()), new SQLiteParameter("@senha", tb_senha.Text));
 
             if (usuario.Rows.Count == 0)
             {
@@ -51,7 +44,7 @@ namespace VelvoDor
             Globais.nomeUsuarioLogado = usuario.Rows[0]["T_NOMEUSUARIO"].ToString();
             Globais.senhaUsuarioLogado = usuario.Rows[0]["T_SENHAUSUARIO"].ToString();
 
-            DataTable nivel = Banco.RodaScript("SELECT N_SNIVEL FROM tb_savenivel WHERE N_SUSUARIO = " + Globais.idUsuarioLogado);
+            DataTable nivel = Banco.RodaScript("SELECT N_SNIVEL FROM tb_savenivel WHERE N_SUSUARIO = @id", new SQLiteParameter("@id", Globais.idUsuarioLogado));
             Globais.nivelDeAcesso = nivel.Rows.Count > 0 ? nivel.Rows[0]["N_SNIVEL"].ToString() : "";
 
             // ID da empresa usado nas gravações do banco de treinos e na verificação de empresa ativa (fica 0 sem empresa cadastrada)

@@ -19,24 +19,12 @@ namespace VelvoDor
     public partial class F_Renovacao : Form
     {
         /// <summary>
-        /// Item da combo de formas de pagamento; a posição na combo é o código gravado (0 Dinheiro,
-        /// 1 PIX, 2 Débito, 3 Crédito, 4 Boleto Bancário, 5 Outro).
+        /// Item da combo de formas de pagamento, o mesmo do relatório de mensalidades; a posição na combo
+        /// é o código gravado (0 Dinheiro, 1 PIX, 2 Débito, 3 Crédito, 4 Boleto Bancário, 5 Outro).
         /// </summary>
-        public class FormaPagamento
+        public class FormaPagamento : UserControls.relatorioMensalidades.FormaPagamento
         {
-            public int ID { get; set; }
-            public string Nome { get; set; }
-
-            public FormaPagamento(int id, string nome)
-            {
-                ID = id;
-                Nome = nome;
-            }
-
-            public override string ToString()
-            {
-                return Nome;
-            }
+            public FormaPagamento(int id, string nome) : base(id, nome) { }
         }
 
         public F_Renovacao()
@@ -146,10 +134,7 @@ namespace VelvoDor
                     }
 
                     // ID do pagamento que acabou de ser gravado, copiado para o banco de treinos
-                    using (SQLiteCommand comando = new SQLiteCommand("SELECT last_insert_rowid()", conexao))
-                    {
-                        idPagamento = Convert.ToInt64(comando.ExecuteScalar());
-                    }
+                    idPagamento = conexao.LastInsertRowId;
                 }
             }
             catch (Exception erro)

@@ -9,6 +9,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Data;
+using System.Data.SQLite;
 using System.IO;
 using System.Net;
 using System.Windows.Forms;
@@ -72,9 +73,9 @@ namespace VelvoDor
 
                 try
                 {
-                    string urlDevice = CadastroAluno.FormatarIp(row.Cells[3].Value.ToString().PadLeft(12, '0'));
+                    string urlDevice = CadastroAluno.FormatarIp(row.Cells[3].Value.ToString());
 
-                    DataTable equipamento = Banco.RodaScript($"SELECT tb_equipamento.T_USUARIO, tb_equipamento.T_SENHA, tb_saveModelo.N_SIDMODELO FROM tb_equipamento JOIN tb_saveModelo ON tb_equipamento.N_IDEQUIP = tb_saveModelo.N_IDEQUIPAMENTO WHERE tb_equipamento.N_IDEQUIP = {idEquip}");
+                    DataTable equipamento = Banco.RodaScript("SELECT tb_equipamento.T_USUARIO, tb_equipamento.T_SENHA, tb_saveModelo.N_SIDMODELO FROM tb_equipamento JOIN tb_saveModelo ON tb_equipamento.N_IDEQUIP = tb_saveModelo.N_IDEQUIPAMENTO WHERE tb_equipamento.N_IDEQUIP = @id", new SQLiteParameter("@id", idEquip));
 
                     if (equipamento.Rows.Count == 0)
                     {

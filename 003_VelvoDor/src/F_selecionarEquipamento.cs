@@ -9,6 +9,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Data;
+using System.Data.SQLite;
 using System.IO;
 using System.Windows.Forms;
 using VelvoDor.UserControls;
@@ -53,7 +54,7 @@ namespace VelvoDor.Forms
 
             try
             {
-                DataTable equipamento = Banco.RodaScript($"SELECT tb_equipamento.T_NOMEEQUIPAMENTO, tb_equipamento.N_IPEQUIPAMENTO, tb_equipamento.T_USUARIO, tb_equipamento.T_SENHA, tb_saveModelo.N_SIDMODELO FROM tb_equipamento JOIN tb_saveModelo ON tb_equipamento.N_IDEQUIP = tb_saveModelo.N_IDEQUIPAMENTO WHERE tb_equipamento.N_IDEQUIP = {idEquip}");
+                DataTable equipamento = Banco.RodaScript("SELECT tb_equipamento.T_NOMEEQUIPAMENTO, tb_equipamento.N_IPEQUIPAMENTO, tb_equipamento.T_USUARIO, tb_equipamento.T_SENHA, tb_saveModelo.N_SIDMODELO FROM tb_equipamento JOIN tb_saveModelo ON tb_equipamento.N_IDEQUIP = tb_saveModelo.N_IDEQUIPAMENTO WHERE tb_equipamento.N_IDEQUIP = @id", new SQLiteParameter("@id", idEquip));
 
                 if (equipamento.Rows.Count == 0)
                 {
@@ -70,7 +71,7 @@ namespace VelvoDor.Forms
                     return;
                 }
 
-                string urlDevice = CadastroAluno.FormatarIp(equipamento.Rows[0]["N_IPEQUIPAMENTO"].ToString().PadLeft(12, '0'));
+                string urlDevice = CadastroAluno.FormatarIp(equipamento.Rows[0]["N_IPEQUIPAMENTO"].ToString());
 
                 // Login e Sessão
                 string dadosLogin = JsonConvert.SerializeObject(new { login = equipamento.Rows[0]["T_USUARIO"].ToString(), password = equipamento.Rows[0]["T_SENHA"].ToString() });

@@ -105,6 +105,28 @@ namespace VelvoDor.Tests
         }
 
         [Fact]
+        public void EnderecoGravadoSemOsZerosDaFrenteVoltaInteiroNaEdicaoENoCadastroDeAlunos()
+        {
+            // N_IPEQUIPAMENTO is an INTEGER: 10.0.0.5 comes back as 10000000005, eleven digits
+            Ambiente.Novo();
+            Globais.idUsuarioLogado = "1";
+            Ambiente.Sql("INSERT INTO tb_equipamento (T_NOMEEQUIPAMENTO, N_IPEQUIPAMENTO, N_PORTA, T_USUARIO, T_SENHA, N_SENTIDO) VALUES ('Catraca', 10000000005, 80, 'admin', 'admin', 1)");
+            Ambiente.Sql("INSERT INTO tb_saveModelo (N_IDEQUIPAMENTO, N_SIDMODELO) VALUES (1, 1)");
+            using (var tela = new F_CadastroEquipamento())
+            {
+                Dialogos.Capturar(() => tela.Show());
+                Clicar(tela, "dataGridView1_CellDoubleClick", tela, new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal("10.0.0.5", Controle<TextBox>(tela, "tb_ip").Text);
+            }
+            var aluno = new CadastroAluno();
+            using (NoPainel(aluno))
+            {
+                Controle<DataGridView>(aluno, "dataGridView2").Rows[0].Cells[0].Value = true;
+                Assert.Equal(new[] { "10.0.0.5/|Catraca" }, (System.Collections.Generic.List<string>)Reflexao.Chamar(aluno, "ObterListaIPs"));
+            }
+        }
+
+        [Fact]
         public void ConfiguracaoLigaEDesligaOBotaoDoLeitorNoCadastroDeAlunos()
         {
             Ambiente.Novo();

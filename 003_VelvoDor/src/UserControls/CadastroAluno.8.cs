@@ -15,6 +15,8 @@ namespace VelvoDor.UserControls
         
         internal static string FormatarIp(string numero)
         {
+            // The INTEGER column drops leading zeros: 10.0.0.5 is read back as 10000000005
+            numero = numero.PadLeft(12, '0');
             if (numero.Length != 12)
                 throw new ArgumentException("O número não está no formato correto.");
 

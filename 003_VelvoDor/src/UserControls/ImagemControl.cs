@@ -6,7 +6,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using VelvoDor;
 
 namespace Acesso_Jallevo.UserControls
 {
@@ -23,12 +22,12 @@ namespace Acesso_Jallevo.UserControls
         private void ImagemControl_Load(object sender, EventArgs e)
         {
             string caminhoImagem = CaminhoImagemPadrao;
-            if (!string.IsNullOrEmpty(CaminhoImagemPersonalizada) && File.Exists(CaminhoImagemPersonalizada))
+            if (File.Exists(CaminhoImagemPersonalizada))
             {
                 caminhoImagem = CaminhoImagemPersonalizada;
             }
 
-            if (!string.IsNullOrEmpty(caminhoImagem) && File.Exists(caminhoImagem))
+            if (File.Exists(caminhoImagem))
             {
                 pb_logo.Image = Image.FromFile(caminhoImagem);
             }

@@ -36,14 +36,8 @@ namespace Acesso_Jallevo.UserControls
 
         private void atualizaDiarias()
         {
-            DataTable diarias = new DataTable();
-            using (SQLiteConnection conexao = Banco.ConexaoBanco())
-            {
-                SQLiteCommand comando = new SQLiteCommand("SELECT N_IDDIARIA as 'ID', T_NOMECOMPLETO as 'Nome', N_VALORDIARIA as 'Valor', N_FORMADEPAGAMENTO as 'Forma de pagamento', T_DATAEHORA as 'Data e hora' FROM tb_diarias WHERE substr(T_DATAEHORA, 1, 10) = @hoje ORDER BY T_DATAEHORA", conexao);
-                comando.Parameters.AddWithValue("@hoje", DateTime.Now.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture));
-                new SQLiteDataAdapter(comando).Fill(diarias);
-            }
-            dataGridView1.DataSource = diarias;
+            dataGridView1.DataSource = Banco.RodaScript("SELECT N_IDDIARIA as 'ID', T_NOMECOMPLETO as 'Nome', N_VALORDIARIA as 'Valor', N_FORMADEPAGAMENTO as 'Forma de pagamento', T_DATAEHORA as 'Data e hora' FROM tb_diarias WHERE substr(T_DATAEHORA, 1, 10) = @hoje ORDER BY T_DATAEHORA",
+                new SQLiteParameter("@hoje", DateTime.Now.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture)));
             dataGridView1.ClearSelection();
         }
 
@@ -57,16 +51,7 @@ namespace Acesso_Jallevo.UserControls
             }
             else if (e.ColumnIndex == 3 && e.Value != null && e.Value != DBNull.Value)
             {
-                switch (Convert.ToInt32(e.Value))
-                {
-                    case 0: e.Value = "Dinheiro"; break;
-                    case 1: e.Value = "PIX"; break;
-                    case 2: e.Value = "Débito"; break;
-                    case 3: e.Value = "Crédito"; break;
-                    case 4: e.Value = "Boleto Bancário"; break;
-                    case 5: e.Value = "Outro"; break;
-                    default: e.Value = "Desconhecido"; break;
-                }
+                e.Value = relatorioMensalidades.GetNomeFormaPagamento(Convert.ToInt32(e.Value));
                 e.FormattingApplied = true;
             }
         }

@@ -25,7 +25,7 @@ namespace Acesso_Jallevo.UserControls
         {
             //=====================CONFIGURAÇÕES DE PERMISSÃO USUARIO==================
             DataTable permissao = Banco.RodaScript("SELECT P_NOVOHORARIO, P_SALVARHORARIO, P_EDITARHORARIO, P_EXCLUIRHORARIO, P_NOVAFAIXA, P_SALVARFAIXA, P_EDITARFAIXA, P_EXCLUIRFAIXA " +
-                "FROM tb_permissaoUsuarios WHERE N_IDUSUARIOSISTEMA = " + Globais.idUsuarioLogado);
+                "FROM tb_permissaoUsuarios WHERE N_IDUSUARIOSISTEMA = @id", new SQLiteParameter("@id", Globais.idUsuarioLogado));
 
             if (permissao.Rows.Count > 0)
             {
@@ -44,11 +44,6 @@ namespace Acesso_Jallevo.UserControls
                 MessageBox.Show("Não foi possível encontrar as permissões desse usuário!");
                 Application.Exit();
             }
-
-            Globais.editandoHorario = false;
-            Globais.editandoFaixa = false;
-            Globais.guardaIDfaixa = 0;
-            Globais.apagaHorario = false;
 
             atualizaHorarios();
             limpaHorario();
@@ -188,7 +183,7 @@ namespace Acesso_Jallevo.UserControls
             string idHorario = tb_idHorario.Text == "" ? "0" : tb_idHorario.Text;
             dgv_faixas.DataSource = Banco.RodaScript("SELECT rowid as 'ID', N_HORARIOINICIO as 'Início', N_HORARIOFINAL as 'Final', " +
                 "N_SEGUNDA as 'Seg', N_TERCA as 'Ter', N_QUARTA as 'Qua', N_QUINTA as 'Qui', N_SEXTA as 'Sex', N_SABADO as 'Sáb', N_DOMINGO as 'Dom' " +
-                "FROM tb_faixasDeHorario WHERE N_IDHORARIO = " + idHorario + " ORDER BY N_HORARIOINICIO");
+                "FROM tb_faixasDeHorario WHERE N_IDHORARIO = @id ORDER BY N_HORARIOINICIO", new SQLiteParameter("@id", idHorario));
             dgv_faixas.Columns[0].Visible = false;
             for (int i = 3; i < dgv_faixas.Columns.Count; i++)
                 dgv_faixas.Columns[i].Width = 40;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SQLite;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -184,7 +185,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
                         //Recebe nome do equipamento
                         string nomeEquipamento = validaIP[1];
 
-                        DataTable equipamento = Banco.RodaScript("SELECT tb_equipamento.N_IDEQUIP, tb_equipamento.N_SENTIDO, tb_savemodelo.N_SIDMODELO FROM tb_equipamento JOIN tb_savemodelo ON tb_equipamento.N_IDEQUIP = tb_savemodelo.N_IDEQUIPAMENTO WHERE N_IPEQUIPAMENTO = " + recebeIpAntesFormatar);
+                        DataTable equipamento = Banco.RodaScript("SELECT tb_equipamento.N_IDEQUIP, tb_equipamento.N_SENTIDO, tb_savemodelo.N_SIDMODELO FROM tb_equipamento JOIN tb_savemodelo ON tb_equipamento.N_IDEQUIP = tb_savemodelo.N_IDEQUIPAMENTO WHERE N_IPEQUIPAMENTO = @ip", new SQLiteParameter("@ip", recebeIpAntesFormatar));
 
                         if (equipamento.Rows.Count > 0)
                         {
@@ -795,7 +796,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
                         string ipSelecionado = validaIP[0] + '/';
                         string nomeEquipamento = validaIP[1];
 
-                        DataTable equipamento = Banco.RodaScript("SELECT tb_equipamento.N_IDEQUIP, tb_equipamento.N_SENTIDO, tb_savemodelo.N_SIDMODELO FROM tb_equipamento JOIN tb_savemodelo ON tb_equipamento.N_IDEQUIP = tb_savemodelo.N_IDEQUIPAMENTO WHERE N_IPEQUIPAMENTO = " + recebeIpAntesFormatar);
+                        DataTable equipamento = Banco.RodaScript("SELECT tb_equipamento.N_IDEQUIP, tb_equipamento.N_SENTIDO, tb_savemodelo.N_SIDMODELO FROM tb_equipamento JOIN tb_savemodelo ON tb_equipamento.N_IDEQUIP = tb_savemodelo.N_IDEQUIPAMENTO WHERE N_IPEQUIPAMENTO = @ip", new SQLiteParameter("@ip", recebeIpAntesFormatar));
 
                         if (equipamento.Rows.Count > 0)
                         {

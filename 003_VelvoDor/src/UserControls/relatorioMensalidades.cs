@@ -290,7 +290,7 @@ ORDER BY
         /// numbering the list filter gets from SelectedIndex - 1: code 2 is 'Débito', which is
         /// combo index 3. Any code outside 0-5 yields 'Desconhecido'.
         /// </summary>
-        private string GetNomeFormaPagamento(int id)
+        internal static string GetNomeFormaPagamento(int id)
         {
             switch (id)
             {

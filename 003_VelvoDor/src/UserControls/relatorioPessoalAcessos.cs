@@ -50,18 +50,13 @@ namespace Acesso_Jallevo.UserControls
                 return;
             }
 
-            DataTable acessos = new DataTable();
-            using (SQLiteConnection conexao = Banco.ConexaoBanco())
-            {
-                SQLiteCommand comando = new SQLiteCommand("SELECT tb_equipamento.N_IDEQUIP as 'ID', tb_equipamento.T_NOMEEQUIPAMENTO as 'EQUIPAMENTO', tb_relatorioAcessos.N_IDUSUARIO as 'ID Usuário', tb_aluno.T_NOMECOMPLETO as 'Nome', tb_relatorioAcessos.T_DATAEHORA as 'Data e Hora', tb_relatorioAcessos.T_TIPODEACESSO as 'Tipo de acesso' " +
+            DataTable acessos = Banco.RodaScript("SELECT tb_equipamento.N_IDEQUIP as 'ID', tb_equipamento.T_NOMEEQUIPAMENTO as 'EQUIPAMENTO', tb_relatorioAcessos.N_IDUSUARIO as 'ID Usuário', tb_aluno.T_NOMECOMPLETO as 'Nome', tb_relatorioAcessos.T_DATAEHORA as 'Data e Hora', tb_relatorioAcessos.T_TIPODEACESSO as 'Tipo de acesso' " +
                     "FROM tb_relatorioAcessos LEFT JOIN tb_equipamento ON tb_relatorioAcessos.N_IDEQUIP = tb_equipamento.N_IDEQUIP JOIN tb_aluno ON tb_relatorioAcessos.N_IDUSUARIO = tb_aluno.N_IDALUNO " +
                     "WHERE tb_relatorioAcessos.N_IDUSUARIO = @id AND tb_relatorioAcessos.T_DATAEHORA BETWEEN @inicio AND @fim " +
-                    "ORDER BY tb_relatorioAcessos.T_DATAEHORA ASC", conexao);
-                comando.Parameters.AddWithValue("@id", Convert.ToInt64(cb_pessoa.SelectedValue));
-                comando.Parameters.AddWithValue("@inicio", dateTimePicker1.Value.ToString("yyyy-MM-dd HH:mm:00", CultureInfo.InvariantCulture));
-                comando.Parameters.AddWithValue("@fim", dateTimePicker2.Value.ToString("yyyy-MM-dd HH:mm:59", CultureInfo.InvariantCulture));
-                new SQLiteDataAdapter(comando).Fill(acessos);
-            }
+                    "ORDER BY tb_relatorioAcessos.T_DATAEHORA ASC",
+                new SQLiteParameter("@id", Convert.ToInt64(cb_pessoa.SelectedValue)),
+                new SQLiteParameter("@inicio", dateTimePicker1.Value.ToString("yyyy-MM-dd HH:mm:00", CultureInfo.InvariantCulture)),
+                new SQLiteParameter("@fim", dateTimePicker2.Value.ToString("yyyy-MM-dd HH:mm:59", CultureInfo.InvariantCulture)));
 
             dataGridView1.DataSource = acessos;
             lb_total.Text = "Total de acessos: " + acessos.Rows.Count;

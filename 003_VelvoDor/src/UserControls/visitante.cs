@@ -114,7 +114,7 @@ namespace Acesso_Jallevo.UserControls
                         EnviarParaControlID(urlDevice, nomeEquipErro, idVisitante, nome);
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     tb_logEnvio.Text += $"\r\n[{DateTime.Now}]  Erro ao enviar visitante - Equipamento: {nomeEquipErro}";
                 }
@@ -171,7 +171,7 @@ namespace Acesso_Jallevo.UserControls
                         tb_logEnvio.Text += "\r\n[" + DateTime.Now.ToString() + "]  Excluido com sucesso equipamento: " + nomeEquipErro + "\r\n";
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     tb_logEnvio.Text += $"\r\n[{DateTime.Now}]  Erro ao excluir visitante - Equipamento: {nomeEquipErro}";
                 }
@@ -211,7 +211,7 @@ namespace Acesso_Jallevo.UserControls
             {
                 if (!row.IsNewRow && Convert.ToBoolean(row.Cells[0].FormattedValue))
                 {
-                    string ip = CadastroAluno.FormatarIp(row.Cells[3].Value.ToString().PadLeft(12, '0'));
+                    string ip = CadastroAluno.FormatarIp(row.Cells[3].Value.ToString());
                     equipamentos.Add(ip + "|" + row.Cells[2].Value.ToString() + "|" + row.Cells[1].Value.ToString());
                 }
             }
@@ -220,14 +220,7 @@ namespace Acesso_Jallevo.UserControls
 
         private int ObterNSidModelo(string idEquip)
         {
-            DataTable tabelaSaveModelo;
-            using (SQLiteConnection conexao = Banco.ConexaoBanco())
-            {
-                SQLiteCommand comando = new SQLiteCommand("SELECT N_SIDMODELO FROM tb_savemodelo WHERE N_IDEQUIPAMENTO = @id", conexao);
-                comando.Parameters.AddWithValue("@id", Convert.ToInt64(idEquip));
-                tabelaSaveModelo = new DataTable();
-                new SQLiteDataAdapter(comando).Fill(tabelaSaveModelo);
-            }
+            DataTable tabelaSaveModelo = Banco.RodaScript("SELECT N_SIDMODELO FROM tb_savemodelo WHERE N_IDEQUIPAMENTO = @id", new SQLiteParameter("@id", Convert.ToInt64(idEquip)));
             if (tabelaSaveModelo.Rows.Count == 0)
             {
                 throw new Exception("Modelo de equipamento não encontrado para N_IDEQUIP: " + idEquip);
