@@ -1,12 +1,12 @@
 // Stand-in for a turnstile access device (both API families), written from the program's calls.
 // A test starts one copy per device on a loopback address of its own (the address that
 // tb_equipamento holds), as one family or the other:
-//   mono DeviceStandIn.exe --ip 127.0.0.2 --family json [--port 80] [--login admin] [--password admin]
-//   mono DeviceStandIn.exe --ip 127.0.0.3 --family qs   [--port 80]
+//   mono DeviceStandIn.exe --ip 127.0.0.2 --family json [--login admin] [--password admin]
+//   mono DeviceStandIn.exe --ip 127.0.0.3 --family qs
 // json: the JSON API of models other than 4 and 5, POST /<command>.fcgi[?session=...], on an
-//       object store of its own (users, devices, access_logs, ...), its configuration and photos.
+//       object store of its own (users, devices, access_logs), its configuration and photos.
 // qs:   the query-string API of models 4 and 5 (salvaOperacao, salvaUsuario, updateUsuario,
-//       excluirUsuario, liberacaoGiro) on --port, and POST /adicionar_usuario on port 8056.
+//       excluirUsuario, liberacaoGiro) on port 80, and POST /adicionar_usuario on port 8056.
 // The only path a real device lacks is POST /standin/apresentar: it stands in for a person at
 // the reader (user_id= or id=, optional senha=) so that the device asks its event server, as the
 // access monitor expects, and then turns or refuses.
@@ -31,15 +31,14 @@ namespace DeviceStandIn
     {
         private static string ip;
         private static string familia = "json";
-        private static int porta = 80;
+        private const int porta = 80;
         private static string loginEquip = "admin";
         private static string senhaEquip = "admin";
 
         private static readonly object trava = new object();
 
         // JSON family: object store, sessions, configuration and user photos.
-        private static readonly string[] tiposDeObjeto =
-            { "users", "devices", "access_logs", "user_roles", "templates", "cards", "groups", "user_groups", "access_rules", "portals" };
+        private static readonly string[] tiposDeObjeto = { "users", "devices", "access_logs" };
         private static readonly Dictionary<string, List<JObject>> objetos = new Dictionary<string, List<JObject>>();
         private static readonly HashSet<string> sessoes = new HashSet<string>();
         private static readonly JObject configuracao = new JObject();
@@ -73,7 +72,6 @@ namespace DeviceStandIn
                 {
                     case "--ip": ip = args[i + 1]; break;
                     case "--family": familia = args[i + 1]; break;
-                    case "--port": porta = int.Parse(args[i + 1]); break;
                     case "--login": loginEquip = args[i + 1]; break;
                     case "--password": senhaEquip = args[i + 1]; break;
                     default: ip = null; i = args.Length; break;
@@ -81,7 +79,7 @@ namespace DeviceStandIn
             }
             if (ip == null || (familia != "json" && familia != "qs") || args.Length % 2 != 0)
             {
-                Console.Error.WriteLine("uso: mono DeviceStandIn.exe --ip 127.0.0.x --family json|qs [--port 80] [--login admin] [--password admin]");
+                Console.Error.WriteLine("uso: mono DeviceStandIn.exe --ip 127.0.0.x --family json|qs [--login admin] [--password admin]");
                 Environment.Exit(2);
             }
 
@@ -155,10 +153,6 @@ namespace DeviceStandIn
             catch (Falha f)
             {
                 r = Erro(f.Status, f.Message);
-            }
-            catch (Exception ex) when (ex is JsonException || ex is FormatException || ex is InvalidCastException || ex is ArgumentException || ex is OverflowException || ex is NullReferenceException)
-            {
-                r = Erro(400, ex.Message);
             }
             catch (Exception ex)
             {
@@ -256,10 +250,6 @@ namespace DeviceStandIn
                     case "remote_user_authorization":
                         var feito = Autorizar(j);
                         return Json(new JObject { ["event"] = feito["event"], ["actions"] = feito["actions"] });
-                    case "user_set_image_list":
-                        foreach (JObject item in (JArray)j["user_images"])
-                            DefinirFoto((long)item["user_id"], Convert.FromBase64String((string)item["image"]));
-                        return Json(new JObject());
                     case "remote_enroll":
                         return CadastroRemoto(j);
                     default:
@@ -345,20 +335,9 @@ namespace DeviceStandIn
             {
                 tabela.Remove(o);
                 Mudou($"{nome} - {o.ToString(Formatting.None)}");
-                if (nome != "users")
-                    continue;
-                // A user's rows in the other objects and its photo go with it.
-                long id = (long)o["id"];
-                foreach (var outra in objetos.Where(t => t.Key != "users" && t.Key != "access_logs"))
-                {
-                    foreach (var dependente in outra.Value.Where(d => d["user_id"] != null && (long)d["user_id"] == id).ToList())
-                    {
-                        outra.Value.Remove(dependente);
-                        Mudou($"{outra.Key} - {dependente.ToString(Formatting.None)}");
-                    }
-                }
-                if (fotos.Remove(id))
-                    Mudou($"foto do usuário {id} apagada");
+                // A user's photo goes with it.
+                if (nome == "users" && fotos.Remove((long)o["id"]))
+                    Mudou($"foto do usuário {o["id"]} apagada");
             }
             return Json(new JObject { ["changes"] = alvos.Count });
         }
@@ -368,9 +347,9 @@ namespace DeviceStandIn
             var tabela = Tabela(j);
             string nome = (string)j["object"];
             var achados = tabela.Where(Filtro(nome, j["where"])).OrderBy(o => (long)o["id"]).ToList();
-            var campos = (j["fields"] as JArray)?.Select(c => (string)c).ToList();
             var lista = new JArray();
-            if (campos != null && campos.Contains("COUNT(*)"))
+            // The only fields the program asks for: ["COUNT(*)"].
+            if (j["fields"] != null)
             {
                 lista.Add(new JObject { ["COUNT(*)"] = achados.Count });
                 return Json(new JObject { [nome] = lista });
@@ -379,17 +358,7 @@ namespace DeviceStandIn
             int offset = Math.Max(0, (int?)j["offset"] ?? 0);
             int limit = (int?)j["limit"] ?? -1;
             foreach (var o in achados.Skip(offset).Take(limit < 0 ? int.MaxValue : limit))
-            {
-                if (campos == null)
-                {
-                    lista.Add(o.DeepClone());
-                    continue;
-                }
-                var parte = new JObject();
-                foreach (var c in campos)
-                    parte[c] = o[c]?.DeepClone();
-                lista.Add(parte);
-            }
+                lista.Add(o.DeepClone());
             return Json(new JObject { [nome] = lista });
         }
 
@@ -418,7 +387,6 @@ namespace DeviceStandIn
                             feitas.Add($"catra {sentido}");
                             break;
                         case "sec_box":
-                        case "door":
                             valores.TryGetValue("id", out string rele);
                             Mudou($"{nomeAcao} {rele} aberto para usuário {usuario} (parameters \"{parametros}\")");
                             feitas.Add($"{nomeAcao} {rele}");
@@ -490,8 +458,6 @@ namespace DeviceStandIn
                 jpeg = ms.ToArray();
             }
             Mudou($"rosto do usuário {usuario} capturado: {jpeg.Length} bytes JPEG");
-            if ((bool?)j["save"] ?? false)
-                DefinirFoto(usuario, jpeg);
             return Json(new JObject { ["success"] = true, ["user_id"] = usuario, ["user_image"] = Convert.ToBase64String(jpeg) });
         }
 
@@ -501,7 +467,6 @@ namespace DeviceStandIn
         private static Resposta ApresentarJson(Dictionary<string, string> consulta)
         {
             long usuario = IdDaConsulta(consulta);
-            string componente = consulta.TryGetValue("component_id", out string c) ? c : "810373889";
             string nome = "";
             string urlServidor = null;
             bool identificado;
@@ -530,7 +495,7 @@ namespace DeviceStandIn
                 }
             }
 
-            string corpo = $"identifier_id=0&component_id={componente}&event=7&duress=0&time={Agora()}&portal_id=1" +
+            string corpo = $"identifier_id=0&component_id=810373889&event=7&duress=0&time={Agora()}&portal_id=1" +
                            $"&user_id={idEnviado}&user_name={Uri.EscapeDataString(nome)}&user_has_image={(temFoto ? 1 : 0)}&device_id={idProprio}";
             string resposta = Postar(urlServidor.TrimEnd('/') + "/new_user_identified.fcgi", corpo, "application/x-www-form-urlencoded");
             int inicio = resposta.IndexOf('{');

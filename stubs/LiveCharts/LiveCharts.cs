@@ -15,10 +15,7 @@ namespace LiveCharts
     public enum LegendLocation
     {
         None,
-        Top,
-        Bottom,
-        Left,
-        Right
+        Bottom
     }
 
     public interface IChartValues : IList
@@ -59,10 +56,9 @@ namespace LiveCharts.Configurations
 
 namespace LiveCharts.Definitions.Charts
 {
-    // What a chart holds in common: its series and where its legend goes.
+    // What a chart holds in common: its series.
     public interface IChartView
     {
         SeriesCollection Series { get; set; }
-        LegendLocation LegendLocation { get; set; }
     }
 }

@@ -19,7 +19,6 @@ namespace LiveCharts.WinForms
     public class CartesianChart : Control, IChartView
     {
         SeriesCollection series;
-        LegendLocation legendLocation;
 
         public CartesianChart()
         {
@@ -27,8 +26,6 @@ namespace LiveCharts.WinForms
             ResizeRedraw = true;
             AxisX = new AxesCollection();
             AxisY = new AxesCollection();
-            AxisX.CollectionChanged += (s, e) => Invalidate();
-            AxisY.CollectionChanged += (s, e) => Invalidate();
         }
 
         public SeriesCollection Series
@@ -40,18 +37,11 @@ namespace LiveCharts.WinForms
         public AxesCollection AxisX { get; }
         public AxesCollection AxisY { get; }
 
-        public LegendLocation LegendLocation
-        {
-            get { return legendLocation; }
-            set { legendLocation = value; Invalidate(); }
-        }
-
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
             Graphics g = e.Graphics;
             Rectangle area = Rectangle.Inflate(ClientRectangle, -10, -10);
-            area = Desenho.Legenda(g, this, area, Font);
 
             List<ColumnSeries> colunas = (series ?? new SeriesCollection()).OfType<ColumnSeries>().ToList();
             List<double[]> valores = colunas.Select(Desenho.Valores).ToList();
@@ -62,8 +52,7 @@ namespace LiveCharts.WinForms
             double[] todos = valores.SelectMany(v => v).ToArray();
             double minimo = !double.IsNaN(eixoY.MinValue) ? eixoY.MinValue : Math.Min(0, todos.DefaultIfEmpty(0).Min());
             double maximo = Math.Max(minimo, todos.DefaultIfEmpty(0).Max());
-            double passo = eixoY.Separator != null && !double.IsNaN(eixoY.Separator.Step) && eixoY.Separator.Step > 0
-                ? eixoY.Separator.Step : Desenho.PassoRedondo((maximo - minimo) / 5);
+            double passo = Desenho.PassoRedondo((maximo - minimo) / 5);
             maximo = minimo + Math.Max(1, Math.Ceiling((maximo - minimo) / passo)) * passo;
 
             List<double> marcas = new List<double>();
@@ -73,12 +62,11 @@ namespace LiveCharts.WinForms
 
             int alturaTexto = Font.Height;
             int larguraTitulo = string.IsNullOrEmpty(eixoY.Title) ? 0 : alturaTexto + 4;
-            int larguraMarcas = eixoY.ShowLabels ? (int)marcas.Max(v => g.MeasureString(textoY(v), Font).Width) + 6 : 0;
-            int alturaRodape = (eixoX.ShowLabels ? alturaTexto + 4 : 0) + (string.IsNullOrEmpty(eixoX.Title) ? 0 : alturaTexto + 4);
+            int larguraMarcas = (int)marcas.Max(v => g.MeasureString(textoY(v), Font).Width) + 6;
             // Room above the plot for the data labels of the tallest columns.
             int alturaRotulos = colunas.Any(c => c.DataLabels) ? alturaTexto + 2 : 0;
             Rectangle plot = Rectangle.FromLTRB(area.Left + larguraTitulo + larguraMarcas, area.Top + alturaTexto / 2 + alturaRotulos,
-                area.Right, area.Bottom - alturaRodape);
+                area.Right, area.Bottom);
             if (plot.Width < 10 || plot.Height < 10)
                 return;
 
@@ -91,14 +79,10 @@ namespace LiveCharts.WinForms
                 foreach (double v in marcas)
                 {
                     float y = posY(v);
-                    if (eixoY.Separator == null || eixoY.Separator.IsEnabled)
-                        g.DrawLine(grade, plot.Left, y, plot.Right, y);
-                    if (eixoY.ShowLabels)
-                    {
-                        string s = textoY(v);
-                        SizeF t = g.MeasureString(s, Font);
-                        g.DrawString(s, Font, texto, plot.Left - t.Width - 3, y - t.Height / 2);
-                    }
+                    g.DrawLine(grade, plot.Left, y, plot.Right, y);
+                    string s = textoY(v);
+                    SizeF t = g.MeasureString(s, Font);
+                    g.DrawString(s, Font, texto, plot.Left - t.Width - 3, y - t.Height / 2);
                 }
                 if (larguraTitulo > 0)
                 {
@@ -116,14 +100,8 @@ namespace LiveCharts.WinForms
                 for (int i = 0; i < grupos; i++)
                 {
                     float inicioGrupo = plot.Left + i * larguraGrupo;
-                    if (i > 0 && (eixoX.Separator == null || eixoX.Separator.IsEnabled))
+                    if (i > 0 && eixoX.Separator.IsEnabled)
                         g.DrawLine(grade, inicioGrupo, plot.Top, inicioGrupo, plot.Bottom);
-                    if (eixoX.ShowLabels)
-                    {
-                        string s = eixoX.LabelFormatter != null ? eixoX.LabelFormatter(i) : i.ToString();
-                        SizeF t = g.MeasureString(s, Font);
-                        g.DrawString(s, Font, texto, inicioGrupo + (larguraGrupo - t.Width) / 2, plot.Bottom + 2);
-                    }
                     if (colunas.Count == 0)
                         continue;
 
@@ -153,11 +131,6 @@ namespace LiveCharts.WinForms
                 }
                 g.DrawLine(eixo, plot.Left, plot.Top, plot.Left, plot.Bottom);
                 g.DrawLine(eixo, plot.Left, plot.Bottom, plot.Right, plot.Bottom);
-                if (!string.IsNullOrEmpty(eixoX.Title))
-                {
-                    SizeF t = g.MeasureString(eixoX.Title, Font);
-                    g.DrawString(eixoX.Title, Font, texto, plot.Left + (plot.Width - t.Width) / 2, area.Bottom - t.Height);
-                }
             }
         }
     }
@@ -210,10 +183,6 @@ namespace LiveCharts.WinForms
                 Color cor = Desenho.Cor(fatias[i], i);
                 using (Brush pincel = new SolidBrush(cor))
                     g.FillPie(pincel, circulo, inicio, varredura);
-                PieSeries pie = fatias[i] as PieSeries;
-                if (pie != null && pie.StrokeThickness > 0)
-                    using (Pen borda = new Pen(Color.White, (float)pie.StrokeThickness))
-                        g.DrawPie(borda, circulo, inicio, varredura);
                 if (fatias[i].DataLabels)
                 {
                     double meio = (inicio + varredura / 2) * Math.PI / 180;
@@ -274,9 +243,9 @@ namespace LiveCharts.WinForms
             return 10 * potencia;
         }
 
-        // Draws the legend (a coloured square and the title of each series) on the chart's side
-        // given by LegendLocation and returns the room left for the chart.
-        public static Rectangle Legenda(Graphics g, IChartView chart, Rectangle area, Font font)
+        // Draws the legend (a coloured square and the title of each series) in rows under the
+        // chart when LegendLocation is Bottom, and returns the room left for the chart.
+        public static Rectangle Legenda(Graphics g, PieChart chart, Rectangle area, Font font)
         {
             if (chart.LegendLocation == LegendLocation.None || chart.Series == null || chart.Series.Count == 0)
                 return area;
@@ -288,49 +257,27 @@ namespace LiveCharts.WinForms
                 Cor = Cor(s, i),
                 Largura = quadrado + 4 + (int)Math.Ceiling(g.MeasureString(s.Title ?? "", font).Width) + 12
             }).ToList();
-            bool vertical = chart.LegendLocation == LegendLocation.Left || chart.LegendLocation == LegendLocation.Right;
 
-            // Positions of the items: one column, or rows that wrap at the chart's width.
+            // Positions of the items: rows that wrap at the chart's width.
             List<Point> posicoes = new List<Point>();
             int x = 0, y = 0, larguraMaxima = 0;
             foreach (var item in itens)
             {
-                if (!vertical && x > 0 && x + item.Largura > area.Width)
+                if (x > 0 && x + item.Largura > area.Width)
                 {
                     x = 0;
                     y += font.Height + 2;
                 }
                 posicoes.Add(new Point(x, y));
-                if (vertical)
-                    y += font.Height + 2;
-                else
-                    x += item.Largura;
-                larguraMaxima = Math.Max(larguraMaxima, vertical ? item.Largura : x);
+                x += item.Largura;
+                larguraMaxima = Math.Max(larguraMaxima, x);
             }
-            int altura = vertical ? y : y + font.Height + 2;
+            int altura = y + font.Height + 2;
 
-            Point origem;
-            switch (chart.LegendLocation)
-            {
-                case LegendLocation.Top:
-                    origem = new Point(area.Left + Math.Max(0, (area.Width - larguraMaxima) / 2), area.Top);
-                    area = Rectangle.FromLTRB(area.Left, area.Top + altura + 6, area.Right, area.Bottom);
-                    break;
-                case LegendLocation.Bottom:
-                    origem = new Point(area.Left + Math.Max(0, (area.Width - larguraMaxima) / 2), area.Bottom - altura);
-                    area = Rectangle.FromLTRB(area.Left, area.Top, area.Right, area.Bottom - altura - 6);
-                    break;
-                case LegendLocation.Left:
-                    origem = new Point(area.Left, area.Top + Math.Max(0, (area.Height - altura) / 2));
-                    area = Rectangle.FromLTRB(area.Left + larguraMaxima + 6, area.Top, area.Right, area.Bottom);
-                    break;
-                default:
-                    origem = new Point(area.Right - larguraMaxima, area.Top + Math.Max(0, (area.Height - altura) / 2));
-                    area = Rectangle.FromLTRB(area.Left, area.Top, area.Right - larguraMaxima - 6, area.Bottom);
-                    break;
-            }
+            Point origem = new Point(area.Left + Math.Max(0, (area.Width - larguraMaxima) / 2), area.Bottom - altura);
+            area = Rectangle.FromLTRB(area.Left, area.Top, area.Right, area.Bottom - altura - 6);
 
-            using (Brush texto = new SolidBrush(((Control)chart).ForeColor))
+            using (Brush texto = new SolidBrush(chart.ForeColor))
                 for (int i = 0; i < itens.Count; i++)
                 {
                     Point p = new Point(origem.X + posicoes[i].X, origem.Y + posicoes[i].Y);

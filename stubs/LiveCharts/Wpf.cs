@@ -27,14 +27,14 @@ namespace LiveCharts.Wpf
 
     public class PieSeries : Series
     {
-        // Width of the white outline of the slice; 0 draws none.
-        public double StrokeThickness { get; set; } = 2;
+        // Width of the slice's outline; set, not drawn (the fee report sets 0, no outline).
+        public double StrokeThickness { get; set; }
     }
 
     public class Separator
     {
-        // Distance between grid lines in axis units; NaN lets the chart choose.
-        public double Step { get; set; } = double.NaN;
+        // Distance between grid lines in axis units; set, not read: the chart chooses the Y step.
+        public double Step { get; set; }
         public bool IsEnabled { get; set; } = true;
     }
 
@@ -45,7 +45,8 @@ namespace LiveCharts.Wpf
         public double MinValue { get; set; } = double.NaN;
         public Func<double, string> LabelFormatter { get; set; }
         public Separator Separator { get; set; } = new Separator();
-        public bool ShowLabels { get; set; } = true;
+        // Set, not read: the chart labels its Y axis and leaves the X axis bare.
+        public bool ShowLabels { get; set; }
     }
 
     public class AxesCollection : ObservableCollection<Axis>

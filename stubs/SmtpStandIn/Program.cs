@@ -1,6 +1,6 @@
 /*
  * Stand-in for the gym's outgoing mail server (SMTP submission, port 587, STARTTLS, AUTH), which this machine lacks.
- * Usage: mono SmtpStandIn.exe --dir <folder> [--ip 127.0.0.1] [--port 587]
+ * Usage: mono SmtpStandIn.exe --dir <folder> (listens on 127.0.0.1:587)
  * At start it makes a self-signed certificate for "localhost" with openssl and adds it to this user's Mono trust store
  * (cert-sync --user), so a client run by the same user with EnableSsl = true validates it unchanged; certificates
  * left there by stand-ins no longer running are removed first.
@@ -32,25 +32,18 @@ namespace SmtpStandIn
 
         static int Main(string[] args)
         {
-            string ip = "127.0.0.1";
-            int porta = 587;
-            for (int i = 0; i + 1 < args.Length; i += 2)
+            if (args.Length != 2 || args[0] != "--dir")
             {
-                if (args[i] == "--dir") pasta = args[i + 1];
-                else if (args[i] == "--ip") ip = args[i + 1];
-                else if (args[i] == "--port") porta = int.Parse(args[i + 1]);
-            }
-            if (pasta == null)
-            {
-                Console.Error.WriteLine("uso: mono SmtpStandIn.exe --dir <pasta> [--ip 127.0.0.1] [--port 587]");
+                Console.Error.WriteLine("uso: mono SmtpStandIn.exe --dir <pasta>");
                 return 2;
             }
+            pasta = args[1];
             Directory.CreateDirectory(pasta);
             certificado = CriarCertificado();
 
-            var ouvinte = new TcpListener(IPAddress.Parse(ip), porta);
+            var ouvinte = new TcpListener(IPAddress.Loopback, 587);
             ouvinte.Start();
-            Console.WriteLine($"SMTP ouvindo em {ip}:{porta}, mensagens em {Path.GetFullPath(pasta)}");
+            Console.WriteLine($"SMTP ouvindo em 127.0.0.1:587, mensagens em {Path.GetFullPath(pasta)}");
             while (true)
             {
                 TcpClient cliente = ouvinte.AcceptTcpClient();
@@ -142,11 +135,8 @@ namespace SmtpStandIn
                     {
                         case "EHLO":
                             Responder($"250-{NomeServidor} ola {argumento}");
-                            Responder(tls ? "250-AUTH LOGIN PLAIN" : "250-STARTTLS");
+                            Responder(tls ? "250-AUTH LOGIN" : "250-STARTTLS");
                             Responder("250 8BITMIME");
-                            break;
-                        case "HELO":
-                            Responder($"250 {NomeServidor}");
                             break;
                         case "STARTTLS":
                             if (tls) { Responder("503 5.5.1 TLS ja ativo"); break; }
@@ -168,13 +158,13 @@ namespace SmtpStandIn
                             break;
                         case "MAIL":
                             if (usuario == null) { Responder("530 5.7.0 Autenticacao necessaria"); break; }
-                            remetente = Endereco(argumento, "FROM:");
+                            remetente = Endereco(argumento);
                             destinatarios.Clear();
                             Responder("250 2.1.0 Ok");
                             break;
                         case "RCPT":
                             if (remetente == null) { Responder("503 5.5.1 MAIL primeiro"); break; }
-                            destinatarios.Add(Endereco(argumento, "TO:"));
+                            destinatarios.Add(Endereco(argumento));
                             Responder("250 2.1.5 Ok");
                             break;
                         case "DATA":
@@ -192,14 +182,6 @@ namespace SmtpStandIn
                             remetente = null;
                             destinatarios.Clear();
                             Responder("250 2.0.0 Ok: gravada em " + Path.GetFileName(arquivo));
-                            break;
-                        case "RSET":
-                            remetente = null;
-                            destinatarios.Clear();
-                            Responder("250 2.0.0 Ok");
-                            break;
-                        case "NOOP":
-                            Responder("250 2.0.0 Ok");
                             break;
                         case "QUIT":
                             Responder("221 2.0.0 Tchau");
@@ -221,50 +203,28 @@ namespace SmtpStandIn
             }
         }
 
-        // AUTH LOGIN and AUTH PLAIN, with or without the initial response; any password is taken, the user is recorded.
+        // AUTH LOGIN, as Mono's SmtpClient sends it (no initial response); any password is taken, the user is recorded.
         static string Autenticar(string argumento, StreamReader leitor, Action<string> responder)
         {
-            string[] partes = argumento.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-            if (partes.Length == 0) return null;
-            string mecanismo = partes[0].ToUpperInvariant();
-            if (mecanismo == "LOGIN")
-            {
-                string usuario64 = partes.Length > 1 ? partes[1] : Pedir("334 VXNlcm5hbWU6", leitor, responder);
-                string senha64 = Pedir("334 UGFzc3dvcmQ6", leitor, responder);
-                if (usuario64 == null || senha64 == null) return null;
-                return Decodificar(usuario64);
-            }
-            if (mecanismo == "PLAIN")
-            {
-                string credenciais64 = partes.Length > 1 ? partes[1] : Pedir("334 ", leitor, responder);
-                if (credenciais64 == null) return null;
-                string[] campos = Decodificar(credenciais64).Split('\0');
-                return campos.Length == 3 ? campos[1] : null;
-            }
-            return null;
+            if (!argumento.Equals("LOGIN", StringComparison.OrdinalIgnoreCase)) return null;
+            string usuario64 = Pedir("334 VXNlcm5hbWU6", leitor, responder);
+            string senha64 = Pedir("334 UGFzc3dvcmQ6", leitor, responder);
+            if (usuario64 == null || senha64 == null) return null;
+            return Encoding.UTF8.GetString(Convert.FromBase64String(usuario64));
         }
 
         static string Pedir(string desafio, StreamReader leitor, Action<string> responder)
         {
             responder(desafio);
-            string resposta = leitor.ReadLine();
-            return resposta == null || resposta == "*" ? null : resposta.Trim();
-        }
-
-        static string Decodificar(string base64)
-        {
-            return Encoding.UTF8.GetString(Convert.FromBase64String(base64));
+            return leitor.ReadLine()?.Trim();
         }
 
         // "FROM:<a@b> SIZE=10" -> "a@b"
-        static string Endereco(string argumento, string prefixo)
+        static string Endereco(string argumento)
         {
-            string resto = argumento.StartsWith(prefixo, StringComparison.OrdinalIgnoreCase) ? argumento.Substring(prefixo.Length).Trim() : argumento;
-            int abre = resto.IndexOf('<');
-            int fecha = resto.IndexOf('>');
-            if (abre >= 0 && fecha > abre) return resto.Substring(abre + 1, fecha - abre - 1);
-            int espaco = resto.IndexOf(' ');
-            return espaco < 0 ? resto : resto.Substring(0, espaco);
+            int abre = argumento.IndexOf('<');
+            int fecha = argumento.IndexOf('>');
+            return abre >= 0 && fecha > abre ? argumento.Substring(abre + 1, fecha - abre - 1) : "";
         }
 
         static string Gravar(string conteudo)
