@@ -11,20 +11,6 @@ namespace VelvoDor.Tests
     /// <summary>Configuration screens: equipment, general settings, schedules (issue 6).</summary>
     public class ConfigScreensTests
     {
-        /// <summary>Answers the confirmation dialog with "Sim" while the action runs.</summary>
-        static void ConfirmandoComSim(Action acao)
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var dialogo = Application.OpenForms.OfType<F_ConfirmaDecisao>().FirstOrDefault(f => f.Visible);
-                if (dialogo != null) Reflexao.Chamar(dialogo, "btn_sim_Click");
-            };
-            timer.Start();
-            try { Dialogos.Capturar(acao); }
-            finally { timer.Stop(); timer.Dispose(); }
-        }
-
         static void Aluno(long id, object idHorario) =>
             Ambiente.Sql($"INSERT INTO tb_aluno (N_IDALUNO, T_NOMECOMPLETO, N_CPF, D_VENCIMENTO, N_TIPO, N_IDHORARIO) VALUES ({id}, 'Aluno Teste', '12345678901', '{DateTime.Today.AddDays(30):yyyy-MM-dd}', 1, {idHorario})");
 
@@ -33,11 +19,10 @@ namespace VelvoDor.Tests
         {
             Ambiente.Novo();
             Globais.idUsuarioLogado = "1";
-            var standIn = Processos.Iniciar(Equipamentos.StandIn, "--ip 127.0.0.2 --family json --login operador --password s3nha");
+            var standIn = Equipamentos.Iniciar("127.0.0.2", "json", "--login operador --password s3nha");
             var tela = new F_CadastroEquipamento();
             try
             {
-                Assert.True(Processos.EsperarPorta("127.0.0.2", 80), "o dispositivo simulado não abriu a porta 80");
                 Dialogos.Capturar(() => tela.Show());
                 Reflexao.Campo<TextBox>(tela, "tb_nome").Text = "Catraca Entrada";
                 Reflexao.Campo<TextBox>(tela, "tb_ip").Text = "127.0.0.2";
@@ -162,8 +147,7 @@ namespace VelvoDor.Tests
         {
             Ambiente.Novo();
             Globais.idUsuarioLogado = "1";
-            Ambiente.Sql("INSERT INTO tb_equipamento (T_NOMEEQUIPAMENTO, N_IPEQUIPAMENTO, N_PORTA, T_USUARIO, T_SENHA, N_SENTIDO, N_ULTIMOIDACESSO) VALUES ('Catraca', 127000000002, 80, 'admin', 'admin', 1, 0)");
-            Ambiente.Sql("INSERT INTO tb_saveModelo (N_IDEQUIPAMENTO, N_SIDMODELO) VALUES (1, 1)");
+            Equipamentos.Gravar("127.0.0.2", 1, nome: "Catraca");
 
             var tela = new horarios();
             using (NoPainel(tela))
@@ -206,7 +190,7 @@ namespace VelvoDor.Tests
                 Assert.Contains("Bloqueado", resposta);
 
                 // deleting the schedule takes its bands with it
-                ConfirmandoComSim(() => Reflexao.Chamar(tela, "btn_excluirHorario_Click"));
+                Dialogos.Confirmar(() => Reflexao.Chamar(tela, "btn_excluirHorario_Click"));
                 Assert.Equal(0, Ambiente.Sql($"SELECT * FROM tb_horario WHERE N_IDHORARIO = {idHorario}").Rows.Count);
                 Assert.Equal(0, Ambiente.Sql($"SELECT * FROM tb_faixasDeHorario WHERE N_IDHORARIO = {idHorario}").Rows.Count);
                 Assert.False(Globais.apagaHorario);

@@ -113,20 +113,18 @@ namespace VelvoDor.Tests
         static List<string> Vencidos()
         {
             var relatorio = new relatorioMensalidades();
-            var janela = new Form { Size = new Size(1400, 900) };
-            janela.Controls.Add(relatorio);
-            var ids = new List<string>();
-            var textos = Dialogos.Capturar(() =>
+            var textos = new List<string>();
+            using (NoPainel(relatorio, textos))
             {
-                janela.Show();
-                Controle<CheckBox>(relatorio, "cb_emDia").Checked = false;
-                Controle<CheckBox>(relatorio, "cb_proximosVencimentos").Checked = false;
-                Reflexao.Chamar(relatorio, "realizaBuscaNoBanco");
-                ids = Controle<DataGridView>(relatorio, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ID"].Value.ToString()).ToList();
-                janela.Close();
-            });
-            Assert.Empty(textos);
-            return ids;
+                textos.AddRange(Dialogos.Capturar(() =>
+                {
+                    Controle<CheckBox>(relatorio, "cb_emDia").Checked = false;
+                    Controle<CheckBox>(relatorio, "cb_proximosVencimentos").Checked = false;
+                    Reflexao.Chamar(relatorio, "realizaBuscaNoBanco");
+                }));
+                Assert.Empty(textos);
+                return Controle<DataGridView>(relatorio, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ID"].Value.ToString()).ToList();
+            }
         }
 
         [Fact]
@@ -180,23 +178,9 @@ namespace VelvoDor.Tests
 
         // ------------------------------------------------------------------ devices (device stand-in)
 
-        static System.Diagnostics.Process Equipamento(string ip)
-        {
-            var p = Processos.Iniciar(Equipamentos.StandIn, $"--ip {ip} --family json");
-            Assert.True(Processos.EsperarPorta(ip, 80), "o equipamento não abriu a porta 80");
-            return p;
-        }
-
-        /// <summary>A local folder per test for the photos (the screen keeps the first folder it saw).</summary>
-        static string PastaFotos(string pasta)
-        {
-            CadastroAluno.caminhoPastaWebCam = Path.Combine(pasta, "DADOS", "WEBCAM") + Path.DirectorySeparatorChar;
-            return CadastroAluno.caminhoPastaWebCam;
-        }
-
         static void AlunoNoEquipamento(string ip, long id)
         {
-            ApiControlId.WebJson.Send($"http://{ip}/create_objects", "{\"object\":\"users\",\"values\":[{\"id\":" + id + ",\"registration\":\"" + id + "\",\"name\":\"Maria Teste\"}]}", Equipamentos.Sessao(ip));
+            Equipamentos.Json(ip, "create_objects", "{\"object\":\"users\",\"values\":[{\"id\":" + id + ",\"registration\":\"" + id + "\",\"name\":\"Maria Teste\"}]}");
         }
 
         [Fact]
@@ -215,9 +199,9 @@ namespace VelvoDor.Tests
                 bitmap.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
                 foto = ms.ToArray();
             }
-            File.WriteAllBytes(PastaFotos(pasta) + "7_123.456.789-00.jpg", foto);
+            File.WriteAllBytes(Ambiente.PastaFotos(pasta) + "7_123.456.789-00.jpg", foto);
 
-            var equipamento = Equipamento("127.0.0.2");
+            var equipamento = Equipamentos.Iniciar("127.0.0.2", "json");
             try
             {
                 AlunoNoEquipamento("127.0.0.2", 7);
@@ -248,9 +232,9 @@ namespace VelvoDor.Tests
             Globais.idAlunoCadastroEquip = "7";
             Globais.nomeAlunoCadastroEquip = "Maria Teste";
             Globais.cpfAlunoCadastroEquip = "123.456.789-00";
-            string caminhoFoto = PastaFotos(pasta) + "7_123.456.789-00.jpg";
+            string caminhoFoto = Ambiente.PastaFotos(pasta) + "7_123.456.789-00.jpg";
 
-            var equipamento = Equipamento("127.0.0.2");
+            var equipamento = Equipamentos.Iniciar("127.0.0.2", "json");
             try
             {
                 AlunoNoEquipamento("127.0.0.2", 7);

@@ -22,10 +22,7 @@ namespace VelvoDor.Tests
         {
             Ambiente.Novo();
             Globais.idUsuarioLogado = "1";
-            Ambiente.Sql("UPDATE tb_configuracoesGerais SET N_TREINOS = 1");
-            Ambiente.Sql($"INSERT INTO tb_empresa (N_IDEMPRESA, T_RAZAO, T_FANTASIA) VALUES ({Empresa}, 'Academia Teste', 'Academia')");
-            BancoTreino.RodaScript($"DELETE FROM tb_aluno WHERE N_IDEMPRESA = {Empresa}");
-            BancoTreino.RodaScript($"DELETE FROM tb_login WHERE N_IDEMPRESA = {Empresa}");
+            Ambiente.ModuloTreino(Empresa);
         }
 
         /// <summary>A student in the local DB and in the training DB of the company.</summary>
@@ -43,20 +40,14 @@ namespace VelvoDor.Tests
                                    $"VALUES ({Empresa}01, '{cpf}', 'Joao Professor', '{cpf}', '{email}', 1, {Empresa})");
         }
 
-        /// <summary>Shows the student screen (its Load fills the training lists), opens the tab and double-clicks the first row of its grid.</summary>
-        static CadastroAluno Escolher(Form janela, string aba, string grade, string handler)
+        /// <summary>On the shown student screen (its Load fills the training lists), opens the tab and double-clicks the first row of its grid.</summary>
+        static void Escolher(CadastroAluno tela, string aba, string grade, string handler)
         {
-            var tela = new CadastroAluno { Dock = DockStyle.Fill };
-            janela.Controls.Add(tela);
-            Dialogos.Capturar(() => janela.Show());
             var abas = Reflexao.Campo<TabControl>(tela, "guna2TabControl1");
             abas.SelectedTab = Reflexao.Campo<TabPage>(tela, aba);
             var dgv = Reflexao.Campo<DataGridView>(tela, grade);
             Reflexao.Esperar(2000, () => dgv.Rows.Count > 0);
-            dgv.ClearSelection();
-            dgv.Rows[0].Selected = true;
-            Reflexao.Chamar(tela, handler, dgv, new DataGridViewCellEventArgs(0, 0));
-            return tela;
+            Telas.EscolherLinha(tela, grade, handler, 0);
         }
 
         static string[] Emails() => Directory.GetFiles(PastaEmails, "*.eml");
@@ -89,9 +80,10 @@ namespace VelvoDor.Tests
             ModuloTreino();
             Aluno(1, "maria@aluno.example");
             var antes = Emails();
-            using (var janela = new Form { Width = 1100, Height = 650 })
+            var tela = new CadastroAluno();
+            using (Telas.NoPainel(tela))
             {
-                var tela = Escolher(janela, "tp_treino", "dgv_treino", "dgv_treino_CellDoubleClick");
+                Escolher(tela, "tp_treino", "dgv_treino", "dgv_treino_CellDoubleClick");
                 var textos = Enviar(tela, "btn_enviarLink_Click");
                 Assert.Contains(textos, t => t.Contains("O e-mail do aluno é: maria@aluno.example"));
                 Assert.Contains(textos, t => t.Contains("E-mail enviado com sucesso!"));
@@ -107,9 +99,10 @@ namespace VelvoDor.Tests
             ModuloTreino();
             Professor("98765432100", "joao@professor.example");
             var antes = Emails();
-            using (var janela = new Form { Width = 1100, Height = 650 })
+            var tela = new CadastroAluno();
+            using (Telas.NoPainel(tela))
             {
-                var tela = Escolher(janela, "tp_professor", "dgv_professor", "dgv_professor_CellDoubleClick");
+                Escolher(tela, "tp_professor", "dgv_professor", "dgv_professor_CellDoubleClick");
                 var textos = Enviar(tela, "btn_enviarLinkProfessor_Click");
                 Assert.Contains(textos, t => t.Contains("E-mail enviado com sucesso!"));
             }
@@ -125,15 +118,17 @@ namespace VelvoDor.Tests
             Aluno(1, "");
             Professor("11122233344", "");
             var antes = Emails();
-            using (var janela = new Form { Width = 1100, Height = 650 })
+            var tela = new CadastroAluno();
+            using (Telas.NoPainel(tela))
             {
-                var tela = Escolher(janela, "tp_treino", "dgv_treino", "dgv_treino_CellDoubleClick");
+                Escolher(tela, "tp_treino", "dgv_treino", "dgv_treino_CellDoubleClick");
                 Assert.Contains("O aluno não possui um e-mail cadastrado.", Assert.Single(Enviar(tela, "btn_enviarLink_Click")));
             }
-            using (var janela = new Form { Width = 1100, Height = 650 })
+            var outra = new CadastroAluno();
+            using (Telas.NoPainel(outra))
             {
-                var tela = Escolher(janela, "tp_professor", "dgv_professor", "dgv_professor_CellDoubleClick");
-                Assert.Contains("O aluno não possui um e-mail cadastrado.", Assert.Single(Enviar(tela, "btn_enviarLinkProfessor_Click")));
+                Escolher(outra, "tp_professor", "dgv_professor", "dgv_professor_CellDoubleClick");
+                Assert.Contains("O aluno não possui um e-mail cadastrado.", Assert.Single(Enviar(outra, "btn_enviarLinkProfessor_Click")));
             }
             Assert.Empty(Emails().Except(antes));
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
@@ -55,7 +54,12 @@ namespace VelvoDor.Tests
             Reflexao.Esperar(5000, () => !File.Exists(Path.Combine(memoria, "dedo")));
         }
 
-        static void PararIdentificacao() => Processos.Post($"http://{Ip}:8056/cancelaIdentificacao", "");
+        /// <summary>Cancels the running Identifica_IDBIO and waits until it has let go of its port, which the next test's copy needs.</summary>
+        static void PararIdentificacao()
+        {
+            Processos.Post($"http://{Ip}:8056/cancelaIdentificacao", "");
+            Reflexao.Esperar(5000, () => !Processos.EsperarPorta(Ip, 8056, 0));
+        }
 
         [Fact]
         public void IdentificaAtendeCancelaIdentificacaoETermina()
@@ -64,8 +68,7 @@ namespace VelvoDor.Tests
             Process programa = Programa();
             try
             {
-                var identifica = Processos.Iniciar(Path.Combine(Ambiente.PastaPrograma, "integra_IDBIO", "Identifica_IDBIO.exe"),
-                    env: new Dictionary<string, string> { ["IDBIO_MEMORIA"] = memoria });
+                var identifica = Processos.Iniciar(Digitais.Helper("Identifica_IDBIO"), env: Digitais.Leitor(memoria));
                 Assert.True(Processos.EsperarPorta(Ip, 8056), "Identifica_IDBIO não abriu a porta 8056");
                 Assert.Equal("OK", Processos.Post($"http://{Ip}:8056/cancelaIdentificacao", ""));
                 Assert.True(identifica.WaitForExit(5000), "Identifica_IDBIO não terminou");
@@ -79,8 +82,8 @@ namespace VelvoDor.Tests
         {
             string memoria = Preparar();
             File.WriteAllText(Path.Combine(memoria, "42.tpl"), "");
-            string exe = Path.Combine(Ambiente.PastaPrograma, "integra_IDBIO", "Identifica_IDBIO.exe");
-            var leitor = new Dictionary<string, string> { ["IDBIO_MEMORIA"] = memoria };
+            string exe = Digitais.Helper("Identifica_IDBIO");
+            var leitor = Digitais.Leitor(memoria);
             Process programa = Programa();
             var primeira = Processos.Iniciar(exe, env: leitor);
             var lidos = new System.Collections.Concurrent.ConcurrentQueue<string>();
@@ -114,17 +117,15 @@ namespace VelvoDor.Tests
         public void DigitalCadastradaLiberaPeloMonitorEDesconhecidaNaoEnviaNada()
         {
             string memoria = Preparar();
-            Ambiente.Sql("INSERT INTO tb_equipamento (T_NOMEEQUIPAMENTO, N_IPEQUIPAMENTO, N_PORTA, T_USUARIO, T_SENHA, N_SENTIDO) VALUES ('Catraca', 127000000030, 80, 'admin', 'admin', 1)");
-            Ambiente.Sql("INSERT INTO tb_saveModelo (N_IDEQUIPAMENTO, N_SIDMODELO) VALUES (1, 4)");
+            Equipamentos.Gravar("127.0.0.30", 4, nome: "Catraca");
             File.WriteAllText(Path.Combine(memoria, "42.tpl"), "");
             // the student's photo, which the monitor shows
             using (var foto = new Bitmap(30, 40)) foto.Save(Path.Combine("DADOS", "WEBCAM", "42_12345678900.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+            var equipamento = Equipamentos.Iniciar("127.0.0.30", "qs");
             Process programa = Programa();
-            var equipamento = Processos.Iniciar(Equipamentos.StandIn, "--ip 127.0.0.30 --family qs");
             var monitor = new F_MonitorConexao();
             try
             {
-                Assert.True(Processos.EsperarPorta("127.0.0.30", 80), "o equipamento não abriu a porta 80");
                 Dialogos.Capturar(() => monitor.Show());
                 Assert.Empty(Dialogos.Capturar(() => Reflexao.Chamar(monitor, "btn_conectar_Click")));
                 Assert.True(Processos.EsperarPorta(Ip, 8056), "CONECTAR não iniciou Identifica_IDBIO");
@@ -149,8 +150,7 @@ namespace VelvoDor.Tests
             finally
             {
                 PararIdentificacao();
-                Reflexao.Campo<System.Threading.Timer>(monitor, "fotoTimer")?.Dispose();
-                monitor.Dispose();
+                Telas.Fechar(monitor);
                 Processos.Parar(equipamento);
                 Processos.Parar(programa);
             }
@@ -163,37 +163,35 @@ namespace VelvoDor.Tests
             string modelo = Path.Combine(memoria, "42.tpl");
             Process programa = Programa();
             var tela = new CadastroAluno();
-            var janela = new Form { Size = new Size(1400, 900) };
-            tela.Dock = DockStyle.Fill;
-            janela.Controls.Add(tela);
             try
             {
-                Dialogos.Capturar(() => janela.Show());
-                Reflexao.Campo<TextBox>(tela, "tb_id").Text = "42";
-                var textos = Dialogos.Capturar(() =>
+                using (Telas.NoPainel(tela))
                 {
-                    Reflexao.Chamar(tela, "btn_iniciaLeitorMesa_Click");
-                    Reflexao.Esperar(15000, () => File.Exists(modelo) && Processos.EsperarPorta(Ip, 8056, 0));
-                });
-                Assert.Empty(textos);
-                Assert.True(File.Exists(modelo), "a digital não foi cadastrada no leitor");
-                Assert.True(Processos.EsperarPorta(Ip, 8056, 5000), "a identificação não voltou depois do cadastro");
+                    Reflexao.Campo<TextBox>(tela, "tb_id").Text = "42";
+                    var textos = Dialogos.Capturar(() =>
+                    {
+                        Reflexao.Chamar(tela, "btn_iniciaLeitorMesa_Click");
+                        Reflexao.Esperar(15000, () => File.Exists(modelo) && Processos.EsperarPorta(Ip, 8056, 0));
+                    });
+                    Assert.Empty(textos);
+                    Assert.True(File.Exists(modelo), "a digital não foi cadastrada no leitor");
+                    Assert.True(Processos.EsperarPorta(Ip, 8056, 5000), "a identificação não voltou depois do cadastro");
 
-                textos = Dialogos.Capturar(() =>
-                {
-                    Reflexao.Chamar(tela, "btn_excluir_Click_1");
-                    Reflexao.Esperar(15000, () => !File.Exists(modelo) && Ambiente.Sql("SELECT * FROM tb_aluno").Rows.Count == 0);
-                });
-                Assert.Contains("Excluido com sucesso!", Assert.Single(textos));
-                Assert.False(File.Exists(modelo), "a digital continua no leitor");
-                Assert.Equal(0, Ambiente.Sql("SELECT * FROM tb_aluno").Rows.Count);
-                Assert.Equal(17, Reflexao.Campo<DataGridView>(tela, "dataGridView1").Columns.Count); // with E-mail, as the row double-click reads it
-                Assert.True(Processos.EsperarPorta(Ip, 8056, 5000), "a identificação não voltou depois da exclusão");
+                    textos = Dialogos.Capturar(() =>
+                    {
+                        Reflexao.Chamar(tela, "btn_excluir_Click_1");
+                        Reflexao.Esperar(15000, () => !File.Exists(modelo) && Ambiente.Sql("SELECT * FROM tb_aluno").Rows.Count == 0);
+                    });
+                    Assert.Contains("Excluido com sucesso!", Assert.Single(textos));
+                    Assert.False(File.Exists(modelo), "a digital continua no leitor");
+                    Assert.Equal(0, Ambiente.Sql("SELECT * FROM tb_aluno").Rows.Count);
+                    Assert.Equal(17, Reflexao.Campo<DataGridView>(tela, "dataGridView1").Columns.Count); // with E-mail, as the row double-click reads it
+                    Assert.True(Processos.EsperarPorta(Ip, 8056, 5000), "a identificação não voltou depois da exclusão");
+                }
             }
             finally
             {
                 PararIdentificacao();
-                janela.Dispose();
                 Processos.Parar(programa);
             }
         }

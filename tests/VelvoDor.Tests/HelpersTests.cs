@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -11,13 +10,9 @@ namespace VelvoDor.Tests
     {
         static readonly string ip = Dns.GetHostEntry(Dns.GetHostName()).AddressList[0].ToString();
 
-        static string Helper(string nome) => Path.Combine(Ambiente.PastaPrograma, "integra_IDBIO", nome + ".exe");
-
-        static Dictionary<string, string> Leitor(string memoria) => new Dictionary<string, string> { ["IDBIO_MEMORIA"] = memoria };
-
         static int Pedir(string nome, int porta, string comando, long id, string memoria)
         {
-            var p = Processos.Iniciar(Helper(nome), env: Leitor(memoria));
+            var p = Processos.Iniciar(Digitais.Helper(nome), env: Digitais.Leitor(memoria));
             Assert.True(Processos.EsperarPorta(ip, porta), nome + " não abriu a porta " + porta);
             Processos.Post($"http://{ip}:{porta}/{comando}", "{\"userId\": " + id + "}");
             Assert.True(p.WaitForExit(10000), nome + " não terminou");
@@ -48,7 +43,7 @@ namespace VelvoDor.Tests
         public void HelperTerminaSemOProgramaPrincipal()
         {
             string pasta = Ambiente.Novo();
-            var p = Processos.Iniciar(Helper("Cadastra_IDBIO"), env: Leitor(Path.Combine(pasta, "leitor")));
+            var p = Processos.Iniciar(Digitais.Helper("Cadastra_IDBIO"), env: Digitais.Leitor(Path.Combine(pasta, "leitor")));
             Assert.True(p.WaitForExit(10000));
             Assert.Equal(0, p.ExitCode);
         }

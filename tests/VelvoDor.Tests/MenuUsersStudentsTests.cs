@@ -18,8 +18,6 @@ namespace VelvoDor.Tests
     {
         const int Empresa = 7409;
 
-        static T C<T>(object tela, string nome) => Reflexao.Campo<T>(tela, nome);
-
         /// <summary>Fresh local DB with the user ADMIN logged in, the licensed student count and two schedules.</summary>
         static string Preparar(int liberados = 10)
         {
@@ -28,8 +26,7 @@ namespace VelvoDor.Tests
             Globais.nomeUsuarioLogado = "ADMIN";
             Ambiente.Sql($"INSERT INTO tb_guardaLiberacao (N_LIBERADOALUNOS) VALUES ({liberados})");
             Ambiente.Sql("INSERT INTO tb_horario (T_NOMEHORARIO) VALUES ('Manhã'), ('Noite')");
-            // the screen keeps the photo folder of the first working folder it saw
-            CadastroAluno.caminhoPastaWebCam = Path.Combine(pasta, "DADOS", "WEBCAM") + Path.DirectorySeparatorChar;
+            Ambiente.PastaFotos(pasta);
             return pasta;
         }
 
@@ -37,18 +34,6 @@ namespace VelvoDor.Tests
         {
             Ambiente.Sql("INSERT INTO tb_aluno (N_IDALUNO, T_NOMECOMPLETO, N_CPF, D_NASCIMENTO, N_MENSALIDADE, D_INSCRIÇAO, D_VENCIMENTO, N_TIPO, N_SENHA, N_IDHORARIO, T_EMAIL) " +
                          $"VALUES ({id}, '{nome}', '{cpf}', '1990-05-10', 15000, '2025-01-10', '{vencimento:yyyy-MM-dd}', 1, '', 1, '{email}')");
-        }
-
-        static List<string> Confirmar(object tela, string handler, string botao = "btn_sim_Click") =>
-            Dialogos.Conduzir(() => Reflexao.Chamar(tela, handler), f => f is F_ConfirmaDecisao, f => Reflexao.Chamar(f, botao));
-
-        static void EscolherLinha(object tela, string grade, string handler, int linha)
-        {
-            var dgv = C<DataGridView>(tela, grade);
-            dgv.CurrentCell = dgv.Rows[linha].Cells[0];
-            dgv.ClearSelection();
-            dgv.Rows[linha].Selected = true;
-            Clicar(tela, handler, dgv, new DataGridViewCellEventArgs(0, linha));
         }
 
         // ------------------------------------------------------------------ main menu
@@ -69,18 +54,18 @@ namespace VelvoDor.Tests
             Ambiente.Sql("UPDATE tb_permissaoUsuarios SET P_CADASTROALUNO = 2, P_RELATORIOACESSOS = 0, P_EMPRESA = 0, P_HORARIOS = 2 WHERE N_IDUSUARIOSISTEMA = 1");
             using (var menu = Menu())
             {
-                var aluno = C<Control>(menu, "btn_aluno");
+                var aluno = Controle<Control>(menu, "btn_aluno");
                 Assert.True(aluno.Visible);
                 Assert.False(aluno.Enabled);
-                Assert.False(C<Control>(menu, "btn_acessos").Visible);
-                Assert.True(C<Control>(menu, "btn_relatorio").Visible && C<Control>(menu, "btn_relatorio").Enabled);
+                Assert.False(Controle<Control>(menu, "btn_acessos").Visible);
+                Assert.True(Controle<Control>(menu, "btn_relatorio").Visible && Controle<Control>(menu, "btn_relatorio").Enabled);
 
-                var alunoItem = C<ToolStripMenuItem>(menu, "alunoToolStripMenuItem");
+                var alunoItem = Controle<ToolStripMenuItem>(menu, "alunoToolStripMenuItem");
                 Assert.True(alunoItem.Available);
                 Assert.False(alunoItem.Enabled);
-                Assert.False(C<ToolStripMenuItem>(menu, "empresaToolStripMenuItem").Available);
-                Assert.False(C<ToolStripMenuItem>(menu, "horariosToolStripMenuItem").Enabled);
-                Assert.True(C<ToolStripMenuItem>(menu, "liberarAcessoToolStripMenuItem").Enabled);
+                Assert.False(Controle<ToolStripMenuItem>(menu, "empresaToolStripMenuItem").Available);
+                Assert.False(Controle<ToolStripMenuItem>(menu, "horariosToolStripMenuItem").Enabled);
+                Assert.True(Controle<ToolStripMenuItem>(menu, "liberarAcessoToolStripMenuItem").Enabled);
                 menu.Close();
             }
         }
@@ -118,7 +103,7 @@ namespace VelvoDor.Tests
                 Assert.Equal(2, separadas.Count(f => f.Visible));
                 separadas.ForEach(f => f.Close());
 
-                var status = C<Label>(menu, "lb_NomeUsuario");
+                var status = Controle<Label>(menu, "lb_NomeUsuario");
                 Reflexao.Esperar(2000, () => status.Text.StartsWith("1 - ADMIN"));
                 Assert.Matches(@"^1 - ADMIN\s+Data e Hora: \d{2}/\d{2}/\d{4} \d{2}:\d{2}:\d{2}$", status.Text);
                 menu.Close();
@@ -170,7 +155,7 @@ namespace VelvoDor.Tests
 
         static void Marcar(object tela, bool valor, params string[] caixas)
         {
-            foreach (string caixa in caixas) C<CheckBox>(tela, caixa).Checked = valor;
+            foreach (string caixa in caixas) Controle<CheckBox>(tela, caixa).Checked = valor;
         }
 
         [Fact]
@@ -179,14 +164,14 @@ namespace VelvoDor.Tests
             Preparar();
             using (var tela = TelaUsuarios())
             {
-                var grade = C<DataGridView>(tela, "dataGridView1");
+                var grade = Controle<DataGridView>(tela, "dataGridView1");
                 Assert.Equal(new object[] { 1L, "ADMIN", "Administrador" }, grade.Rows[0].Cells.Cast<DataGridViewCell>().Take(3).Select(c => c.Value));
                 Assert.False(grade.Columns[3].Visible);
 
-                C<TextBox>(tela, "Usuario").Text = "RECEPCAO";
-                C<TextBox>(tela, "Senha").Text = "1234";
-                C<TextBox>(tela, "ConfirmarSenha").Text = "1234";
-                C<ComboBox>(tela, "Nivel").SelectedIndex = 1;
+                Controle<TextBox>(tela, "Usuario").Text = "RECEPCAO";
+                Controle<TextBox>(tela, "Senha").Text = "1234";
+                Controle<TextBox>(tela, "ConfirmarSenha").Text = "1234";
+                Controle<ComboBox>(tela, "Nivel").SelectedIndex = 1;
                 Marcar(tela, true, "cb_cadastroAlunos", "cb_novoAluno");
                 Assert.Empty(Clicar(tela, "btn_salvar_Click"));
 
@@ -198,23 +183,23 @@ namespace VelvoDor.Tests
                 Assert.Equal(new object[] { 1L, 1L, 2L, 2L }, new[] { "P_CADASTROALUNO", "P_NOVOALUNO", "P_EMPRESA", "P_WEBCAM" }.Select(p => permissao[p]));
                 Assert.Equal(2, grade.Rows.Count);
                 Assert.Equal("Operador", grade.Rows[1].Cells[2].Value);
-                Assert.Equal("", C<TextBox>(tela, "Usuario").Text);
-                Assert.False(C<CheckBox>(tela, "cb_cadastroAlunos").Checked);
+                Assert.Equal("", Controle<TextBox>(tela, "Usuario").Text);
+                Assert.False(Controle<CheckBox>(tela, "cb_cadastroAlunos").Checked);
 
                 // double-click brings the user back with the level and the flags; saving again changes them
                 EscolherLinha(tela, "dataGridView1", "dataGridView1_CellDoubleClick_1", 1);
-                Assert.Equal("RECEPCAO", C<TextBox>(tela, "Usuario").Text);
-                Assert.Equal("1234", C<TextBox>(tela, "ConfirmarSenha").Text);
-                Assert.Equal("Operador", C<ComboBox>(tela, "Nivel").Text);
-                Assert.True(C<CheckBox>(tela, "cb_cadastroAlunos").Checked);
-                Assert.False(C<CheckBox>(tela, "cb_empresa").Checked);
-                Assert.True(C<Button>(tela, "btn_excluir").Enabled);
+                Assert.Equal("RECEPCAO", Controle<TextBox>(tela, "Usuario").Text);
+                Assert.Equal("1234", Controle<TextBox>(tela, "ConfirmarSenha").Text);
+                Assert.Equal("Operador", Controle<ComboBox>(tela, "Nivel").Text);
+                Assert.True(Controle<CheckBox>(tela, "cb_cadastroAlunos").Checked);
+                Assert.False(Controle<CheckBox>(tela, "cb_empresa").Checked);
+                Assert.True(Controle<Button>(tela, "btn_excluir").Enabled);
 
                 Marcar(tela, false, "cb_cadastroAlunos");
                 Marcar(tela, true, "cb_empresa");
-                C<TextBox>(tela, "Senha").Text = "4321";
-                C<TextBox>(tela, "ConfirmarSenha").Text = "4321";
-                C<ComboBox>(tela, "Nivel").SelectedIndex = 0;
+                Controle<TextBox>(tela, "Senha").Text = "4321";
+                Controle<TextBox>(tela, "ConfirmarSenha").Text = "4321";
+                Controle<ComboBox>(tela, "Nivel").SelectedIndex = 0;
                 Clicar(tela, "btn_salvar_Click");
 
                 Assert.Equal("4321", Ambiente.Sql("SELECT T_SENHAUSUARIO FROM tb_usuarios WHERE T_NOMEUSUARIO = 'RECEPCAO'").Rows.Cast<DataRow>().Single()[0]);
@@ -231,11 +216,11 @@ namespace VelvoDor.Tests
             Preparar();
             using (var tela = TelaUsuarios())
             {
-                C<TextBox>(tela, "Usuario").Text = "RECEPCAO";
+                Controle<TextBox>(tela, "Usuario").Text = "RECEPCAO";
                 Assert.Contains(Clicar(tela, "btn_salvar_Click"), m => m.Contains("Preencha todos os campos!"));
 
-                C<TextBox>(tela, "Senha").Text = "1234";
-                C<TextBox>(tela, "ConfirmarSenha").Text = "1243";
+                Controle<TextBox>(tela, "Senha").Text = "1234";
+                Controle<TextBox>(tela, "ConfirmarSenha").Text = "1243";
                 Assert.Contains(Clicar(tela, "btn_salvar_Click"), m => m.Contains("Verifique se os campos foram digitados corretamente!"));
                 Assert.Equal(1, Ambiente.Sql("SELECT * FROM tb_usuarios").Rows.Count);
             }
@@ -249,46 +234,34 @@ namespace VelvoDor.Tests
             using (var tela = TelaUsuarios())
             {
                 EscolherLinha(tela, "dataGridView1", "dataGridView1_CellDoubleClick_1", 1);
-                Confirmar(tela, "btn_excluir_Click", "btn_nao_Click");
+                Dialogos.Confirmar(() => Reflexao.Chamar(tela, "btn_excluir_Click"), "btn_nao_Click");
                 Assert.Equal(2, Ambiente.Sql("SELECT * FROM tb_usuarios").Rows.Count);
-                Assert.False(C<Button>(tela, "btn_excluir").Enabled);
+                Assert.False(Controle<Button>(tela, "btn_excluir").Enabled);
 
                 EscolherLinha(tela, "dataGridView1", "dataGridView1_CellDoubleClick_1", 1);
-                Assert.Contains(Confirmar(tela, "btn_excluir_Click"), m => m.Contains("Exclusão realizada com sucesso!"));
+                Assert.Contains(Dialogos.Confirmar(() => Reflexao.Chamar(tela, "btn_excluir_Click")), m => m.Contains("Exclusão realizada com sucesso!"));
                 Assert.Empty(Ambiente.Sql("SELECT * FROM tb_usuarios WHERE N_IDUSUARIO = 2").Rows);
                 Assert.Empty(Ambiente.Sql("SELECT * FROM tb_savenivel WHERE N_SUSUARIO = 2").Rows);
-                Assert.Equal(1, C<DataGridView>(tela, "dataGridView1").Rows.Count);
-                Assert.Equal("", C<TextBox>(tela, "ID").Text);
+                Assert.Equal(1, Controle<DataGridView>(tela, "dataGridView1").Rows.Count);
+                Assert.Equal("", Controle<TextBox>(tela, "ID").Text);
             }
         }
 
         // ------------------------------------------------------------------ student screen
 
-        static Form Janela() => new Form { Width = 1400, Height = 850 };
-
-        /// <summary>The student screen on a window, as the menu panel shows it (its Load runs); the Load's messages are added to mensagens.</summary>
-        static CadastroAluno AbrirCadastro(Form janela, List<string> mensagens = null)
-        {
-            var tela = new CadastroAluno { Dock = DockStyle.Fill };
-            janela.Controls.Add(tela);
-            var textos = Dialogos.Capturar(() => janela.Show());
-            mensagens?.AddRange(textos);
-            return tela;
-        }
-
         static void Preencher(CadastroAluno tela, string nome, string cpf, DateTime nascimento, DateTime inscricao, DateTime vencimento, int horario)
         {
-            C<TextBox>(tela, "nomeCompleto").Text = nome;
-            C<MaskedTextBox>(tela, "CPF").Text = cpf;
-            C<TextBox>(tela, "Mensalidade").Text = "15000";
-            C<DateTimePicker>(tela, "dateTimePicker3").Value = nascimento;
-            C<DateTimePicker>(tela, "dateTimePicker1").Value = inscricao;
-            C<DateTimePicker>(tela, "dateTimePicker2").Value = vencimento;
-            C<ComboBox>(tela, "cb_horario").SelectedIndex = horario;
+            Controle<TextBox>(tela, "nomeCompleto").Text = nome;
+            Controle<MaskedTextBox>(tela, "CPF").Text = cpf;
+            Controle<TextBox>(tela, "Mensalidade").Text = "15000";
+            Controle<DateTimePicker>(tela, "dateTimePicker3").Value = nascimento;
+            Controle<DateTimePicker>(tela, "dateTimePicker1").Value = inscricao;
+            Controle<DateTimePicker>(tela, "dateTimePicker2").Value = vencimento;
+            Controle<ComboBox>(tela, "cb_horario").SelectedIndex = horario;
         }
 
         static List<object> Coluna(CadastroAluno tela, int coluna) =>
-            C<DataGridView>(tela, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[coluna].Value).ToList();
+            Controle<DataGridView>(tela, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[coluna].Value).ToList();
 
         [Fact]
         public void TelaDoAlunoAbreComOsModulosEAsPermissoesDoUsuario()
@@ -297,30 +270,30 @@ namespace VelvoDor.Tests
             Aluno(1, "Ana Souza", "12345678901", DateTime.Today.AddDays(30));
             Ambiente.Sql("INSERT INTO tb_aluno (N_IDALUNO, T_NOMECOMPLETO, N_TIPO) VALUES (2, 'Visitante', 2)");
             Ambiente.Sql("UPDATE tb_permissaoUsuarios SET P_EXCLUIRALUNO = 2, P_WEBCAM = 2 WHERE N_IDUSUARIOSISTEMA = 1");
-            using (var janela = Janela())
+            var tela = new CadastroAluno();
+            var mensagens = new List<string>();
+            using (NoPainel(tela, mensagens))
             {
-                var mensagens = new List<string>();
-                var tela = AbrirCadastro(janela, mensagens);
                 Assert.Empty(mensagens);
 
-                var abas = C<TabControl>(tela, "guna2TabControl1").TabPages.Cast<TabPage>().ToList();
-                Assert.DoesNotContain(C<TabPage>(tela, "tp_treino"), abas);
-                Assert.DoesNotContain(C<TabPage>(tela, "tp_professor"), abas);
-                Assert.False(C<Control>(tela, "btn_enviarAlunoParaTreino").Visible);
+                var abas = Controle<TabControl>(tela, "guna2TabControl1").TabPages.Cast<TabPage>().ToList();
+                Assert.DoesNotContain(Controle<TabPage>(tela, "tp_treino"), abas);
+                Assert.DoesNotContain(Controle<TabPage>(tela, "tp_professor"), abas);
+                Assert.False(Controle<Control>(tela, "btn_enviarAlunoParaTreino").Visible);
 
-                Assert.False(C<Control>(tela, "btn_excluir").Visible);
-                Assert.False(C<Control>(tela, "btn_AddFoto").Visible);
-                Assert.True(C<Control>(tela, "btn_novo").Visible && C<Control>(tela, "btn_novo").Enabled);
-                Assert.True(C<Control>(tela, "btn_editar").Visible);
-                Assert.False(C<Control>(tela, "btn_editar").Enabled);
+                Assert.False(Controle<Control>(tela, "btn_excluir").Visible);
+                Assert.False(Controle<Control>(tela, "btn_AddFoto").Visible);
+                Assert.True(Controle<Control>(tela, "btn_novo").Visible && Controle<Control>(tela, "btn_novo").Enabled);
+                Assert.True(Controle<Control>(tela, "btn_editar").Visible);
+                Assert.False(Controle<Control>(tela, "btn_editar").Enabled);
 
-                var grade = C<DataGridView>(tela, "dataGridView1");
+                var grade = Controle<DataGridView>(tela, "dataGridView1");
                 Assert.Equal(new object[] { 1L }, Coluna(tela, 0));
                 Assert.False(grade.Columns[3].Visible);
                 Assert.True(grade.Columns[12].Visible);
-                Assert.Equal("Total: 2", C<Label>(tela, "lb_total").Text);
-                Assert.Equal("Dinheiro", C<ComboBox>(tela, "cb_formaDePagamento").Text);
-                Assert.Equal(2, C<ComboBox>(tela, "cb_horario").Items.Count);
+                Assert.Equal("Total: 2", Controle<Label>(tela, "lb_total").Text);
+                Assert.Equal("Dinheiro", Controle<ComboBox>(tela, "cb_formaDePagamento").Text);
+                Assert.Equal(2, Controle<ComboBox>(tela, "cb_horario").Items.Count);
             }
         }
 
@@ -330,18 +303,18 @@ namespace VelvoDor.Tests
             Preparar();
             Ambiente.Sql("UPDATE tb_saveUltimoIDAluno SET N_ULTIMOIDALUNO = 41");
             DateTime vencimento = DateTime.Today.AddDays(30);
-            using (var janela = Janela())
+            var tela = new CadastroAluno();
+            using (NoPainel(tela))
             {
-                var tela = AbrirCadastro(janela);
                 Clicar(tela, "btn_novo_Click_1");
-                Assert.Equal("42", C<TextBox>(tela, "tb_id").Text);
+                Assert.Equal("42", Controle<TextBox>(tela, "tb_id").Text);
                 Assert.Equal(42L, Ambiente.Sql("SELECT N_ULTIMOIDALUNO FROM tb_saveUltimoIDAluno").Rows[0][0]);
-                Assert.False(C<DataGridView>(tela, "dataGridView1").Enabled);
+                Assert.False(Controle<DataGridView>(tela, "dataGridView1").Enabled);
 
                 Preencher(tela, "Ana Souza", "12345678901", new DateTime(1990, 5, 10), DateTime.Today, vencimento, 1);
-                Assert.Equal("150,00", C<TextBox>(tela, "Mensalidade").Text);
-                C<TextBox>(tela, "tb_email").Text = "ana@aluno.example";
-                C<ComboBox>(tela, "cb_formaDePagamento").SelectedIndex = 1;
+                Assert.Equal("150,00", Controle<TextBox>(tela, "Mensalidade").Text);
+                Controle<TextBox>(tela, "tb_email").Text = "ana@aluno.example";
+                Controle<ComboBox>(tela, "cb_formaDePagamento").SelectedIndex = 1;
                 Assert.Contains(Clicar(tela, "btn_salvar_Click_1"), m => m.Contains("Salvo com sucesso"));
 
                 DataRow aluno = Ambiente.Sql("SELECT * FROM tb_aluno").Rows.Cast<DataRow>().Single();
@@ -361,12 +334,12 @@ namespace VelvoDor.Tests
                 Assert.Equal(new object[] { 42L, vencimento.ToString("dd/MM/yyyy"), 15000L, 1L }, pagamento.ItemArray.Skip(1).Take(4));
 
                 // back to browsing, the new student listed with the fee in reais
-                var grade = C<DataGridView>(tela, "dataGridView1");
+                var grade = Controle<DataGridView>(tela, "dataGridView1");
                 Assert.True(grade.Enabled);
-                Assert.Equal("", C<TextBox>(tela, "tb_id").Text);
-                Assert.False(C<TextBox>(tela, "nomeCompleto").Enabled);
+                Assert.Equal("", Controle<TextBox>(tela, "tb_id").Text);
+                Assert.False(Controle<TextBox>(tela, "nomeCompleto").Enabled);
                 Assert.Equal("R$ 150,00", grade.Rows[0].Cells[10].FormattedValue);
-                Assert.Equal("Total: 1", C<Label>(tela, "lb_total").Text);
+                Assert.Equal("Total: 1", Controle<Label>(tela, "lb_total").Text);
             }
         }
 
@@ -375,27 +348,27 @@ namespace VelvoDor.Tests
         {
             Preparar(liberados: 2);
             Aluno(1, "Ana Souza", "12345678901", DateTime.Today.AddDays(30));
-            using (var janela = Janela())
+            var tela = new CadastroAluno();
+            using (NoPainel(tela))
             {
-                var tela = AbrirCadastro(janela);
                 List<string> Salvar() => Clicar(tela, "btn_salvar_Click_1");
                 Clicar(tela, "btn_novo_Click_1");
                 Preencher(tela, "", "123", DateTime.Today, DateTime.Today, DateTime.Today, -1);
 
                 Assert.Contains(Salvar(), m => m.Contains("Nome completo está vazio!"));
-                C<TextBox>(tela, "nomeCompleto").Text = "Bruno Lima";
+                Controle<TextBox>(tela, "nomeCompleto").Text = "Bruno Lima";
                 Assert.Contains(Salvar(), m => m.Contains("Verifique o número do CPF!"));
-                C<MaskedTextBox>(tela, "CPF").Text = "12345678901";
+                Controle<MaskedTextBox>(tela, "CPF").Text = "12345678901";
                 Assert.Contains(Salvar(), m => m.Contains("A data de vencimento deve ser maior que a data de inscrição!"));
-                C<DateTimePicker>(tela, "dateTimePicker2").Value = DateTime.Today.AddDays(-1);
+                Controle<DateTimePicker>(tela, "dateTimePicker2").Value = DateTime.Today.AddDays(-1);
                 Assert.Contains(Salvar(), m => m.Contains("A data de vencimento deve ser maior que a de inscrição"));
-                C<DateTimePicker>(tela, "dateTimePicker2").Value = DateTime.Today.AddDays(30);
+                Controle<DateTimePicker>(tela, "dateTimePicker2").Value = DateTime.Today.AddDays(30);
                 Assert.Contains(Salvar(), m => m.Contains("A data de nascimento não pode ser igual o dia atual!"));
-                C<DateTimePicker>(tela, "dateTimePicker3").Value = DateTime.Today.AddDays(1);
+                Controle<DateTimePicker>(tela, "dateTimePicker3").Value = DateTime.Today.AddDays(1);
                 Assert.Contains(Salvar(), m => m.Contains("A data de nascimento deve ser menor que a atual"));
-                C<DateTimePicker>(tela, "dateTimePicker3").Value = new DateTime(1992, 3, 4);
+                Controle<DateTimePicker>(tela, "dateTimePicker3").Value = new DateTime(1992, 3, 4);
                 Assert.Contains(Salvar(), m => m.Contains("Aluno sem horário!"));
-                C<ComboBox>(tela, "cb_horario").SelectedIndex = 0;
+                Controle<ComboBox>(tela, "cb_horario").SelectedIndex = 0;
                 Assert.Contains(Salvar(), m => m.Contains("O CPF informado já está cadastrado para outro aluno."));
                 Assert.Equal(1, Ambiente.Sql("SELECT * FROM tb_aluno").Rows.Count);
 
@@ -414,23 +387,23 @@ namespace VelvoDor.Tests
         {
             Preparar();
             Aluno(1, "Ana Souza", "12345678901", DateTime.Today.AddDays(30), "ana@aluno.example");
-            using (var janela = Janela())
+            var tela = new CadastroAluno();
+            using (NoPainel(tela))
             {
-                var tela = AbrirCadastro(janela);
                 EscolherLinha(tela, "dataGridView1", "dataGridView1_CellDoubleClick_1", 0);
-                Assert.Equal("Ana Souza", C<TextBox>(tela, "nomeCompleto").Text);
-                Assert.Equal("150,00", C<TextBox>(tela, "Mensalidade").Text);
-                Assert.Equal(new DateTime(1990, 5, 10), C<DateTimePicker>(tela, "dateTimePicker3").Value.Date);
-                Assert.Equal(DateTime.Today.AddDays(30), C<DateTimePicker>(tela, "dateTimePicker2").Value.Date);
+                Assert.Equal("Ana Souza", Controle<TextBox>(tela, "nomeCompleto").Text);
+                Assert.Equal("150,00", Controle<TextBox>(tela, "Mensalidade").Text);
+                Assert.Equal(new DateTime(1990, 5, 10), Controle<DateTimePicker>(tela, "dateTimePicker3").Value.Date);
+                Assert.Equal(DateTime.Today.AddDays(30), Controle<DateTimePicker>(tela, "dateTimePicker2").Value.Date);
                 Assert.Equal("1", Globais.idAlunoRenovacao);
-                Assert.Equal("Manhã", C<ComboBox>(tela, "cb_horario").Text);
+                Assert.Equal("Manhã", Controle<ComboBox>(tela, "cb_horario").Text);
 
                 Clicar(tela, "btn_editar_Click_1");
-                Assert.True(C<TextBox>(tela, "nomeCompleto").Enabled);
-                Assert.False(C<TextBox>(tela, "Mensalidade").Enabled);
-                C<TextBox>(tela, "nomeCompleto").Text = "Ana Lima";
-                C<TextBox>(tela, "Cidade").Text = "Campinas";
-                C<ComboBox>(tela, "cb_horario").SelectedIndex = 1;
+                Assert.True(Controle<TextBox>(tela, "nomeCompleto").Enabled);
+                Assert.False(Controle<TextBox>(tela, "Mensalidade").Enabled);
+                Controle<TextBox>(tela, "nomeCompleto").Text = "Ana Lima";
+                Controle<TextBox>(tela, "Cidade").Text = "Campinas";
+                Controle<ComboBox>(tela, "cb_horario").SelectedIndex = 1;
                 Assert.Contains(Clicar(tela, "btn_salvar_Click_1"), m => m.Contains("Salvo com sucesso"));
 
                 DataRow aluno = Ambiente.Sql("SELECT * FROM tb_aluno").Rows.Cast<DataRow>().Single();
@@ -442,14 +415,14 @@ namespace VelvoDor.Tests
                 // a new entry given up: the screen goes back to browsing, empty and locked
                 EscolherLinha(tela, "dataGridView1", "dataGridView1_CellDoubleClick_1", 0);
                 Clicar(tela, "btn_novo_Click_1");
-                C<TextBox>(tela, "nomeCompleto").Text = "Bruno";
+                Controle<TextBox>(tela, "nomeCompleto").Text = "Bruno";
                 Clicar(tela, "btn_cancelar_Click_1");
-                Assert.Equal("", C<TextBox>(tela, "tb_id").Text);
-                Assert.Equal("", C<TextBox>(tela, "nomeCompleto").Text);
-                Assert.False(C<TextBox>(tela, "nomeCompleto").Enabled);
-                Assert.True(C<DataGridView>(tela, "dataGridView1").Enabled);
-                Assert.False(C<Control>(tela, "btn_salvar").Enabled);
-                Assert.False(C<Control>(tela, "btn_cancelar").Visible);
+                Assert.Equal("", Controle<TextBox>(tela, "tb_id").Text);
+                Assert.Equal("", Controle<TextBox>(tela, "nomeCompleto").Text);
+                Assert.False(Controle<TextBox>(tela, "nomeCompleto").Enabled);
+                Assert.True(Controle<DataGridView>(tela, "dataGridView1").Enabled);
+                Assert.False(Controle<Control>(tela, "btn_salvar").Enabled);
+                Assert.False(Controle<Control>(tela, "btn_cancelar").Visible);
                 Assert.Equal(1, Ambiente.Sql("SELECT * FROM tb_aluno").Rows.Count);
             }
         }
@@ -461,14 +434,14 @@ namespace VelvoDor.Tests
             Aluno(1, "Ana Souza", "12345678901", DateTime.Today.AddDays(30));
             Aluno(2, "Bruno Souza", "98765432100", DateTime.Today.AddDays(30));
             Aluno(3, "Carla Dias", "11122233344", DateTime.Today.AddDays(30));
-            using (var janela = Janela())
+            var tela = new CadastroAluno();
+            using (NoPainel(tela))
             {
-                var tela = AbrirCadastro(janela);
-                var busca = C<TextBox>(tela, "tb_buscarAluno");
+                var busca = Controle<TextBox>(tela, "tb_buscarAluno");
                 busca.Text = "Souza";
                 Assert.Equal(new object[] { "Ana Souza", "Bruno Souza" }, Coluna(tela, 1));
 
-                C<ComboBox>(tela, "cb_BuscaPor").SelectedIndex = 1;
+                Controle<ComboBox>(tela, "cb_BuscaPor").SelectedIndex = 1;
                 busca.Text = "222";
                 Assert.Equal(new object[] { "Carla Dias" }, Coluna(tela, 1));
 
@@ -501,16 +474,16 @@ namespace VelvoDor.Tests
         {
             string pasta = Preparar();
             Aluno(1, "Ana Souza", "12345678901", DateTime.Today.AddDays(30));
-            using (var janela = Janela())
+            var tela = new CadastroAluno();
+            using (NoPainel(tela))
             {
-                var tela = AbrirCadastro(janela);
-                var foto = C<PictureBox>(tela, "pb_Foto");
+                var foto = Controle<PictureBox>(tela, "pb_Foto");
                 EscolherLinha(tela, "dataGridView1", "dataGridView1_CellDoubleClick_1", 0);
                 Assert.Null(foto.Image);
 
                 var textos = Dialogos.Conduzir(() => Reflexao.Chamar(tela, "btn_AddFoto_Click"), f => f is F_Webcam, f =>
                 {
-                    var quadro = C<PictureBox>(f, "pb_Foto");
+                    var quadro = Controle<PictureBox>(f, "pb_Foto");
                     Reflexao.Esperar(5000, () => quadro.Image != null);
                     Reflexao.Chamar(f, "btn_tirarFoto_Click");
                 });
@@ -533,9 +506,9 @@ namespace VelvoDor.Tests
             Aluno(1, "Ana Souza", "12345678901", DateTime.Today.AddDays(30));
             string origem = Path.Combine(pasta, "minha foto.jpg");
             using (var bitmap = new Bitmap(64, 48)) bitmap.Save(origem, ImageFormat.Jpeg);
-            using (var janela = Janela())
+            var tela = new CadastroAluno();
+            using (NoPainel(tela))
             {
-                var tela = AbrirCadastro(janela);
                 EscolherLinha(tela, "dataGridView1", "dataGridView1_CellDoubleClick_1", 0);
 
                 // the user types the file's path in the open dialog and clicks Open
@@ -546,7 +519,7 @@ namespace VelvoDor.Tests
                 });
                 Assert.Contains(textos, t => t.Contains("Imagem salva com sucesso!"));
                 Assert.Equal(File.ReadAllBytes(origem), File.ReadAllBytes(Path.Combine(pasta, "DADOS", "WEBCAM", "1_12345678901.jpg")));
-                var foto = C<PictureBox>(tela, "pb_Foto");
+                var foto = Controle<PictureBox>(tela, "pb_Foto");
                 Assert.Equal(new Size(64, 48), foto.Image.Size);
                 foto.Refresh();   // drawn, though the stream it was read from is closed
             }
@@ -560,21 +533,21 @@ namespace VelvoDor.Tests
             Aluno(2, "Bruno Lima", "98765432100", new DateTime(2025, 2, 10));
             Ambiente.Sql("INSERT INTO tb_historicoPagamentos (N_IDALUNO, T_ULTIMOVENCIMENTO, N_ULTIMAMENSALIDADE, N_FORMADEPAGAMENTO, T_DATAEHORA) VALUES " +
                          "(2, '10/01/2025', 15000, 0, '10/12/2024 10:00:00'), (2, '10/02/2025', 15000, 1, '10/01/2025 10:00:00'), (1, '10/02/2025', 15000, 1, '10/01/2025 10:00:00')");
-            using (var janela = Janela())
+            var tela = new CadastroAluno();
+            using (NoPainel(tela))
             {
-                var tela = AbrirCadastro(janela);
                 EscolherLinha(tela, "dataGridView1", "dataGridView1_CellDoubleClick_1", 1);
-                Assert.True(C<Control>(tela, "btn_renovacao").Enabled);
-                Assert.True(C<Control>(tela, "btn_pagamentos").Enabled);
+                Assert.True(Controle<Control>(tela, "btn_renovacao").Enabled);
+                Assert.True(Controle<Control>(tela, "btn_pagamentos").Enabled);
 
                 string[] renovacao = null;
                 Dialogos.Conduzir(() => Reflexao.Chamar(tela, "btn_renovacao_Click"), f => f is F_Renovacao,
-                    f => renovacao = new[] { "tb_nomeCompleto", "tb_ultimoVencimento", "tb_mensalidade" }.Select(c => C<TextBox>(f, c).Text).ToArray());
+                    f => renovacao = new[] { "tb_nomeCompleto", "tb_ultimoVencimento", "tb_mensalidade" }.Select(c => Controle<TextBox>(f, c).Text).ToArray());
                 Assert.Equal(new[] { "Bruno Lima", "10/02/2025", "150,00" }, renovacao);
 
                 List<object> pagamentos = null;
                 Dialogos.Conduzir(() => Reflexao.Chamar(tela, "btn_pagamentos_Click"), f => f is F_Pagamentos,
-                    f => pagamentos = C<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value).ToList());
+                    f => pagamentos = Controle<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value).ToList());
                 Assert.Equal(new object[] { 2L, 2L }, pagamentos);
             }
         }
@@ -585,10 +558,7 @@ namespace VelvoDor.Tests
         static void ModuloTreino()
         {
             Preparar();
-            Ambiente.Sql("UPDATE tb_configuracoesGerais SET N_TREINOS = 1");
-            Ambiente.Sql($"INSERT INTO tb_empresa (N_IDEMPRESA, T_RAZAO, T_FANTASIA, N_REGISTRO) VALUES ({Empresa}, 'Academia Teste', 'Academia', 30)");
-            foreach (string tabela in new[] { "tb_aluno", "tb_loginAluno", "tb_treinoAluno", "tb_observacaoTreino", "tb_login" })
-                BancoTreino.RodaScript($"DELETE FROM {tabela} WHERE N_IDEMPRESA = {Empresa}");
+            Ambiente.ModuloTreino(Empresa);
         }
 
         static long Conta(string sql) => Convert.ToInt64(BancoTreino.RodaScript(sql).Rows[0][0]);
@@ -600,19 +570,19 @@ namespace VelvoDor.Tests
             Aluno(1, "Ana Souza", "12345678901", DateTime.Today.AddDays(30), "ana@aluno.example");
             Aluno(2, "Bruno Lima", "98765432100", DateTime.Today.AddDays(30));
             BancoTreino.RodaScript($"INSERT INTO tb_aluno (N_IDALUNO, T_NOMEALUNO, N_IDEMPRESA, T_EMAIL) VALUES (3, 'Carla Dias', {Empresa}, 'carla@aluno.example')");
-            using (var janela = Janela())
+            var tela = new CadastroAluno();
+            var mensagens = new List<string>();
+            using (NoPainel(tela, mensagens))
             {
-                var mensagens = new List<string>();
-                var tela = AbrirCadastro(janela, mensagens);
                 Assert.Contains(mensagens, m => m.Contains("Nenhum professor encontrado para esta empresa no sistema de treinos."));
-                Assert.Contains(C<TabPage>(tela, "tp_treino"), C<TabControl>(tela, "guna2TabControl1").TabPages.Cast<TabPage>());
-                var lista = C<DataGridView>(tela, "dgv_treino");
+                Assert.Contains(Controle<TabPage>(tela, "tp_treino"), Controle<TabControl>(tela, "guna2TabControl1").TabPages.Cast<TabPage>());
+                var lista = Controle<DataGridView>(tela, "dgv_treino");
 
                 EscolherLinha(tela, "dataGridView1", "dataGridView1_CellDoubleClick_1", 1);
                 Assert.Contains(Clicar(tela, "btn_enviarAlunoParaTreino_Click"), m => m.Contains("Motivo: E-mail não cadastrado."));
 
                 EscolherLinha(tela, "dataGridView1", "dataGridView1_CellDoubleClick_1", 0);
-                Assert.True(C<Control>(tela, "btn_enviarAlunoParaTreino").Enabled);
+                Assert.True(Controle<Control>(tela, "btn_enviarAlunoParaTreino").Enabled);
                 Assert.Contains(Clicar(tela, "btn_enviarAlunoParaTreino_Click"), m => m.Contains("Aluno enviado com sucesso."));
                 Assert.Contains(Clicar(tela, "btn_enviarAlunoParaTreino_Click"), m => m.Contains("Este aluno já está cadastrado nesta empresa."));
                 DataRow treino = BancoTreino.RodaScript($"SELECT T_NOMEALUNO, T_EMAIL FROM tb_aluno WHERE N_IDALUNO = 1 AND N_IDEMPRESA = {Empresa}").Rows.Cast<DataRow>().Single();
@@ -620,17 +590,17 @@ namespace VelvoDor.Tests
                 DataRow login = BancoTreino.RodaScript($"SELECT T_USUARIO, T_NOMEALUNO, N_NIVEL FROM tb_loginAluno WHERE N_IDUSUARIO = 1 AND N_IDEMPRESA = {Empresa}").Rows.Cast<DataRow>().Single();
                 Assert.Equal(new object[] { "12345678901", "Ana Souza", 1 }, login.ItemArray);
                 Assert.Equal(new object[] { "Ana Souza", "Carla Dias" }, lista.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
-                Assert.Equal("Total: " + Conta("SELECT COUNT(*) FROM tb_aluno"), C<Label>(tela, "lb_totalTreino").Text);
+                Assert.Equal("Total: " + Conta("SELECT COUNT(*) FROM tb_aluno"), Controle<Label>(tela, "lb_totalTreino").Text);
 
-                C<TextBox>(tela, "tb_buscaAlunoTreino").Text = "Carla";
+                Controle<TextBox>(tela, "tb_buscaAlunoTreino").Text = "Carla";
                 Assert.Equal(new object[] { "Carla Dias" }, lista.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
                 Clicar(tela, "btn_limparTreino_Click");
-                Assert.Equal("", C<TextBox>(tela, "tb_buscaAlunoTreino").Text);
+                Assert.Equal("", Controle<TextBox>(tela, "tb_buscaAlunoTreino").Text);
                 Assert.Equal(2, lista.Rows.Count);
 
                 Assert.Contains(Clicar(tela, "btn_excluirAlunoTreino_Click"), m => m.Contains("Por favor, digite um ID válido!"));
                 EscolherLinha(tela, "dgv_treino", "dgv_treino_CellDoubleClick", 0);
-                Assert.Equal("1", C<TextBox>(tela, "tb_idExcluirAlunoTreino").Text);
+                Assert.Equal("1", Controle<TextBox>(tela, "tb_idExcluirAlunoTreino").Text);
                 var textos = Dialogos.Capturar(() => Reflexao.Chamar(tela, "btn_excluirAlunoTreino_Click"), DialogResult.Yes);
                 Assert.Contains(textos, m => m.Contains("Aluno com ID 1 excluído com sucesso!"));
                 Assert.Equal(0L, Conta($"SELECT COUNT(*) FROM tb_aluno WHERE N_IDALUNO = 1 AND N_IDEMPRESA = {Empresa}"));
@@ -644,14 +614,14 @@ namespace VelvoDor.Tests
         {
             ModuloTreino();
             BancoTreino.RodaScript("DELETE FROM tb_login WHERE T_CPF = '55566677788' OR T_NOMEPROFESSOR = 'Paula Conceição'");
-            using (var janela = Janela())
+            var tela = new CadastroAluno();
+            using (NoPainel(tela))
             {
-                var tela = AbrirCadastro(janela);
                 void Digitar()
                 {
-                    C<MaskedTextBox>(tela, "mtb_cpfProfessor").Text = "55566677788";
-                    C<TextBox>(tela, "tb_nomeProfessor").Text = "Paula Conceição";
-                    C<TextBox>(tela, "tb_emailProfessor").Text = "paula@professor.example";
+                    Controle<MaskedTextBox>(tela, "mtb_cpfProfessor").Text = "55566677788";
+                    Controle<TextBox>(tela, "tb_nomeProfessor").Text = "Paula Conceição";
+                    Controle<TextBox>(tela, "tb_emailProfessor").Text = "paula@professor.example";
                 }
                 Assert.Contains(Clicar(tela, "btn_cadastrarProfessor_Click"), m => m.Contains("Todos os campos devem ser preenchidos."));
 
@@ -659,8 +629,8 @@ namespace VelvoDor.Tests
                 Assert.Contains(Clicar(tela, "btn_cadastrarProfessor_Click"), m => m.Contains("Professor cadastrado com sucesso!"));
                 DataRow professor = BancoTreino.RodaScript($"SELECT N_IDUSUARIO, T_USUARIO, T_CPF, T_EMAIL, N_NIVEL FROM tb_login WHERE N_IDEMPRESA = {Empresa}").Rows.Cast<DataRow>().Single();
                 Assert.Equal(new object[] { "55566677788", "55566677788", "paula@professor.example", 1 }, professor.ItemArray.Skip(1));
-                Assert.Equal("", C<TextBox>(tela, "tb_nomeProfessor").Text);
-                var lista = C<DataGridView>(tela, "dgv_professor");
+                Assert.Equal("", Controle<TextBox>(tela, "tb_nomeProfessor").Text);
+                var lista = Controle<DataGridView>(tela, "dgv_professor");
                 Assert.Equal(new object[] { "Paula Conceição" }, lista.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value));
                 Assert.Equal("Usuário", lista.Columns[1].HeaderText);
 
@@ -669,7 +639,7 @@ namespace VelvoDor.Tests
 
                 EscolherLinha(tela, "dgv_professor", "dgv_professor_CellDoubleClick", 0);
                 Assert.Equal(professor["N_IDUSUARIO"].ToString(), Globais.idProfessor);
-                Assert.Equal("Paula Conceição", C<TextBox>(tela, "tb_nomeProfessor").Text);
+                Assert.Equal("Paula Conceição", Controle<TextBox>(tela, "tb_nomeProfessor").Text);
                 var textos = Dialogos.Capturar(() => Reflexao.Chamar(tela, "btn_excluirProfessor_Click"), DialogResult.Yes);
                 Assert.Contains(textos, m => m.Contains("Professor deletado com sucesso!"));
                 Assert.Equal(0L, Conta($"SELECT COUNT(*) FROM tb_login WHERE N_IDEMPRESA = {Empresa}"));

@@ -26,9 +26,8 @@ namespace VelvoDor.Tests
 
             public Equipamento(string ip, string familia)
             {
-                processo = Processos.Iniciar(Equipamentos.StandIn, $"--ip {ip} --family {familia}");
+                processo = Equipamentos.Iniciar(ip, familia);
                 processo.OutputDataReceived += (s, e) => { if (e.Data != null) Saida.Enqueue(e.Data); };
-                Assert.True(Processos.EsperarPorta(ip, 80), "o equipamento " + ip + " não abriu a porta 80");
             }
 
             /// <summary>Whether the device printed the text (its output comes in a little after its answer).</summary>
@@ -49,11 +48,7 @@ namespace VelvoDor.Tests
             Ambiente.Sql("INSERT INTO tb_horario (T_NOMEHORARIO) VALUES ('Livre'), ('Nunca')");
             Ambiente.Sql("INSERT INTO tb_faixasDeHorario VALUES (1, '00:00', '23:59', 1, 1, 1, 1, 1, 1, 1), (2, '00:00', '23:59', 0, 0, 0, 0, 0, 0, 0)");
             foreach (var (ip, modelo, sentido) in equipamentos)
-            {
-                string numero = string.Concat(ip.Split('.').Select(p => p.PadLeft(3, '0')));
-                Ambiente.Sql($"INSERT INTO tb_equipamento (T_NOMEEQUIPAMENTO, N_IPEQUIPAMENTO, N_PORTA, T_USUARIO, T_SENHA, N_SENTIDO) VALUES ('Catraca {ip}', {numero}, 80, 'admin', 'admin', {sentido})");
-                Ambiente.Sql($"INSERT INTO tb_saveModelo (N_IDEQUIPAMENTO, N_SIDMODELO) VALUES ((SELECT MAX(N_IDEQUIP) FROM tb_equipamento), {modelo})");
-            }
+                Equipamentos.Gravar(ip, modelo, sentido);
         }
 
         /// <summary>A student due in diasAteVencer days on schedule horario, with a webcam photo.</summary>
@@ -80,12 +75,6 @@ namespace VelvoDor.Tests
             return monitor;
         }
 
-        static void Fechar(F_MonitorConexao monitor)
-        {
-            Reflexao.Campo<System.Threading.Timer>(monitor, "fotoTimer")?.Dispose();
-            monitor.Dispose();
-        }
-
         /// <summary>A person at the device's reader (stand-in hook); pumps the window while the device asks the access server, and until the log has taken the event.</summary>
         static JObject Apresentar(string ip, string consulta)
         {
@@ -93,8 +82,6 @@ namespace VelvoDor.Tests
             Reflexao.Esperar(20000, () => pedido.IsCompleted && Globais.textoLog == "");
             return JObject.Parse(pedido.Result);
         }
-
-        static JToken Json(string ip, string comando, string corpo) => JObject.Parse(ApiControlId.WebJson.Send($"http://{ip}/{comando}", corpo, Equipamentos.Sessao(ip)));
 
         /// <summary>The access rows written, as "user|device|type" ("user|type" when the device is left out).</summary>
         static string[] Acessos(bool comEquipamento = true) =>
@@ -109,13 +96,13 @@ namespace VelvoDor.Tests
             using (new Equipamento("127.0.0.10", "json"))
             using (var qs = new Equipamento("127.0.0.11", "qs"))
             {
-                Json("127.0.0.10", "create_objects", "{\"object\":\"users\",\"values\":[{\"id\":1,\"registration\":\"1\",\"name\":\"Ana Souza\"}]}");
+                Equipamentos.Json("127.0.0.10", "create_objects", "{\"object\":\"users\",\"values\":[{\"id\":1,\"registration\":\"1\",\"name\":\"Ana Souza\"}]}");
                 var monitor = Monitor(2);
                 try
                 {
                     string servidor = $"http://{ServidorAcesso.Ip}:{Globais.serverPort1}/API";
-                    string idServidor = (string)Json("127.0.0.10", "get_configuration", "{\"online_client\":[\"server_id\"]}")["online_client"]["server_id"];
-                    Assert.Contains(Json("127.0.0.10", "load_objects", "{\"object\":\"devices\"}")["devices"], d => d["id"].ToString() == idServidor && (string)d["ip"] == servidor);
+                    string idServidor = (string)Equipamentos.Json("127.0.0.10", "get_configuration", "{\"online_client\":[\"server_id\"]}")["online_client"]["server_id"];
+                    Assert.Contains(Equipamentos.Json("127.0.0.10", "load_objects", "{\"object\":\"devices\"}")["devices"], d => d["id"].ToString() == idServidor && (string)d["ip"] == servidor);
                     Assert.True(qs.Disse($"modo online \"0\" -> \"1\", servidor \"\" -> \"{servidor}\""));
                     Assert.Contains("Servidor cadastrado com sucesso no equipamento: Catraca 127.0.0.10", monitor.tb_log.Text);
                     Assert.Contains("Servidores iniciados!!", monitor.tb_log.Text);
@@ -130,7 +117,7 @@ namespace VelvoDor.Tests
                     Assert.Equal("ambos", (string)respostaQs["giro"]["sentido"]);
                     Assert.Equal(new[] { "1|Liberado", "1|Liberado" }, Acessos(false));
                 }
-                finally { Fechar(monitor); }
+                finally { Telas.Fechar(monitor); }
             }
         }
 
@@ -143,7 +130,7 @@ namespace VelvoDor.Tests
             Aluno(3, "Carla Dias", 30, horario: 2);
             using (new Equipamento("127.0.0.12", "json"))
             {
-                Json("127.0.0.12", "create_objects", "{\"object\":\"users\",\"values\":[{\"id\":1,\"name\":\"Ana Souza\"},{\"id\":2,\"name\":\"Bruno Lima\"},{\"id\":3,\"name\":\"Carla Dias\"}]}");
+                Equipamentos.Json("127.0.0.12", "create_objects", "{\"object\":\"users\",\"values\":[{\"id\":1,\"name\":\"Ana Souza\"},{\"id\":2,\"name\":\"Bruno Lima\"},{\"id\":3,\"name\":\"Carla Dias\"}]}");
                 var monitor = Monitor(1);
                 try
                 {
@@ -171,7 +158,7 @@ namespace VelvoDor.Tests
                     Assert.Equal("Nome:", nome.Text);
                     Assert.Equal(new Size(300, 300), foto.Image.Size);
                 }
-                finally { Fechar(monitor); }
+                finally { Telas.Fechar(monitor); }
             }
         }
 
@@ -205,7 +192,7 @@ namespace VelvoDor.Tests
                         Assert.Equal(new[] { "Catraca 127.0.0.13|Bruno Lima|Bloqueado", "Catraca 127.0.0.13|Ana Souza|Liberado" },
                             Reflexao.Campo<DataGridView>(relatorio, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(l => $"{l.Cells["EQUIPAMENTO"].Value}|{l.Cells["Nome"].Value}|{l.Cells["Tipo de acesso"].Value}"));
                 }
-                finally { Fechar(monitor); }
+                finally { Telas.Fechar(monitor); }
             }
         }
 
@@ -222,7 +209,7 @@ namespace VelvoDor.Tests
                 Assert.Contains("Nome do Evento: TURN_RIGHT", monitor.tb_log.Text);
                 Assert.Equal("TURN_RIGHT", Globais.nomeEventoDeGiro);
             }
-            finally { Fechar(monitor); }
+            finally { Telas.Fechar(monitor); }
         }
 
         [Fact]
@@ -234,21 +221,14 @@ namespace VelvoDor.Tests
             using (var qs = new Equipamento("127.0.0.15", "qs"))
             {
                 var tela = new liberarAcesso();
-                var janela = new Form { Size = new Size(1400, 900) };
-                tela.Dock = DockStyle.Fill;
-                janela.Controls.Add(tela);
-                try
+                using (Telas.NoPainel(tela))
                 {
-                    Dialogos.Capturar(() => janela.Show());
                     var equipamentos = Reflexao.Campo<DataGridView>(tela, "dataGridView2");
                     Assert.Contains(Dialogos.Capturar(() => Reflexao.Chamar(tela, "btn_liberarVisitante_Click")), m => m.Contains("Selecione pelo menos 1 equipamento"));
 
                     // The student on the second device (query-string family).
                     equipamentos.Rows[1].Cells[0].Value = true;
-                    var alunos = Reflexao.Campo<DataGridView>(tela, "dataGridView1");
-                    alunos.CurrentCell = alunos.Rows[0].Cells[0];
-                    alunos.Rows[0].Selected = true;
-                    Reflexao.Chamar(tela, "dataGridView1_CellDoubleClick", alunos, new DataGridViewCellEventArgs(0, 0));
+                    Telas.EscolherLinha(tela, "dataGridView1", "dataGridView1_CellDoubleClick", 0);
                     var nome = Reflexao.Campo<TextBox>(tela, "tb_nomeAluno");
                     Assert.Equal("Ana Souza", nome.Text);
                     var textos = Dialogos.Capturar(() =>
@@ -263,13 +243,12 @@ namespace VelvoDor.Tests
                     equipamentos.Rows[1].Cells[0].Value = false;
                     equipamentos.Rows[0].Cells[0].Value = true;
                     Assert.Contains(Dialogos.Capturar(() => Reflexao.Chamar(tela, "btn_liberarVisitante_Click")), m => m.Contains("Liberado com sucesso equipamento: Catraca 127.0.0.14"));
-                    var giro = Json("127.0.0.14", "load_objects", "{\"object\":\"access_logs\"}")["access_logs"].Single();
+                    var giro = Equipamentos.Json("127.0.0.14", "load_objects", "{\"object\":\"access_logs\"}")["access_logs"].Single();
                     Assert.Equal(0, (int)giro["user_id"]);
                     Assert.Equal(7, (int)giro["event"]);
 
                     Assert.Equal(new[] { "1|2|Liberado", "|1|Liberado" }, Acessos());
                 }
-                finally { janela.Dispose(); }
             }
         }
     }

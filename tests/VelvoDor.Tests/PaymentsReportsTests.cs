@@ -278,11 +278,11 @@ namespace VelvoDor.Tests
             Ambiente.Novo();
             Mensalidades();
             Ambiente.Sql("DELETE FROM tb_guardaPeriodoRelatorio");
-            var tela = new relatorioMensalidades { Dock = DockStyle.Fill };
-            using (var janela = new Form { Size = new System.Drawing.Size(1400, 900) })
+            var tela = new relatorioMensalidades();
+            var mensagens = new List<string>();
+            using (NoPainel(tela, mensagens))
             {
-                janela.Controls.Add(tela);
-                Assert.Empty(Dialogos.Capturar(() => janela.Show()));
+                Assert.Empty(mensagens);
                 Assert.Equal(new[] { "3", "2" }, Ids(Controle<DataGridView>(tela, "dataGridView1")));
             }
         }
@@ -392,14 +392,7 @@ namespace VelvoDor.Tests
             {
                 Controle<CheckBox>(tela, "cb_offline").Checked = false;
                 string arquivo = Path.Combine(pasta, "acessos.pdf");
-                List<string> textos;
-                // The screen joins its logo's path to the program's folder as text; a program's domain names that
-                // folder with a closing separator, the test host's domain without one: give it one meanwhile.
-                var dominio = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
-                string pastaDoPrograma = dominio.ApplicationBase;
-                dominio.ApplicationBase = pastaDoPrograma.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
-                try { textos = Responder(() => Reflexao.Chamar(tela, "btn_gerarPDF_Click"), arquivo: arquivo); }
-                finally { dominio.ApplicationBase = pastaDoPrograma; }
+                var textos = Responder(() => Reflexao.Chamar(tela, "btn_gerarPDF_Click"), arquivo: arquivo);
                 Assert.Contains(textos, t => t.Contains("PDF gerado com sucesso!"));
                 string texto = TextoDoPdf(arquivo);
                 string dia = DateTime.Today.ToString("dd/MM/yyyy");

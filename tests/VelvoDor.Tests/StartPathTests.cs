@@ -23,24 +23,6 @@ namespace VelvoDor.Tests
             Globais.guardaIDempresa = 0;
         }
 
-        /// <summary>Answers the confirmation dialog an action opens by clicking one of its buttons; gives back its questions.</summary>
-        static List<string> Responder(string botao, Action acao)
-        {
-            var perguntas = new List<string>();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var dialogo = Application.OpenForms.OfType<F_ConfirmaDecisao>().FirstOrDefault(f => f.Visible);
-                if (dialogo == null) return;
-                perguntas.Add(Reflexao.Campo<Label>(dialogo, "lb_pergunta").Text);
-                Reflexao.Chamar(dialogo, botao);
-            };
-            timer.Start();
-            try { acao(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return perguntas;
-        }
-
         [Fact]
         public void UsuarioInicialEntraPeloInicioDoProgramaEOMenuAbreComAsPermissoesDele()
         {
@@ -144,11 +126,12 @@ namespace VelvoDor.Tests
             Globais.nomeForm = "o usuário";
 
             Globais.confirmaDecisao = false;
-            var perguntas = Responder("btn_sim_Click", () => new F_ConfirmaDecisao().ShowDialog());
+            var perguntas = new List<string>();
+            Dialogos.Confirmar(() => new F_ConfirmaDecisao().ShowDialog(), perguntas: perguntas);
             Assert.Equal(new[] { "Deseja excluir o usuário?" }, perguntas);
             Assert.True(Globais.confirmaDecisao);
 
-            Responder("btn_nao_Click", () => new F_ConfirmaDecisao().ShowDialog());
+            Dialogos.Confirmar(() => new F_ConfirmaDecisao().ShowDialog(), "btn_nao_Click");
             Assert.False(Globais.confirmaDecisao);
 
             // closed without an answer

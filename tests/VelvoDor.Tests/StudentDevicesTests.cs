@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
@@ -13,13 +12,6 @@ namespace VelvoDor.Tests
     /// <summary>The student screen's device jobs and the access report's download (issue 10), against device stand-ins on 127.0.0.20-29.</summary>
     public class StudentDevicesTests
     {
-        static Process Equipamento(string ip, string familia)
-        {
-            var p = Processos.Iniciar(Equipamentos.StandIn, $"--ip {ip} --family {familia}");
-            Assert.True(Processos.EsperarPorta(ip, familia == "qs" ? 8056 : 80) && Processos.EsperarPorta(ip, 80), "o equipamento " + ip + " não abriu a porta");
-            return p;
-        }
-
         /// <summary>Fresh local DB with the licence limit, a schedule and the devices (ip, model) in tb_equipamento/tb_saveModelo.</summary>
         static void Preparar(params (string ip, int modelo)[] equipamentos)
         {
@@ -28,12 +20,7 @@ namespace VelvoDor.Tests
             Ambiente.Sql("INSERT INTO tb_guardaLiberacao (N_LIBERADOALUNOS) VALUES (10)");
             Ambiente.Sql("INSERT INTO tb_horario (T_NOMEHORARIO) VALUES ('Livre')");
             foreach (var (ip, modelo) in equipamentos)
-            {
-                string numero = string.Concat(ip.Split('.').Select(p => p.PadLeft(3, '0')));
-                Ambiente.Sql($"INSERT INTO tb_equipamento (T_NOMEEQUIPAMENTO, N_IPEQUIPAMENTO, N_PORTA, T_USUARIO, T_SENHA) VALUES ('Catraca {ip}', {numero}, 80, 'admin', 'admin')");
-                if (modelo > 0)
-                    Ambiente.Sql($"INSERT INTO tb_saveModelo (N_IDEQUIPAMENTO, N_SIDMODELO) VALUES ((SELECT MAX(N_IDEQUIP) FROM tb_equipamento), {modelo})");
-            }
+                Equipamentos.Gravar(ip, modelo);
         }
 
         static void Aluno(int id, string nome, string cpf) =>
@@ -51,7 +38,7 @@ namespace VelvoDor.Tests
 
         /// <summary>The user of a JSON-family device, or null.</summary>
         static JObject UsuarioJson(string ip, long id) =>
-            (JObject)JObject.Parse(ApiControlId.WebJson.Send($"http://{ip}/load_objects", "{\"object\":\"users\",\"where\":{\"users\":{\"id\":" + id + "}}}", Equipamentos.Sessao(ip)))["users"].FirstOrDefault();
+            (JObject)Equipamentos.Json(ip, "load_objects", "{\"object\":\"users\",\"where\":{\"users\":{\"id\":" + id + "}}}")["users"].FirstOrDefault();
 
         /// <summary>The user of a query-string device (updateUsuario with no field changes nothing and answers the user), or null.</summary>
         static JObject UsuarioQs(string ip, string id)
@@ -65,7 +52,7 @@ namespace VelvoDor.Tests
         /// <summary>Puts student id on both devices through their own APIs.</summary>
         static void NosEquipamentos(string ipJson, string ipQs, int id, string nome)
         {
-            ApiControlId.WebJson.Send($"http://{ipJson}/create_objects", "{\"object\":\"users\",\"values\":[{\"id\":" + id + ",\"registration\":\"" + id + "\",\"name\":\"" + nome + "\"}]}", Equipamentos.Sessao(ipJson));
+            Equipamentos.Json(ipJson, "create_objects", "{\"object\":\"users\",\"values\":[{\"id\":" + id + ",\"registration\":\"" + id + "\",\"name\":\"" + nome + "\"}]}");
             Processos.Post($"http://{ipQs}/salvaUsuario?id={id}&nome={Uri.EscapeDataString(nome)}&cartao=&senha=", "");
         }
 
@@ -82,20 +69,12 @@ namespace VelvoDor.Tests
             Controle<ComboBox>(tela, "cb_horario").SelectedIndex = 0;
         }
 
-        static void SelecionarAluno(CadastroAluno tela, int linha)
-        {
-            var grade = Controle<DataGridView>(tela, "dataGridView1");
-            grade.CurrentCell = grade.Rows[linha].Cells[0];
-            grade.Rows[linha].Selected = true;
-            Clicar(tela, "dataGridView1_CellDoubleClick_1", grade, new DataGridViewCellEventArgs(0, linha));
-        }
-
         [Fact]
         public void SalvarAlunoNovoCriaONosEquipamentosDasDuasFamilias()
         {
             Preparar(("127.0.0.20", 1), ("127.0.0.21", 4));
-            var json = Equipamento("127.0.0.20", "json");
-            var qs = Equipamento("127.0.0.21", "qs");
+            var json = Equipamentos.Iniciar("127.0.0.20", "json");
+            var qs = Equipamentos.Iniciar("127.0.0.21", "qs");
             try
             {
                 var tela = new CadastroAluno();
@@ -118,15 +97,15 @@ namespace VelvoDor.Tests
         {
             Preparar(("127.0.0.22", 1), ("127.0.0.23", 5));
             Aluno(1, "Ana Souza", "12345678901");
-            var json = Equipamento("127.0.0.22", "json");
-            var qs = Equipamento("127.0.0.23", "qs");
+            var json = Equipamentos.Iniciar("127.0.0.22", "json");
+            var qs = Equipamentos.Iniciar("127.0.0.23", "qs");
             try
             {
                 NosEquipamentos("127.0.0.22", "127.0.0.23", 1, "Ana Souza");
                 var tela = new CadastroAluno();
                 using (NaJanela(tela))
                 {
-                    SelecionarAluno(tela, 0);
+                    EscolherLinha(tela, "dataGridView1", "dataGridView1_CellDoubleClick_1", 0);
                     Clicar(tela, "btn_editar_Click_1");
                     Controle<TextBox>(tela, "nomeCompleto").Text = "Ana Lima";
                     Controle<TextBox>(tela, "tb_senha").Text = "4321";
@@ -153,15 +132,15 @@ namespace VelvoDor.Tests
             Ambiente.Sql("INSERT INTO tb_relatorioMensalidade (N_IDALUNORELATORIO) VALUES (1)");
             Ambiente.Sql("INSERT INTO tb_historicoPagamentos (N_IDALUNO) VALUES (1)");
             Ambiente.Sql($"INSERT INTO tb_relatorioAcessos (N_IDUSUARIO, T_DATAEHORA, N_IDEQUIP, T_TIPODEACESSO) VALUES (1, '{DateTime.Now:yyyy-MM-dd HH:mm:ss}', 1, 'Liberado')");
-            var json = Equipamento("127.0.0.24", "json");
-            var qs = Equipamento("127.0.0.25", "qs");
+            var json = Equipamentos.Iniciar("127.0.0.24", "json");
+            var qs = Equipamentos.Iniciar("127.0.0.25", "qs");
             try
             {
                 NosEquipamentos("127.0.0.24", "127.0.0.25", 1, "Ana Souza");
                 var tela = new CadastroAluno();
                 using (NaJanela(tela))
                 {
-                    SelecionarAluno(tela, 0);
+                    EscolherLinha(tela, "dataGridView1", "dataGridView1_CellDoubleClick_1", 0);
                     Assert.Contains(Clicar(tela, "btn_excluir_Click_1"), m => m.Contains("Excluido com sucesso!"));
 
                     Reflexao.Esperar(5000, () => UsuarioQs("127.0.0.25", "1") == null);
@@ -181,8 +160,8 @@ namespace VelvoDor.Tests
             Preparar(("127.0.0.26", 1), ("127.0.0.27", 4));
             Aluno(1, "Ana Souza", "12345678901");
             Aluno(2, "Bruno Reis", "98765432100");
-            var json = Equipamento("127.0.0.26", "json");
-            var qs = Equipamento("127.0.0.27", "qs");
+            var json = Equipamentos.Iniciar("127.0.0.26", "json");
+            var qs = Equipamentos.Iniciar("127.0.0.27", "qs");
             try
             {
                 var tela = new CadastroAluno();
@@ -230,12 +209,12 @@ namespace VelvoDor.Tests
             Aluno(2, "Bruno Reis", "98765432100");
             Aluno(3, "Carla Dias", "11122233344");
             Ambiente.Sql($"INSERT INTO tb_guardaPeriodoAcessos VALUES ('{DateTime.Today:yyyy-MM-dd} 00:00', '{DateTime.Today:yyyy-MM-dd} 23:59')");
-            var json = Equipamento("127.0.0.28", "json");
-            var qs = Equipamento("127.0.0.29", "qs");
+            var json = Equipamentos.Iniciar("127.0.0.28", "json");
+            var qs = Equipamentos.Iniciar("127.0.0.29", "qs");
             try
             {
                 foreach (int id in new[] { 1, 2, 3 })
-                    ApiControlId.WebJson.Send("http://127.0.0.28/create_objects", "{\"object\":\"users\",\"values\":[{\"id\":" + id + ",\"name\":\"Aluno " + id + "\"}]}", Equipamentos.Sessao("127.0.0.28"));
+                    Equipamentos.Json("127.0.0.28", "create_objects", "{\"object\":\"users\",\"values\":[{\"id\":" + id + ",\"name\":\"Aluno " + id + "\"}]}");
                 Apresentar("127.0.0.28", "user_id=1");
                 Apresentar("127.0.0.28", "user_id=2");
 

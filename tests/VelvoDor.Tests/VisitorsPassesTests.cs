@@ -14,18 +14,16 @@ namespace VelvoDor.Tests
     public class VisitorsPassesTests
     {
         static JArray UsuariosDoEquipamento(string ip) =>
-            (JArray)JObject.Parse(ApiControlId.WebJson.Send($"http://{ip}/load_objects", "{\"object\":\"users\"}", Equipamentos.Sessao(ip)))["users"];
+            (JArray)Equipamentos.Json(ip, "load_objects", "{\"object\":\"users\"}")["users"];
 
         [Fact]
         public void VisitanteCadastradoPassaDuasVezesENaTerceiraEhRecusado()
         {
             Ambiente.Novo();
-            Ambiente.Sql("INSERT INTO tb_equipamento (T_NOMEEQUIPAMENTO, N_IPEQUIPAMENTO, N_PORTA, T_USUARIO, T_SENHA, N_SENTIDO, N_ULTIMOIDACESSO) VALUES ('Catraca', 127000000002, 80, 'admin', 'admin', 1, 0)");
-            Ambiente.Sql("INSERT INTO tb_saveModelo (N_IDEQUIPAMENTO, N_SIDMODELO) VALUES (1, 1)");
-            var equipamento = Processos.Iniciar(Equipamentos.StandIn, "--ip 127.0.0.2 --family json");
+            Equipamentos.Gravar("127.0.0.2", 1, nome: "Catraca");
+            var equipamento = Equipamentos.Iniciar("127.0.0.2", "json");
             try
             {
-                Assert.True(Processos.EsperarPorta("127.0.0.2", 80), "o equipamento não abriu a porta 80");
                 var tela = new visitante();
                 using (NoPainel(tela))
                 {
@@ -102,7 +100,7 @@ namespace VelvoDor.Tests
         public void FrequenciaListaEContaOsAcessosDeUmaPessoaNoPeriodo()
         {
             Ambiente.Novo();
-            Ambiente.Sql("INSERT INTO tb_equipamento (T_NOMEEQUIPAMENTO, N_IPEQUIPAMENTO, N_PORTA, T_USUARIO, T_SENHA, N_SENTIDO, N_ULTIMOIDACESSO) VALUES ('Catraca', 127000000002, 80, 'admin', 'admin', 1, 0)");
+            Equipamentos.Gravar("127.0.0.2", 0, nome: "Catraca");
             Ambiente.Sql("INSERT INTO tb_aluno (N_IDALUNO, T_NOMECOMPLETO, N_TIPO) VALUES (1, 'Ana Teste', 1), (2, 'Bruno Teste', 1)");
             string hoje = DateTime.Today.ToString("yyyy-MM-dd");
             Ambiente.Sql($"INSERT INTO tb_relatorioAcessos VALUES (1, '{hoje} 08:00:00', 1, 'Liberado'), (1, '{hoje} 09:30:00', 1, 'Bloqueado'), " +
