@@ -56,12 +56,11 @@ namespace Cadastra_IDBIO
             if (ret >= 0)
             {
                 Console.WriteLine("ID " + userId + " Cadastrado\r\n");
-                System.Environment.Exit(0);
             }
             else
             {
                 Console.WriteLine("Erro ao cadastrar ID " + userId + ": " + CIDBio.GetErrorMessage(ret) + "\r\n");
-                System.Environment.Exit(1);
+                throw new Exception(CIDBio.GetErrorMessage(ret)); // Responde o erro e finaliza a execução do sistema.
             }
         }
 
@@ -98,6 +97,12 @@ namespace Cadastra_IDBIO
         private static void ProcessClientRequest(Object obj)
         {
             var client = (TcpClient)obj;
+            // Só atende o sistema principal, que chama deste mesmo computador
+            if (!((IPEndPoint)client.Client.RemoteEndPoint).Address.Equals(((IPEndPoint)client.Client.LocalEndPoint).Address))
+            {
+                client.Close();
+                return;
+            }
             var stream = client.GetStream();
 
             byte[] buffer = new byte[1024];
@@ -125,6 +130,8 @@ namespace Cadastra_IDBIO
                         string response = "HTTP/1.1 200 OK\r\nContent-Type: text/plain; charset=UTF-8\r\nContent-Length: 2\r\n\r\nOK";
                         byte[] responseBuffer = Encoding.UTF8.GetBytes(response);
                         stream.Write(responseBuffer, 0, responseBuffer.Length);
+                        client.Close();
+                        System.Environment.Exit(0); // Finaliza execução do sistema depois de responder.
                     }
                     catch (Exception e)
                     {
@@ -133,6 +140,7 @@ namespace Cadastra_IDBIO
                         string response = "HTTP/1.1 500 Internal Server Error\r\nContent-Type: text/plain; charset=UTF-8\r\nContent-Length: 5\r\n\r\nError";
                         byte[] responseBuffer = Encoding.UTF8.GetBytes(response);
                         stream.Write(responseBuffer, 0, responseBuffer.Length);
+                        client.Close();
 
                         System.Environment.Exit(1);
                     }

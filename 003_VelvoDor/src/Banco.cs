@@ -27,18 +27,17 @@ namespace VelvoDor
             DataTable tabela = new DataTable();
             try
             {
-                using (SQLiteCommand comando = ConexaoBanco().CreateCommand())
+                using (SQLiteConnection conexao = ConexaoBanco())
+                using (SQLiteCommand comando = conexao.CreateCommand())
                 {
                     comando.CommandText = sql;
-                    SQLiteDataAdapter da = new SQLiteDataAdapter(comando.CommandText, ConexaoBanco());
+                    SQLiteDataAdapter da = new SQLiteDataAdapter(comando);
                     da.Fill(tabela);
-                    ConexaoBanco().Close();
                     return tabela;
                 }
             }
             catch (Exception ex)
             {
-                ConexaoBanco().Close();
                 throw ex;
             }
         }

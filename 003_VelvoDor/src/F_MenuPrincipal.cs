@@ -220,7 +220,9 @@ namespace VelvoDor
             {
                 // Today.AddDays(1) minus one second is 23:59:59 today. With the timer's default
                 // 100 ms interval, a tick at 23:59:58.95 does nothing, while the next one at
-                // 23:59:59.05 triggers the backup.
+                // 23:59:59.05 triggers the backup. The timer stops first, so ticks pumped by the
+                // modal progress window do not start a second backup or restart.
+                Relogio.Stop();
                 FazerBackupDoBancoDeDados();
 
                 // The restart runs whether or not the backup succeeded, because
@@ -271,18 +273,20 @@ namespace VelvoDor
                         BackgroundWorker worker = new BackgroundWorker();
                         // DoWork runs on a thread-pool thread, so the UI keeps pumping messages
                         // during the copy. An exception thrown by File.Copy is caught by
-                        // BackgroundWorker and handed to RunWorkerCompleted as e.Error; it is not
-                        // caught by the catch below.
+                        // BackgroundWorker and handed to RunWorkerCompleted as e.Error, which
+                        // reports it; it is not caught by the catch below.
                         worker.DoWork += (sender, e) =>
                         {
                             // Copiar o banco de dados para a pasta de backup
                             File.Copy(caminhoDoBancoDeDados, Path.Combine(pastaBackup, nomeDoBackup));
                         };
                         // The worker was started on the UI thread, so this handler runs there and
-                        // can close the form directly. It closes the dialog whether the copy
-                        // succeeded or failed.
+                        // can close the form directly. It reports a failed copy, then closes the
+                        // dialog either way.
                         worker.RunWorkerCompleted += (sender, e) =>
                         {
+                            if (e.Error != null)
+                                MessageBox.Show("Ocorreu um erro ao fazer o backup do banco de dados: " + e.Error.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             // Fechar a janela de carregamento quando o backup estiver concluído
                             progressForm.Close();
                         };

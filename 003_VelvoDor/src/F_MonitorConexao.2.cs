@@ -37,7 +37,7 @@ namespace VelvoDor
                 {
                     string clientIP = ((IPEndPoint)clientSocket.RemoteEndPoint).Address.ToString();
                     string formattedIP = string.Join(".", clientIP.Split('.').Select(s => s.PadLeft(3, '0')));
-                    formattedIP.Replace(".", "");
+                    formattedIP = formattedIP.Replace(".", "");
 
              
 
@@ -55,19 +55,20 @@ namespace VelvoDor
                         Globais.textoLog += $"\r\nClient IP: {formattedIP}\r\nNome do Evento: {Globais.nomeEventoDeGiro}";
 
                     }
+                    SendEmptyResponse(clientSocket);
                 }
                 else
                 {
                     SendResponse(clientSocket, "HTTP/1.1 404 Not Found\r\nContent-Length: 0\r\n\r\n");
                 }
 
-                // The notification branch sends no reply before the socket is closed.
                 clientSocket.Shutdown(SocketShutdown.Both);
                 clientSocket.Close();
             }
             catch (Exception ex)
             {
                 Console.WriteLine("Error: " + ex.Message);
+                ((Socket)state).Close();
             }
         }
 

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -250,7 +251,7 @@ namespace VelvoDor
                 catch (Exception ex)
                 {
                     Console.WriteLine("Erro ao extrair ID da requisição: " + ex.Message);
-                    string responseError = "HTTP/1.1 500 Internal Server Error\r\nContent-Type: text/plain; charset=UTF-8\r\nContent-Length: 2\r\n\r\nError";
+                    string responseError = "HTTP/1.1 500 Internal Server Error\r\nContent-Type: text/plain; charset=UTF-8\r\nContent-Length: 5\r\n\r\nError";
 
                     SendResponse(clientSocket, responseError);
                 }
@@ -387,7 +388,7 @@ namespace VelvoDor
                     Globais.textoLog += "\r\nSituação: " + statusAcesso + "\r\n";
 
                     string responseObject = $"{{\"liberacao\": {liberacao}, \"sentidoGiro\": {sentidoGiro}}}";
-                    string response = $"HTTP/1.1 200 OK\r\nContent-Type: application/json; charset=UTF-8\r\nContent-Length: {responseObject.Length}\r\n\r\n{responseObject}";
+                    string response = $"HTTP/1.1 200 OK\r\nContent-Type: application/json; charset=UTF-8\r\nContent-Length: {Encoding.UTF8.GetByteCount(responseObject)}\r\n\r\n{responseObject}";
                     SendResponse(clientSocket, response);
 
                     Banco.RodaScript($"INSERT INTO tb_relatorioAcessos (N_IDUSUARIO, T_DATAEHORA, N_IDEQUIP, T_TIPODEACESSO) VALUES ('{idAlunoRec}', '{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}', '{Globais.guardaIdEquip}', '{statusAcesso}')");
@@ -404,7 +405,7 @@ namespace VelvoDor
                 catch (Exception ex)
                 {
                     Console.WriteLine("Erro ao extrair ID da requisição: " + ex.Message);
-                    string responseError = "HTTP/1.1 500 Internal Server Error\r\nContent-Type: text/plain; charset=UTF-8\r\nContent-Length: 2\r\n\r\nError";
+                    string responseError = "HTTP/1.1 500 Internal Server Error\r\nContent-Type: text/plain; charset=UTF-8\r\nContent-Length: 5\r\n\r\nError";
                     SendResponse(clientSocket, responseError);
                 }
             }
@@ -562,7 +563,7 @@ namespace VelvoDor
                     Globais.textoLog += "\r\nSituação: " + statusAcesso + "\r\n";
 
                     string responseObject = $"{{\"liberacao\": {liberacao}, \"sentidoGiro\": {sentidoGiro}}}";
-                    string response = $"HTTP/1.1 200 OK\r\nContent-Type: application/json; charset=UTF-8\r\nContent-Length: {responseObject.Length}\r\n\r\n{responseObject}";
+                    string response = $"HTTP/1.1 200 OK\r\nContent-Type: application/json; charset=UTF-8\r\nContent-Length: {Encoding.UTF8.GetByteCount(responseObject)}\r\n\r\n{responseObject}";
                     SendResponse(clientSocket, response);
 
                     Banco.RodaScript($"INSERT INTO tb_relatorioAcessos (N_IDUSUARIO, T_DATAEHORA, N_IDEQUIP, T_TIPODEACESSO) VALUES ('{idAlunoRec}', '{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}', '{Globais.guardaIdEquip}', '{statusAcesso}')");
@@ -579,7 +580,7 @@ namespace VelvoDor
                 catch (Exception ex)
                 {
                     Console.WriteLine("Erro ao extrair ID e senha da requisição: " + ex.Message);
-                    string responseError = "HTTP/1.1 500 Internal Server Error\r\nContent-Type: text/plain; charset=UTF-8\r\nContent-Length: 2\r\n\r\nError";
+                    string responseError = "HTTP/1.1 500 Internal Server Error\r\nContent-Type: text/plain; charset=UTF-8\r\nContent-Length: 5\r\n\r\nError";
                     SendResponse(clientSocket, responseError);
                 }
             }
@@ -756,31 +757,31 @@ namespace VelvoDor
                                                                    "SELECT 'tb_facialControladora' AS tabela, N_IDEQUIP, N_SENTIDOCONTROLADORA AS N_SENTIDO, N_SIDMODELO, NULL AS N_INVERTEGIRO " +
                                                                    "FROM tb_facialControladora " +
                                                                    "JOIN tb_savemodelo ON tb_facialControladora.N_IDEQUIP = tb_savemodelo.N_IDEQUIPAMENTO " +
-                                                                   $"WHERE N_IPCONTROLADORA = '{ipInverso}' AND N_SENTIDOCONTROLADORA = '{sentidoGiro}' " +
+                                                                   $"WHERE N_IPCONTROLADORA = '{ipInverso}' " +
 
                                                                    " UNION ALL " +
                                                                    "SELECT 'tb_facialControladora' AS tabela, N_IDEQUIP, N_SENTIDOFACIAL1 AS N_SENTIDO, N_SIDMODELO, NULL AS N_INVERTEGIRO " +
                                                                    "FROM tb_facialControladora " +
                                                                    "JOIN tb_savemodelo ON tb_facialControladora.N_IDEQUIP = tb_savemodelo.N_IDEQUIPAMENTO " +
-                                                                   $"WHERE N_IPFACIAL1 = '{ipInverso}' AND N_SENTIDOFACIAL1 = '{sentidoGiro}' " +
+                                                                   $"WHERE N_IPFACIAL1 = '{ipInverso}' " +
 
                                                                    " UNION ALL " +
                                                                    "SELECT 'tb_duplaFacialControladora' AS tabela, N_IDEQUIP, N_SENTIDOCONTROLADORA AS N_SENTIDO, N_SIDMODELO, NULL AS N_INVERTEGIRO " +
                                                                    "FROM tb_duplaFacialControladora " +
                                                                    "JOIN tb_savemodelo ON tb_duplaFacialControladora.N_IDEQUIP = tb_savemodelo.N_IDEQUIPAMENTO " +
-                                                                   $"WHERE N_IPCONTROLADORA = '{ipInverso}' AND N_SENTIDOCONTROLADORA = '{sentidoGiro}' " +
+                                                                   $"WHERE N_IPCONTROLADORA = '{ipInverso}' " +
 
                                                                    " UNION ALL " +
                                                                    "SELECT 'tb_duplaFacialControladora' AS tabela, N_IDEQUIP, N_SENTIDOFACIAL1 AS N_SENTIDO, N_SIDMODELO, NULL AS N_INVERTEGIRO " +
                                                                    "FROM tb_duplaFacialControladora " +
                                                                    "JOIN tb_savemodelo ON tb_duplaFacialControladora.N_IDEQUIP = tb_savemodelo.N_IDEQUIPAMENTO " +
-                                                                   $"WHERE N_IPFACIAL1 = '{ipInverso}' AND N_SENTIDOFACIAL1 = '{sentidoGiro}' " +
+                                                                   $"WHERE N_IPFACIAL1 = '{ipInverso}' " +
 
                                                                    " UNION ALL " +
                                                                    "SELECT 'tb_duplaFacialControladora' AS tabela, N_IDEQUIP, N_SENTIDOFACIAL2 AS N_SENTIDO, N_SIDMODELO, NULL AS N_INVERTEGIRO " +
                                                                    "FROM tb_duplaFacialControladora " +
                                                                    "JOIN tb_savemodelo ON tb_duplaFacialControladora.N_IDEQUIP = tb_savemodelo.N_IDEQUIPAMENTO " +
-                                                                   $"WHERE N_IPFACIAL2 = '{ipInverso}' AND N_SENTIDOFACIAL2 = '{sentidoGiro}'");
+                                                                   $"WHERE N_IPFACIAL2 = '{ipInverso}'");
 
                     if (resultadoEquip.Rows.Count > 0)
                     {
@@ -795,7 +796,8 @@ namespace VelvoDor
 
                     if (Globais.guardaTipoAcesso == "1")
                     {
-                        DateTime vencimento = DateTime.ParseExact(Globais.monitorVencimento, "dd/MM/yyyy", null);
+                        // Sem data de vencimento gravada, o aluno conta como vencido
+                        DateTime.TryParseExact(Globais.monitorVencimento, "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.None, out DateTime vencimento);
 
                         try
                         {
@@ -2374,6 +2376,11 @@ namespace VelvoDor
                                     }
                                 }
                             }
+                            else
+                            {
+                                // Modelo sem resposta própria, ou nenhum equipamento encontrado: responde vazio, sem liberar
+                                SendEmptyResponse(clientSocket);
+                            }
                             Globais.idAluno = "";
                         }
                         catch (Exception ex)
@@ -2749,6 +2756,11 @@ namespace VelvoDor
                                     Globais.tipoDeAcesso = "";
                                     Globais.liberacaoModelo = "";
                                 }
+                            }
+                            else
+                            {
+                                // Modelo sem resposta própria, ou nenhum equipamento encontrado: responde vazio, sem liberar
+                                SendEmptyResponse(clientSocket);
                             }
                             Globais.idAluno = "";
                         }

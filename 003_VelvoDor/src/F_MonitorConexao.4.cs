@@ -57,8 +57,8 @@ namespace VelvoDor
         internal static void SendAccessAnswer(Socket clientSocket)
             {
                 // Headers and body go out in one Send, with the body after the blank line that
-                // ends the headers.
-                string response = $"HTTP/1.1 200 OK\r\nContent-Length: {access_answer.Length}\r\n\r\n{access_answer}";
+                // ends the headers; the length counts the body's UTF-8 bytes.
+                string response = $"HTTP/1.1 200 OK\r\nContent-Length: {Encoding.UTF8.GetByteCount(access_answer)}\r\n\r\n{access_answer}";
                 var responseBytes = Encoding.UTF8.GetBytes(response);
                 clientSocket.Send(responseBytes);
             }
@@ -102,7 +102,7 @@ namespace VelvoDor
                     {
                         tb_log.Text += $"\r\n[{DateTime.Now}] Equipamento: {Globais.nomeEquip}";
                         string query =
-                            ApiControlId.WebJson.Send("http://" + urlDevice + "login", "{\"login\":\"admin\",\"password\":\"admin\"}", null);
+                            ApiControlId.WebJson.Send("http://" + urlDevice + "login", Globais.LoginEquipamento(urlDevice), null);
                         // Importa response do login para poder fazer o SET de entrada no Device
                         if (query.Contains("session"))
                             {

@@ -153,6 +153,8 @@ namespace VelvoDor
         }
         private static string FormatNumber(string numero)
         {
+            // The INTEGER column drops leading zeros: 10.0.0.5 is read back as 10000000005
+            numero = numero.PadLeft(12, '0');
             if (numero.Length != 12)
             {
                 throw new ArgumentException("O número não está no formato correto.");
@@ -178,6 +180,8 @@ namespace VelvoDor
         {
             // The flag is sent as online=1 in the query string.
             string online = "1";
+            // Kept before the await: the caller's loop moves Globais.nomeEquip on to the next device
+            string nomeEquip = Globais.nomeEquip;
 
 
             tb_log.Text += $"\r\n[{DateTime.Now}] Cadastrando servidor no equipamento: {Globais.nomeEquip}\r\n";
@@ -214,12 +218,12 @@ namespace VelvoDor
                     if (response.IsSuccessStatusCode)
                     {
 
-                        tb_log.Text += $"\r\n[{DateTime.Now}] Servidor cadastrado com sucesso no equipamento: {Globais.nomeEquip}\r\n";
+                        tb_log.Text += $"\r\n[{DateTime.Now}] Servidor cadastrado com sucesso no equipamento: {nomeEquip}\r\n";
                     }
                     else
                     {
 
-                        tb_log.Text += $"\r\n[{DateTime.Now}] Erro ao cadastrar servidor no equipamento: {Globais.nomeEquip}\r\n";
+                        tb_log.Text += $"\r\n[{DateTime.Now}] Erro ao cadastrar servidor no equipamento: {nomeEquip}\r\n";
                     }
 
                 }
@@ -280,7 +284,7 @@ namespace VelvoDor
 
             for (int i = 0; i < ips.Count; i++)
             {
-                // FormatNumber throws on an IP that is not 12 digits, which stops the loop and
+                // FormatNumber throws on an IP of more than 12 digits, which stops the loop and
                 // skips the remaining devices and the calls after it.
                 string ipFormatado = FormatNumber(ips[i]);
                 urlDevice = ipFormatado + "/";
@@ -343,7 +347,7 @@ namespace VelvoDor
                     try
                     {
                         // Stops the pending reset, so a timer from the previous person cannot
-                        // clear this photo early.
+                        // clear this photo early; every path replaces the timer the same way.
                         fotoTimer?.Change(Timeout.Infinite, Timeout.Infinite);
                         using (Image imagemOriginal = Image.FromFile(caminhoFoto))
                         {
@@ -357,6 +361,7 @@ namespace VelvoDor
                         }
                         // Due time 8000 ms with an infinite period makes the timer fire
                         // RemoverFoto once, 8 seconds later.
+                        fotoTimer?.Dispose();
                         fotoTimer = new System.Threading.Timer(RemoverFoto, null, 8000, Timeout.Infinite);
                     }
                     catch (Exception)
@@ -365,6 +370,7 @@ namespace VelvoDor
                         {
                             pb_Foto.Image = Image.FromFile(defaultImagePath);
                         }));
+                        fotoTimer?.Dispose();
                         fotoTimer = new System.Threading.Timer(RemoverFoto, null, 8000, Timeout.Infinite);
                     }
                 }
@@ -374,6 +380,7 @@ namespace VelvoDor
                     {
                         pb_Foto.Image = Image.FromFile(defaultImagePath);
                     }));
+                    fotoTimer?.Dispose();
                     fotoTimer = new System.Threading.Timer(RemoverFoto, null, 8000, Timeout.Infinite);
                 }
             }
@@ -386,6 +393,7 @@ namespace VelvoDor
                     pb_Foto.Image = Image.FromFile(this.defaultImagePath);
                     lb_nome.Text = "Nome:";
                 }));
+                fotoTimer?.Dispose();
                 fotoTimer = new System.Threading.Timer(RemoverFoto, null, 8000, Timeout.Infinite);
             }
         }

@@ -25,7 +25,7 @@ namespace VelvoDor
                 e.FormattingApplied = true;
             }
 
-            if (e.ColumnIndex == 4 && int.TryParse(e.Value.ToString(), out int formaPagamento))
+            if (e.ColumnIndex == 4 && int.TryParse(e.Value?.ToString(), out int formaPagamento))
             {
                 switch (formaPagamento)
                 {
@@ -175,8 +175,9 @@ namespace VelvoDor
                 MessageBox.Show("Erro ao deletar pagamento: " + ex.Message);
             }
 
-            string script = $"SELECT N_IDPAGAMENTO as 'ID PAGAMENTO', N_IDALUNO as 'ID Aluno', T_ULTIMOVENCIMENTO as 'Vencimento', N_ULTIMAMENSALIDADE as 'Mensalidade', N_FORMADEPAGAMENTO as 'Forma de Pagamento' FROM tb_historicoPagamentos WHERE N_IDALUNO = '{tb_id.Text}'";
+            string script = $"SELECT N_IDPAGAMENTO as 'ID PAGAMENTO', N_IDALUNO as 'ID Aluno', T_ULTIMOVENCIMENTO as 'Vencimento', N_ULTIMAMENSALIDADE as 'Mensalidade', N_FORMADEPAGAMENTO as 'Forma de Pagamento', T_DATAEHORA as 'Data e hora' FROM tb_historicoPagamentos WHERE N_IDALUNO = '{tb_id.Text}'";
             dataGridView1.DataSource = Banco.RodaScript(script);
+            dataGridView1.Columns[0].Visible = false;
         }
 
         private void btn_fechar_Click(object sender, EventArgs e)
@@ -186,10 +187,10 @@ namespace VelvoDor
 
         private void btn_gerarReciboLinha_Click(object sender, EventArgs e)
         {
-            string idPagamento = dataGridView1.SelectedRows[0].Cells[0].Value.ToString();
-
             try
             {
+                string idPagamento = dataGridView1.SelectedRows[0].Cells[0].Value.ToString();
+
                 iTextSharp.text.Document doc = new iTextSharp.text.Document(PageSize.A4);
 
                 using (SaveFileDialog saveFileDialog = new SaveFileDialog())

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SQLite;
 using System.Windows.Forms;
 
 namespace VelvoDor
@@ -80,7 +81,7 @@ namespace VelvoDor
             equipamentos = cb_equipamentos.Checked == true ? 1 : 2;
             configGerais = cb_configGerais.Checked == true ? 1 : 2;
 
-            if (Senha.Text == "")
+            if (Senha.Text == "" || Usuario.Text == "")
             {
                 MessageBox.Show("Preencha todos os campos!");
                 return;
@@ -91,13 +92,17 @@ namespace VelvoDor
                 {
                     int usuarioId = 0;
 
-                    var verificaUsuario = Banco.RodaScript("SELECT N_IDUSUARIO FROM tb_usuarios WHERE T_NOMEUSUARIO = '" + EscaparTexto(Usuario.Text) + "'");
+                    // Um usuário carregado da grade é procurado pelo ID, para que trocar o nome o renomeie
+                    var verificaUsuario = ID.Text != ""
+                        ? Banco.RodaScript("SELECT N_IDUSUARIO FROM tb_usuarios WHERE N_IDUSUARIO = @id", new SQLiteParameter("@id", ID.Text))
+                        : Banco.RodaScript("SELECT N_IDUSUARIO FROM tb_usuarios WHERE T_NOMEUSUARIO = '" + EscaparTexto(Usuario.Text) + "'");
 
                     if (verificaUsuario.Rows.Count > 0)
                     {
                         usuarioId = Convert.ToInt32(verificaUsuario.Rows[0]["N_IDUSUARIO"]);
 
-                        Banco.RodaScript("UPDATE tb_usuarios SET T_SENHAUSUARIO = '" + EscaparTexto(Senha.Text) + "' WHERE N_IDUSUARIO = " + usuarioId + "");
+                        Banco.RodaScript("UPDATE tb_usuarios SET T_NOMEUSUARIO = @nome, T_SENHAUSUARIO = @senha WHERE N_IDUSUARIO = @id",
+                            new SQLiteParameter("@nome", Usuario.Text), new SQLiteParameter("@senha", Senha.Text), new SQLiteParameter("@id", usuarioId));
 
                         var updatePermissao = $@"UPDATE tb_permissaoUsuarios 
                          SET 
@@ -182,6 +187,7 @@ namespace VelvoDor
                 else
                 {
                     MessageBox.Show("Verifique se os campos foram digitados corretamente!");
+                    return;
                 }
             }
 
@@ -234,6 +240,7 @@ namespace VelvoDor
             {
                 Banco.RodaScript("DELETE FROM tb_usuarios WHERE N_IDUSUARIO='" + EscaparTexto(ID.Text) + "' ");
                 Banco.RodaScript("DELETE FROM tb_savenivel WHERE N_SUSUARIO='" + EscaparTexto(ID.Text) + "' ");
+                Banco.RodaScript("DELETE FROM tb_permissaoUsuarios WHERE N_IDUSUARIOSISTEMA = @id", new SQLiteParameter("@id", ID.Text));
 
                 var script = "SELECT " +
                 "N_IDUSUARIO as 'ID'," +

@@ -117,6 +117,7 @@ namespace VelvoDor
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "F_Webcam";
             this.Load += new System.EventHandler(this.F_Webcam_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.F_Webcam_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.pb_Foto)).EndInit();
             this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);

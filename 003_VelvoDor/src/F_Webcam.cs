@@ -60,8 +60,8 @@ namespace VelvoDor
         }
 
         /// <summary>
-        /// Runs for each frame the device raises. The clone is disposed by the using block, and
-        /// only the scaled copy is kept. Example: a 1280x720 frame drawn into the 600x600 box set
+        /// Runs for each frame the device raises, on the capture thread. The clone is disposed by
+        /// the using block, and only the scaled copy is kept. Example: a 1280x720 frame drawn into the 600x600 box set
         /// in the designer is stretched, and its aspect ratio is not kept.
         /// </summary>
         private void videoSource_NewFrame(object sender, NewFrameEventArgs eventArgs)
@@ -78,8 +78,19 @@ namespace VelvoDor
                     g.DrawImage(tempBitmap, 0, 0, pb_Foto.Width, pb_Foto.Height);
                 }
 
-                // Atualizar a imagem na PictureBox
-                pb_Foto.Image = resizedBitmap;
+                // Atualizar a imagem na PictureBox, na thread da tela; a anterior é liberada.
+                // Depois do clique da foto ou da parada, o quadro é descartado.
+                BeginInvoke((Action)(() =>
+                {
+                    if (!webcamRunning || capturingPhoto)
+                    {
+                        resizedBitmap.Dispose();
+                        return;
+                    }
+                    Image anterior = pb_Foto.Image;
+                    pb_Foto.Image = resizedBitmap;
+                    anterior?.Dispose();
+                }));
             }
         }
 
@@ -114,7 +125,7 @@ namespace VelvoDor
         }
 
         /// <summary>
-        /// Only signals the stop and does not wait for it, then clears the box before closing.
+        /// Signals the stop and clears the box; closing then waits for the capture thread.
         /// </summary>
         private void btn_StopWebcam_Click_1(object sender, EventArgs e)
         {
@@ -135,6 +146,7 @@ namespace VelvoDor
         {
             if (pb_Foto.Image != null)
             {
+                capturingPhoto = true;
                 // Example: id 7 and tax number 111 give DADOS\WEBCAM\7_111.jpg. A second capture
                 // for the same member replaces the file.
                 string caminhoFoto = System.IO.Path.Combine(webcamCapturePath, Globais.idAlunoCadastroEquip + "_" + Globais.cpfAlunoCadastroEquip + ".jpg");
@@ -158,10 +170,10 @@ namespace VelvoDor
                 // Salvar a nova foto na pasta
                 try
                 {
-                    // Later frames assign new bitmaps to pb_Foto.Image, so this reference keeps
-                    // the frame that was showing at the click.
+                    // Frames that arrive after the click are dropped, so this is the frame that was
+                    // showing at the click.
                     Image imagemAtual = pb_Foto.Image;
-                    imagemAtual.Save(caminhoFoto);
+                    imagemAtual.Save(caminhoFoto, System.Drawing.Imaging.ImageFormat.Jpeg);
                     MessageBox.Show("Nova foto capturada e salva com sucesso.", "Sucesso", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     // Chamar o evento para informar ao formulário pai sobre a nova foto

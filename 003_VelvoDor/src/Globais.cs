@@ -4,10 +4,14 @@
  * before it opens another. Each field is a plain mutable static. Its value lasts for the whole
  * process until some code overwrites it, so stale values from an earlier member or form can
  * remain. Nested static classes turn a numeric permission into the Enabled and Visible state of
- * buttons and menu items. Two helpers look for blank input fields.
+ * buttons and menu items. Two helpers look for blank input fields; one builds a device's login.
  */
 using Guna.UI2.WinForms;
+using Newtonsoft.Json;
 using System;
+using System.Data;
+using System.Data.SQLite;
+using System.Linq;
 using System.Web;
 using System.Windows.Forms;
 
@@ -270,6 +274,17 @@ namespace VelvoDor
         }
 
         /// <summary>
+        /// Login body for a device with the user and password saved in its tb_equipamento row,
+        /// found by the address in urlDevice ("192.168.0.10/").
+        /// </summary>
+        public static string LoginEquipamento(string urlDevice)
+        {
+            string ip = string.Concat(urlDevice.Replace("/", "").Split('.').Select(parte => parte.PadLeft(3, '0')));
+            DataRow equipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = @ip", new SQLiteParameter("@ip", ip)).Rows[0];
+            return JsonConvert.SerializeObject(new { login = equipamento["T_USUARIO"].ToString(), password = equipamento["T_SENHA"].ToString() });
+        }
+
+        /// <summary>
         /// Walks the control tree depth first and throws at the first empty field. Nothing is
         /// returned, so callers must catch the exception to learn which field is empty. Control
         /// types other than TextBox and ComboBox are skipped.
@@ -291,9 +306,9 @@ namespace VelvoDor
                 }
                 else if(ctrl is ComboBox)
                 {
-                    // A ComboBox counts as empty when SelectedValue is null, not when its text is
-                    // blank.
-                    if(((ComboBox)ctrl).SelectedValue == null)
+                    // A ComboBox counts as empty when it has neither a SelectedValue nor a
+                    // SelectedItem (one filled through Items has no value), not when its text is blank.
+                    if(((ComboBox)ctrl).SelectedValue == null && ((ComboBox)ctrl).SelectedItem == null)
                         throw new Exception("Campo "+ ctrl.Name + " está vazio");
                 }
             }

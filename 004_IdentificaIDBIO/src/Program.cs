@@ -116,6 +116,12 @@ namespace Identifica_IDBIO
         private static void ProcessClientRequest(Object obj)
         {
             var client = (TcpClient)obj;
+            // Só atende o sistema principal, que chama deste mesmo computador
+            if (!((IPEndPoint)client.Client.RemoteEndPoint).Address.Equals(((IPEndPoint)client.Client.LocalEndPoint).Address))
+            {
+                client.Close();
+                return;
+            }
             var stream = client.GetStream();
 
             byte[] buffer = new byte[1024];

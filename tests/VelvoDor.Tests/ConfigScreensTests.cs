@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Acesso_Jallevo.UserControls;
 using VelvoDor.UserControls;
@@ -51,6 +52,17 @@ namespace VelvoDor.Tests
                 Assert.Equal(idEquip, acesso[0]["N_IDEQUIP"].ToString());
                 Assert.Equal("Liberado", acesso[0]["T_TIPODEACESSO"].ToString());
 
+                // An accented name in the answer: its length counts the body's UTF-8 bytes.
+                string acentuada = ServidorAcesso.Perguntar("127.0.0.2", 5, "José Conceição");
+                Assert.Contains($"Content-Length: {Encoding.UTF8.GetByteCount(acentuada.Substring(acentuada.IndexOf("\r\n\r\n") + 4))}\r\n", acentuada);
+                // A student with no due date stored is answered as blocked.
+                Ambiente.Sql("INSERT INTO tb_aluno (N_IDALUNO, T_NOMECOMPLETO, N_CPF, N_TIPO, N_IDHORARIO) VALUES (7, 'Sem Vencimento', '98765432100', 1, 1)");
+                Assert.Contains("\"event\":6", ServidorAcesso.Perguntar("127.0.0.2", 7));
+                // A facial controller is found by its address alone; an unknown device gets an empty answer.
+                Ambiente.Sql("INSERT INTO tb_facialControladora VALUES (9, 127000000003, 1, 127000000004, 1); INSERT INTO tb_saveModelo VALUES (9, 1)");
+                Assert.Contains("\"event\":7", ServidorAcesso.Perguntar("127.0.0.3", 5));
+                Assert.StartsWith("HTTP/1.1 200 OK\r\nContent-Length: 0\r\n", ServidorAcesso.Perguntar("127.0.0.5", 5));
+
                 // The release screen logs in to the device with the login stored for its address.
                 var liberar = new liberarAcesso();
                 using (NoPainel(liberar))
@@ -59,6 +71,17 @@ namespace VelvoDor.Tests
                     equipamentos.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[1].Value.ToString() == idEquip).Cells[0].Value = true;
                     Assert.Contains(Clicar(liberar, "btn_liberarVisitante_Click"), m => m.Contains("Liberado com sucesso equipamento: Catraca Entrada"));
                 }
+
+                // CONECTAR signs the server in on the device with the login stored for it.
+                var monitor = new F_MonitorConexao();
+                try
+                {
+                    Dialogos.Capturar(() => monitor.Show());
+                    Clicar(monitor, "btn_conectar_Click");
+                    Reflexao.Esperar(5000, () => monitor.tb_log.Text.Contains("Servidor cadastrado com sucesso"));
+                    Assert.Contains("Servidor cadastrado com sucesso no equipamento: Catraca Entrada", monitor.tb_log.Text);
+                }
+                finally { Telas.Fechar(monitor); }
             }
             finally
             {

@@ -1,4 +1,6 @@
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -22,6 +24,21 @@ namespace VelvoDor.Tests
             Assert.True(File.Exists(Path.Combine(pasta, "DADOS", "BancoVelvoDor.db")));
             Assert.Equal("0", Ambiente.Sql("SELECT N_ULTIMOIDALUNO FROM tb_saveUltimoIDAluno").Rows[0][0].ToString());
             Assert.Empty(Ambiente.Sql("SELECT * FROM tb_guardaLiberacao").Rows);
+
+            // each query closes the connections it opened: no file handles on the database pile up
+            int abertos = ArquivosAbertos("BancoVelvoDor.db");
+            for (int i = 0; i < 20; i++)
+                Ambiente.Sql("SELECT * FROM tb_usuarios");
+            Assert.True(ArquivosAbertos("BancoVelvoDor.db") <= abertos);
+        }
+
+        /// <summary>This process's open file handles whose path ends in nome.</summary>
+        static int ArquivosAbertos(string nome)
+        {
+            var ls = Process.Start(new ProcessStartInfo("ls", $"-l /proc/{Process.GetCurrentProcess().Id}/fd") { UseShellExecute = false, RedirectStandardOutput = true });
+            int n = ls.StandardOutput.ReadToEnd().Split('\n').Count(l => l.EndsWith(nome));
+            ls.WaitForExit();
+            return n;
         }
 
         [Fact]

@@ -173,7 +173,7 @@ namespace VelvoDor.Tests
                         Reflexao.Chamar(tela, "btn_iniciaLeitorMesa_Click");
                         Reflexao.Esperar(15000, () => File.Exists(modelo) && Processos.EsperarPorta(Ip, 8056, 0));
                     });
-                    Assert.Empty(textos);
+                    Assert.Contains("ID cadastrado com sucesso!", Assert.Single(textos));
                     Assert.True(File.Exists(modelo), "a digital não foi cadastrada no leitor");
                     Assert.True(Processos.EsperarPorta(Ip, 8056, 5000), "a identificação não voltou depois do cadastro");
 

@@ -134,6 +134,10 @@ namespace VelvoDor.Tests
                 });
                 Assert.Empty(mensagens);
                 Assert.Equal(File.ReadAllBytes(banco), File.ReadAllBytes(copia));
+
+                // a second copy the same day fails, and says so
+                mensagens = Dialogos.Conduzir(() => Reflexao.Chamar(menu, "FazerBackupDoBancoDeDados"), f => f.GetType() == typeof(Form), f => Reflexao.Esperar(5000, () => !f.Visible));
+                Assert.Contains(mensagens, m => m.Contains("Ocorreu um erro ao fazer o backup do banco de dados"));
             }
             finally
             {
@@ -197,12 +201,15 @@ namespace VelvoDor.Tests
 
                 Marcar(tela, false, "cb_cadastroAlunos");
                 Marcar(tela, true, "cb_empresa");
+                Controle<TextBox>(tela, "Usuario").Text = "PORTARIA";
                 Controle<TextBox>(tela, "Senha").Text = "4321";
                 Controle<TextBox>(tela, "ConfirmarSenha").Text = "4321";
                 Controle<ComboBox>(tela, "Nivel").SelectedIndex = 0;
                 Clicar(tela, "btn_salvar_Click");
 
-                Assert.Equal("4321", Ambiente.Sql("SELECT T_SENHAUSUARIO FROM tb_usuarios WHERE T_NOMEUSUARIO = 'RECEPCAO'").Rows.Cast<DataRow>().Single()[0]);
+                // the loaded user is renamed, not added again
+                Assert.Equal(2, Ambiente.Sql("SELECT * FROM tb_usuarios").Rows.Count);
+                Assert.Equal("PORTARIA|4321", Ambiente.Sql($"SELECT T_NOMEUSUARIO || '|' || T_SENHAUSUARIO FROM tb_usuarios WHERE N_IDUSUARIO = {id}").Rows[0][0]);
                 Assert.Equal(1L, Ambiente.Sql($"SELECT N_SNIVEL FROM tb_savenivel WHERE N_SUSUARIO = {id}").Rows[0][0]);
                 permissao = Ambiente.Sql($"SELECT * FROM tb_permissaoUsuarios WHERE N_IDUSUARIOSISTEMA = {id}").Rows.Cast<DataRow>().Single();
                 Assert.Equal(new object[] { 2L, 1L }, new[] { "P_CADASTROALUNO", "P_EMPRESA" }.Select(p => permissao[p]));
@@ -222,6 +229,11 @@ namespace VelvoDor.Tests
                 Controle<TextBox>(tela, "Senha").Text = "1234";
                 Controle<TextBox>(tela, "ConfirmarSenha").Text = "1243";
                 Assert.Contains(Clicar(tela, "btn_salvar_Click"), m => m.Contains("Verifique se os campos foram digitados corretamente!"));
+                Assert.Equal("RECEPCAO|1234", Controle<TextBox>(tela, "Usuario").Text + "|" + Controle<TextBox>(tela, "Senha").Text);
+
+                Controle<TextBox>(tela, "Usuario").Text = "";
+                Controle<TextBox>(tela, "ConfirmarSenha").Text = "1234";
+                Assert.Contains(Clicar(tela, "btn_salvar_Click"), m => m.Contains("Preencha todos os campos!"));
                 Assert.Equal(1, Ambiente.Sql("SELECT * FROM tb_usuarios").Rows.Count);
             }
         }
@@ -340,6 +352,14 @@ namespace VelvoDor.Tests
                 Assert.False(Controle<TextBox>(tela, "nomeCompleto").Enabled);
                 Assert.Equal("R$ 150,00", grade.Rows[0].Cells[10].FormattedValue);
                 Assert.Equal("Total: 1", Controle<Label>(tela, "lb_total").Text);
+
+                // a higher ID already stored: the first payment still goes to the student saved
+                Aluno(60, "Carla Dias", "11122233344", vencimento);
+                Clicar(tela, "btn_novo_Click_1");
+                Preencher(tela, "Bruno Lima", "98765432100", new DateTime(1992, 3, 4), DateTime.Today, vencimento, 0);
+                Assert.Contains(Clicar(tela, "btn_salvar_Click_1"), m => m.Contains("Salvo com sucesso"));
+                Assert.Equal(new object[] { 42L, 43L }, Ambiente.Sql("SELECT N_IDALUNORELATORIO FROM tb_relatorioMensalidade ORDER BY rowid").Rows.Cast<DataRow>().Select(r => r[0]));
+                Assert.Equal(new object[] { 42L, 43L }, Ambiente.Sql("SELECT N_IDALUNO FROM tb_historicoPagamentos ORDER BY rowid").Rows.Cast<DataRow>().Select(r => r[0]));
             }
         }
 
@@ -397,10 +417,16 @@ namespace VelvoDor.Tests
                 Assert.Equal(DateTime.Today.AddDays(30), Controle<DateTimePicker>(tela, "dateTimePicker2").Value.Date);
                 Assert.Equal("1", Globais.idAlunoRenovacao);
                 Assert.Equal("Manhã", Controle<ComboBox>(tela, "cb_horario").Text);
+                // a double-click on the column header keeps the chosen student
+                Clicar(tela, "dataGridView1_CellDoubleClick_1", Controle<DataGridView>(tela, "dataGridView1"), new DataGridViewCellEventArgs(0, -1));
+                Assert.Equal("Ana Souza", Controle<TextBox>(tela, "nomeCompleto").Text);
 
                 Clicar(tela, "btn_editar_Click_1");
                 Assert.True(Controle<TextBox>(tela, "nomeCompleto").Enabled);
                 Assert.False(Controle<TextBox>(tela, "Mensalidade").Enabled);
+                // a save refused by a check keeps editing the same student
+                Controle<TextBox>(tela, "nomeCompleto").Text = "";
+                Assert.Contains(Clicar(tela, "btn_salvar_Click_1"), m => m.Contains("Nome completo está vazio!"));
                 Controle<TextBox>(tela, "nomeCompleto").Text = "Ana Lima";
                 Controle<TextBox>(tela, "Cidade").Text = "Campinas";
                 Controle<ComboBox>(tela, "cb_horario").SelectedIndex = 1;
@@ -496,6 +522,16 @@ namespace VelvoDor.Tests
                 // chosen again later, the student comes with the photo
                 EscolherLinha(tela, "dataGridView1", "dataGridView1_CellDoubleClick_1", 0);
                 Assert.NotNull(foto.Image);
+
+                // the window closed by other means than its buttons stops the camera too
+                Form webcam = null;
+                Dialogos.Conduzir(() => Reflexao.Chamar(tela, "btn_AddFoto_Click"), f => f is F_Webcam, f =>
+                {
+                    webcam = f;
+                    Reflexao.Esperar(5000, () => Controle<PictureBox>(f, "pb_Foto").Image != null);
+                    f.Close();
+                });
+                Assert.False(Reflexao.Campo<bool>(webcam, "webcamRunning"));
             }
         }
 

@@ -91,13 +91,15 @@ namespace VelvoDor.Tests
         [Fact]
         public void ConectarCadastraOServidorNosEquipamentosDasDuasFamiliasQuePassamAPerguntarPorEle()
         {
-            Preparar(("127.0.0.10", 1, 1), ("127.0.0.11", 5, 1));
+            // 10.0.0.5 is stored as 10000000005 and cannot be reached here: its failure is logged and the others follow.
+            Preparar(("10.0.0.5", 5, 1), ("127.0.0.10", 1, 1), ("127.0.0.11", 5, 1), ("127.0.0.16", 4, 1));
             Aluno(1, "Ana Souza", 30);
             using (new Equipamento("127.0.0.10", "json"))
             using (var qs = new Equipamento("127.0.0.11", "qs"))
+            using (new Equipamento("127.0.0.16", "qs"))
             {
                 Equipamentos.Json("127.0.0.10", "create_objects", "{\"object\":\"users\",\"values\":[{\"id\":1,\"registration\":\"1\",\"name\":\"Ana Souza\"}]}");
-                var monitor = Monitor(2);
+                var monitor = Monitor(3);
                 try
                 {
                     string servidor = $"http://{ServidorAcesso.Ip}:{Globais.serverPort1}/API";
@@ -105,6 +107,9 @@ namespace VelvoDor.Tests
                     Assert.Contains(Equipamentos.Json("127.0.0.10", "load_objects", "{\"object\":\"devices\"}")["devices"], d => d["id"].ToString() == idServidor && (string)d["ip"] == servidor);
                     Assert.True(qs.Disse($"modo online \"0\" -> \"1\", servidor \"\" -> \"{servidor}\""));
                     Assert.Contains("Servidor cadastrado com sucesso no equipamento: Catraca 127.0.0.10", monitor.tb_log.Text);
+                    // each query-string device is named in its own line
+                    Assert.Contains("Servidor cadastrado com sucesso no equipamento: Catraca 127.0.0.11", monitor.tb_log.Text);
+                    Assert.Contains("Servidor cadastrado com sucesso no equipamento: Catraca 127.0.0.16", monitor.tb_log.Text);
                     Assert.Contains("Servidores iniciados!!", monitor.tb_log.Text);
                     Assert.False(Reflexao.Campo<Button>(monitor, "btn_conectar").Enabled);
 
@@ -208,6 +213,7 @@ namespace VelvoDor.Tests
                 Reflexao.Esperar(5000, () => envio.IsCompleted && monitor.tb_log.Text.Contains("TURN_RIGHT"));
                 Assert.Contains("Nome do Evento: TURN_RIGHT", monitor.tb_log.Text);
                 Assert.Equal("TURN_RIGHT", Globais.nomeEventoDeGiro);
+                Assert.Equal("", envio.Result);
             }
             finally { Telas.Fechar(monitor); }
         }

@@ -130,6 +130,10 @@ namespace VelvoDor.Tests
             Assert.Empty(Dialogos.Capturar(() => tela.Show()));
             try
             {
+                // with no row chosen the receipt says so
+                Controle<DataGridView>(tela, "dataGridView1").ClearSelection();
+                Assert.Contains(Responder(() => Reflexao.Chamar(tela, "btn_gerarReciboLinha_Click")), t => t.Contains("Ocorreu um erro ao gerar o PDF"));
+
                 Controle<DataGridView>(tela, "dataGridView1").Rows[0].Selected = true;
                 string arquivo = Path.Combine(pasta, "recibo.pdf");
                 Assert.Contains(Responder(() => Reflexao.Chamar(tela, "btn_gerarReciboLinha_Click"), arquivo: arquivo), t => t.Contains("PDF gerado com sucesso!"));
@@ -203,6 +207,12 @@ namespace VelvoDor.Tests
                 Assert.Equal("Total: R$ 90,00", Texto(tela, "labelResultado"));
                 Assert.Equal("PIX: R$ 90,00", Texto(tela, "lb_pix"));
                 Assert.Equal("Dinheiro: R$ 0,00", Texto(tela, "lb_dinheiro"));
+
+                // a fee due yesterday is one of the próximos, so all boxes ticked list it
+                Ambiente.Sql("INSERT INTO tb_aluno (N_IDALUNO, T_NOMECOMPLETO, N_TIPO) VALUES (5, 'Eva Teste', 1)");
+                Ambiente.Sql($"INSERT INTO tb_relatorioMensalidade VALUES (5, '{DateTime.Today:yyyy-MM-dd}', 6000, '{DateTime.UtcNow.Date.AddDays(-1):yyyy-MM-dd}', '1', '01/01/2025 10:00:00')");
+                Assert.Empty(Responder(() => Controle<Button>(tela, "btn_periodoSelecionado").PerformClick()));
+                Assert.Equal(new[] { "2", "5" }, Ids(grade).OrderBy(i => i));
 
                 // with no status ticked the list is emptied and the period turned off
                 var textos = Responder(() =>

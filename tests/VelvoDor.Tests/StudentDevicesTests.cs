@@ -87,6 +87,11 @@ namespace VelvoDor.Tests
                     Assert.Equal("Ana Souza", (string)UsuarioQs("127.0.0.21", "1")?["nome"]);
                     Assert.Equal("Ana Souza", (string)UsuarioJson("127.0.0.20", 1)?["name"]);
                     Assert.Equal("1", UsuarioJson("127.0.0.20", 1)["registration"].ToString());
+
+                    // a student refused for a CPF already stored is not sent
+                    NovoAluno(tela, "Bruno Lima", "12345678901");
+                    Assert.Contains(Clicar(tela, "btn_salvar_Click_1"), m => m.Contains("O CPF informado já está cadastrado"));
+                    Assert.Null(UsuarioJson("127.0.0.20", 2));
                 }
             }
             finally { Processos.Parar(json); Processos.Parar(qs); }
@@ -186,8 +191,8 @@ namespace VelvoDor.Tests
         [Fact]
         public void EquipamentoForaDoArOuSemModeloNaoImpedeOCadastroLocal()
         {
-            // 127.0.0.29 has no device running; the second device has no model row.
-            Preparar(("127.0.0.29", 1), ("127.0.0.28", 0));
+            // The first device has no model row, 127.0.0.29 has no device running: each is logged as failed.
+            Preparar(("127.0.0.28", 0), ("127.0.0.29", 1));
             var tela = new CadastroAluno();
             using (NaJanela(tela))
             {
@@ -195,7 +200,8 @@ namespace VelvoDor.Tests
                 var mensagens = Clicar(tela, "btn_salvar_Click_1");
 
                 Assert.Contains(mensagens, m => m.Contains("Salvo com sucesso"));
-                Assert.Contains(mensagens, m => m.Contains("Não foi possivel enviar esse aluno para a catraca!") && m.Contains("Modelo de equipamento não encontrado"));
+                Assert.DoesNotContain(mensagens, m => m.Contains("Não foi possivel enviar esse aluno para a catraca!"));
+                Assert.Contains("Erro ao enviar aluno - Equipamento: Catraca 127.0.0.28", Controle<TextBoxBase>(tela, "tb_logEnvio").Text);
                 Assert.Contains("Erro ao enviar aluno - Equipamento: Catraca 127.0.0.29", Controle<TextBoxBase>(tela, "tb_logEnvio").Text);
                 Assert.Equal("Ana Souza", Ambiente.Sql("SELECT T_NOMECOMPLETO FROM tb_aluno WHERE N_IDALUNO = 1").Rows[0][0]);
             }

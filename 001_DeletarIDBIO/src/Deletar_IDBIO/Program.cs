@@ -55,12 +55,11 @@ namespace Deletar_IDBIO
             if (ret >= 0)
             {
                 Console.WriteLine($"ID {userId} Deletado\r\n");
-                Environment.Exit(0); // Finaliza execução do sistema.
             }
             else
             {
                 Console.WriteLine($"Erro ao deletar ID {userId}: {CIDBio.GetErrorMessage(ret)}\r\n");
-                Environment.Exit(1); // Finaliza execução do sistema.
+                throw new Exception(CIDBio.GetErrorMessage(ret)); // Responde o erro e finaliza a execução do sistema.
             }
         }
 
@@ -96,6 +95,12 @@ namespace Deletar_IDBIO
         private static void ProcessClientRequest(object obj)
         {
             var client = (TcpClient)obj;
+            // Só atende o sistema principal, que chama deste mesmo computador
+            if (!((IPEndPoint)client.Client.RemoteEndPoint).Address.Equals(((IPEndPoint)client.Client.LocalEndPoint).Address))
+            {
+                client.Close();
+                return;
+            }
             var stream = client.GetStream();
             byte[] buffer = new byte[1024];
             int bytesRead = stream.Read(buffer, 0, buffer.Length);
@@ -121,6 +126,8 @@ namespace Deletar_IDBIO
                         string responseString = "HTTP/1.1 200 OK\r\nContent-Type: text/plain; charset=UTF-8\r\nContent-Length: 2\r\n\r\nOK";
                         byte[] responseData = Encoding.UTF8.GetBytes(responseString);
                         stream.Write(responseData, 0, responseData.Length);
+                        client.Close();
+                        Environment.Exit(0); // Finaliza execução do sistema depois de responder.
                     }
                     catch (Exception e)
                     {
@@ -128,6 +135,7 @@ namespace Deletar_IDBIO
                         string responseString = "HTTP/1.1 500 Internal Server Error\r\nContent-Type: text/plain; charset=UTF-8\r\nContent-Length: 5\r\n\r\nError";
                         byte[] responseData = Encoding.UTF8.GetBytes(responseString);
                         stream.Write(responseData, 0, responseData.Length);
+                        client.Close();
                         Environment.Exit(1); // Finaliza execução do sistema.
                     }
                 }

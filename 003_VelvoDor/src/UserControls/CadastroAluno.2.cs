@@ -10,6 +10,7 @@
  */
 using System;
 using System.Data;
+using System.Data.SQLite;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Security.Cryptography;
@@ -29,7 +30,7 @@ namespace VelvoDor.UserControls
             if (nomeCompleto.Text == "")
             {
                 // Each failed check shows one message and ends the click with nothing written,
-                // apart from the flag reset at the bottom.
+                // apart from the training button being disabled at the bottom.
                 MessageBox.Show("Nome completo está vazio!");
             }
             else if (CPF.Text.Length < 11)
@@ -132,6 +133,7 @@ namespace VelvoDor.UserControls
                                 }
 
                                 //adiciona valores da catraca que ADMIN preencheu no BD
+                                bool salvoNoBanco = false;
 
                                 try
                                 {
@@ -148,6 +150,7 @@ namespace VelvoDor.UserControls
                                         // stays as it was; dates go out as yyyy-MM-dd because the
                                         // grid query later reads them with strftime.
                                         Banco.RodaScript($"UPDATE tb_aluno SET T_NOMECOMPLETO = '{EscapaSql(nomeCompleto.Text)}', N_CPF = '{EscapaSql(CPF.Text)}', D_NASCIMENTO = '{dateTimePicker3.Value:yyyy-MM-dd}', N_CELULAR = '{EscapaSql(Celular.Text)}', N_TELEFONE = '{EscapaSql(Telefone.Text)}', T_ENDEREÇO = '{EscapaSql(Endereço.Text)}', T_COMPLEMENTO = '{EscapaSql(Complemento.Text)}', N_CEP = '{EscapaSql(Cep.Text)}', T_CIDADE = '{EscapaSql(Cidade.Text)}', N_MENSALIDADE = '{EscapaSql(Mensalidade.Text.Replace(",", "").Replace(".", ""))}', D_INSCRIÇAO = '{dateTimePicker1.Value:yyyy-MM-dd}', D_VENCIMENTO = '{dateTimePicker2.Value:yyyy-MM-dd}', N_TIPO = 1, N_SENHA = '{EscapaSql(tb_senha.Text)}', T_OBSERVACAO = '{EscapaSql(tb_observacao.Text)}', T_EMAIL = '{EscapaSql(tb_email.Text)}' WHERE N_IDALUNO = '{EscapaSql(idFiltro)}'");
+                                        salvoNoBanco = true;
                                         MessageBox.Show("Salvo com sucesso");
                                     }
                                         else
@@ -158,9 +161,9 @@ namespace VelvoDor.UserControls
                                         Banco.RodaScript($"INSERT INTO tb_aluno (N_IDALUNO, T_NOMECOMPLETO, N_CPF, D_NASCIMENTO, N_CELULAR, N_TELEFONE, T_ENDEREÇO, T_COMPLEMENTO, N_CEP, T_CIDADE, N_MENSALIDADE, D_INSCRIÇAO, D_VENCIMENTO, N_TIPO, N_SENHA, N_IDHORARIO, T_OBSERVACAO, T_EMAIL) " +
                                             $"VALUES ('{EscapaSql(idFiltro)}', '{EscapaSql(nomeCompleto.Text)}', '{EscapaSql(CPF.Text)}', '{dateTimePicker3.Value:yyyy-MM-dd}', '{EscapaSql(Celular.Text)}', '{EscapaSql(Telefone.Text)}', '{EscapaSql(Endereço.Text)}', '{EscapaSql(Complemento.Text)}', '{EscapaSql(Cep.Text)}', '{EscapaSql(Cidade.Text)}', '{EscapaSql(Mensalidade.Text.Replace(",", "").Replace(".", ""))}', '{dateTimePicker1.Value:yyyy-MM-dd}', '{dateTimePicker2.Value:yyyy-MM-dd}', '1', '{EscapaSql(tb_senha.Text)}', '{EscapaSql(Convert.ToString(cb_horario.SelectedValue))}', '{EscapaSql(tb_observacao.Text)}', '{EscapaSql(tb_email.Text)}')");
 
-                                        // The ID for the payment rows is read back as the highest
-                                        // N_IDALUNO after the insert, not taken from tb_id.
-                                        string pegaIDultimoAluno = Banco.RodaScript("SELECT N_IDALUNO FROM tb_aluno ORDER BY N_IDALUNO DESC LIMIT 1;").Rows[0]["N_IDALUNO"].ToString();
+                                        // The ID for the payment rows is read back from the row
+                                        // just inserted under the ID typed in tb_id.
+                                        string pegaIDultimoAluno = Banco.RodaScript("SELECT N_IDALUNO FROM tb_aluno WHERE N_IDALUNO = @id", new SQLiteParameter("@id", idFiltro)).Rows[0]["N_IDALUNO"].ToString();
 
                                         // The payment method is stored as the combo's
                                         // SelectedIndex, so with no item chosen -1 is written; the
@@ -175,6 +178,7 @@ namespace VelvoDor.UserControls
                                         Banco.RodaScript($"INSERT INTO tb_historicoPagamentos (N_IDALUNO, T_ULTIMOVENCIMENTO, N_ULTIMAMENSALIDADE, N_FORMADEPAGAMENTO, T_DATAEHORA) " +
                                            $"VALUES ('{EscapaSql(pegaIDultimoAluno)}', '{dateTimePicker2.Value:dd/MM/yyyy}', '{EscapaSql(Mensalidade.Text.Replace(",", "").Replace(".", ""))}', '{cb_formaDePagamento.SelectedIndex}', '{DateTime.Now:dd/MM/yyyy HH:mm:ss}')");
 
+                                        salvoNoBanco = true;
                                         MessageBox.Show("Salvo com sucesso");
 
                                         //SE TREINOS FOR ATIVADO
@@ -213,9 +217,10 @@ namespace VelvoDor.UserControls
                                 // ENVIAR ALUNO NOVO PARA CATRACA
                                 try
                                 {
-                                    // This call sits in its own try block, so it runs even when
-                                    // the CPF was rejected or the local save threw.
-                                    EnviarAlunoParaCatraca();
+                                    // This call sits in its own try block and runs only when the
+                                    // student was saved in the local database.
+                                    if (salvoNoBanco)
+                                        EnviarAlunoParaCatraca();
                                 }
                                 catch (Exception erro)
                                 {
@@ -245,6 +250,7 @@ namespace VelvoDor.UserControls
                                 }
 
                                 //adiciona valores da catraca que ADMIN preencheu no BD
+                                bool salvoNoBanco = false;
                                 try
                                 {
                                     // An ID that is not in tb_aluno is inserted here as well, so
@@ -254,20 +260,22 @@ namespace VelvoDor.UserControls
                                     if (quantidadeAlunos > 0)
                                     {
                                         Banco.RodaScript($"UPDATE tb_aluno SET T_NOMECOMPLETO = '{EscapaSql(nomeCompleto.Text)}', N_CPF = '{EscapaSql(CPF.Text)}', D_NASCIMENTO = '{dateTimePicker3.Value.ToString("yyyy-MM-dd")}', N_CELULAR = '{EscapaSql(Celular.Text)}', N_TELEFONE = '{EscapaSql(Telefone.Text)}', T_ENDEREÇO = '{EscapaSql(Endereço.Text)}', T_COMPLEMENTO = '{EscapaSql(Complemento.Text)}', N_CEP = '{EscapaSql(Cep.Text)}', T_CIDADE = '{EscapaSql(Cidade.Text)}', N_MENSALIDADE = '{EscapaSql(Mensalidade.Text.Replace(",", "").Replace(".", ""))}', D_INSCRIÇAO = '{dateTimePicker1.Value.ToString("yyyy-MM-dd")}', D_VENCIMENTO = '{dateTimePicker2.Value.ToString("yyyy-MM-dd")}', N_TIPO = 1, N_SENHA = '{EscapaSql(tb_senha.Text)}', N_IDHORARIO = '{EscapaSql(Convert.ToString(cb_horario.SelectedValue))}', T_OBSERVACAO = '{EscapaSql(tb_observacao.Text)}', T_EMAIL = '{EscapaSql(tb_email.Text)}' WHERE N_IDALUNO = '{EscapaSql(idFiltro)}'");
+                                        salvoNoBanco = true;
                                         MessageBox.Show("Salvo com sucesso");
                                     }
                                     else
                                     {
                                         Banco.RodaScript($"INSERT INTO tb_aluno (N_IDALUNO, T_NOMECOMPLETO, N_CPF, D_NASCIMENTO, N_CELULAR, N_TELEFONE, T_ENDEREÇO, T_COMPLEMENTO, N_CEP, T_CIDADE, N_MENSALIDADE, D_INSCRIÇAO, D_VENCIMENTO, N_TIPO, N_SENHA, N_IDHORARIO, T_OBSERVACAO, T_EMAIL) VALUES ('{EscapaSql(idFiltro)}', '{EscapaSql(nomeCompleto.Text)}', '{EscapaSql(CPF.Text)}', '{dateTimePicker3.Value.ToString("yyyy-MM-dd")}', '{EscapaSql(Celular.Text)}', '{EscapaSql(Telefone.Text)}', '{EscapaSql(Endereço.Text)}', '{EscapaSql(Complemento.Text)}', '{EscapaSql(Cep.Text)}', '{EscapaSql(Cidade.Text)}', '{EscapaSql(Mensalidade.Text.Replace(",", "").Replace(".", ""))}', '{dateTimePicker1.Value.ToString("yyyy-MM-dd")}', '{dateTimePicker2.Value.ToString("yyyy-MM-dd")}', '1', '{EscapaSql(tb_senha.Text)}', '{EscapaSql(Convert.ToString(cb_horario.SelectedValue))}', '{EscapaSql(tb_observacao.Text)}', '{EscapaSql(tb_email.Text)}') ");
 
-                                        // This row supplies the ID only for
-                                        // tb_relatorioMensalidade; the history and BancoTreino
-                                        // rows below take the ID from tb_id instead.
-                                        DataRow pegaIDultimoAluno = Banco.RodaScript("SELECT N_IDALUNO FROM tb_aluno ORDER BY N_IDALUNO DESC LIMIT 1;").Rows[0];
+                                        // This row, read back under the ID typed in tb_id,
+                                        // supplies the ID for tb_relatorioMensalidade; the history
+                                        // and BancoTreino rows below take it from tb_id directly.
+                                        DataRow pegaIDultimoAluno = Banco.RodaScript("SELECT N_IDALUNO FROM tb_aluno WHERE N_IDALUNO = @id", new SQLiteParameter("@id", idFiltro)).Rows[0];
 
                                         Banco.RodaScript($"INSERT INTO tb_relatorioMensalidade (N_IDALUNORELATORIO, N_INSCRICAO, N_MENSALIDADERELATORIO, N_VENCIMENTO, N_FORMADEPAGAMENTO, T_DATAEHORA) VALUES ('{EscapaSql(Convert.ToString(pegaIDultimoAluno["N_IDALUNO"]))}', '{dateTimePicker1.Value.ToString("yyyy-MM-dd")}', '{EscapaSql(Mensalidade.Text.Replace(",", "").Replace(".", ""))}', '{dateTimePicker2.Value.ToString("yyyy-MM-dd")}', '{cb_formaDePagamento.SelectedIndex}', '{DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss")}')");
                                         Banco.RodaScript($"INSERT INTO tb_historicoPagamentos (N_IDALUNO, T_ULTIMOVENCIMENTO, N_ULTIMAMENSALIDADE, N_FORMADEPAGAMENTO, T_DATAEHORA) VALUES ('{EscapaSql(tb_id.Text)}', '{dateTimePicker2.Value.ToString("dd/MM/yyyy")}', '{EscapaSql(Mensalidade.Text.Replace(",", "").Replace(".", ""))}', '{cb_formaDePagamento.SelectedIndex}', '{DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss")}')");
 
+                                        salvoNoBanco = true;
                                         MessageBox.Show("Salvo com sucesso");
 
                                         //Query para saber se o crossfit escolheu "SIM" na aba TREINOS
@@ -294,7 +302,7 @@ namespace VelvoDor.UserControls
                                 catch (Exception erro)
                                 {
                                     // Rows written before the failing statement stay, and the
-                                    // turnstile call below still runs.
+                                    // turnstile call below is skipped.
                                     MessageBox.Show("Não foi possivel realizar update desse aluno no banco de dados local! \r\nErro:" + erro);
                                 }
 
@@ -302,12 +310,13 @@ namespace VelvoDor.UserControls
                                 try
                                 {
                                     // The three Globais values are assigned before
-                                    // updateAlunoCatraca is called, and the call happens even when
-                                    // the local update above failed.
+                                    // updateAlunoCatraca is called, and the call happens only when
+                                    // the local save above succeeded.
                                     Globais.idAlunoUpdate = tb_id.Text;
                                     Globais.nomeAlunoUpdate = nomeCompleto.Text;
                                     Globais.senhaAlunoUpdate = tb_senha.Text;
-                                    updateAlunoCatraca();
+                                    if (salvoNoBanco)
+                                        updateAlunoCatraca();
                                 }
                                 catch (Exception erro)
                                 {
@@ -403,9 +412,8 @@ namespace VelvoDor.UserControls
                     MessageBox.Show("A data de vencimento deve ser maior que a de inscrição");
                 }
             }
-            // Runs after every click, so a click that fails a check also leaves edit mode;
-            // btn_enviarAlunoParaTreino is disabled the same way.
-            editandoAluno = false;
+            // Runs after every click; edit mode is left only by the save paths above, so a click
+            // that fails a check keeps editing the same student.
             btn_enviarAlunoParaTreino.Enabled = false;
         }
 

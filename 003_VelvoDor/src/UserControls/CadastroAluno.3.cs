@@ -87,6 +87,7 @@ namespace VelvoDor.UserControls
             dateTimePicker2.Text = string.Empty;
             tb_senha.Text = string.Empty;
             tb_observacao.Text = string.Empty;
+            pb_Foto.Image?.Dispose();
             pb_Foto.Image = null;
 
             // Habilitar após seleção
@@ -137,8 +138,8 @@ namespace VelvoDor.UserControls
             tb_email.Text = dataGridView1.SelectedRows[0].Cells[16].Value.ToString();
 
             // Exibição da foto (idAluno e cpf)
-            string idAluno = dataGridView1.Rows[e.RowIndex].Cells[0].Value.ToString();
-            string cpfAluno = dataGridView1.Rows[e.RowIndex].Cells[2].Value.ToString();
+            string idAluno = dataGridView1.SelectedRows[0].Cells[0].Value.ToString();
+            string cpfAluno = dataGridView1.SelectedRows[0].Cells[2].Value.ToString();
             string photoPath = Path.Combine(caminhoPastaWebCam, $"{idAluno}_{cpfAluno}.jpg");
 
             if (File.Exists(photoPath))
@@ -148,9 +149,11 @@ namespace VelvoDor.UserControls
                 // scaled to the box's current width and height.
                 using (FileStream stream = new FileStream(photoPath, FileMode.Open, FileAccess.Read))
                 {
-                    Image img = Image.FromStream(stream);
-                    var resized = ResizeImage(img, pb_Foto.Width, pb_Foto.Height);
-                    pb_Foto.Image = resized;
+                    using (Image img = Image.FromStream(stream))
+                    {
+                        var resized = ResizeImage(img, pb_Foto.Width, pb_Foto.Height);
+                        pb_Foto.Image = resized;
+                    }
                 }
             }
         }

@@ -338,7 +338,7 @@ namespace VelvoDor.UserControls
         private void RealizarLogin(string urlDevice, string nomeEquipErro)
         {
             // Login e Sessão
-            var loginResponse = ApiControlId.WebJson.Send($"http://{urlDevice}login", "{\"login\":\"admin\",\"password\":\"admin\"}", null);
+            var loginResponse = ApiControlId.WebJson.Send($"http://{urlDevice}login", Globais.LoginEquipamento(urlDevice), null);
             // If the response has no "session" text, session keeps whatever value an earlier login
             // left in it, and nothing is logged.
             if (loginResponse.Contains("session"))
@@ -373,9 +373,9 @@ namespace VelvoDor.UserControls
                 string urlDevice = partes[0];
                 string nomeEquipErro = partes[1];
 
-                // This lookup sits outside any try here, so a missing device or model row throws
-                // out of this method.
-                int idModelo = ObterNSidModeloPorIp(urlDevice);
+                // A device with no equipment or model row is logged as an error and skipped
+                if (!ObterModelo(urlDevice, nomeEquipErro, out int idModelo))
+                    continue;
 
                 // Models 1 to 3 use the JSON session API and models 4 and 5 use the HTTP
                 // query-string endpoint.
@@ -401,6 +401,25 @@ namespace VelvoDor.UserControls
                 }
             }
         }
+        /// <summary>
+        /// ObterNSidModeloPorIp for a device of the send loops; a failed lookup is logged for the device
+        /// and gives false.
+        /// </summary>
+        bool ObterModelo(string ip, string nomeEquipErro, out int idModelo)
+        {
+            idModelo = 0;
+            try
+            {
+                idModelo = ObterNSidModeloPorIp(ip);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                RegistrarErro(ex, nomeEquipErro);
+                return false;
+            }
+        }
+
         /// <summary>
         /// Resolves a device address to its model number in two steps: address to N_IDEQUIP in
         /// tb_equipamento, then N_IDEQUIP to N_SIDMODELO in tb_savemodelo. Throws when either
@@ -529,7 +548,9 @@ namespace VelvoDor.UserControls
                 string urlDevice = partes[0];
                 string nomeEquipErro = partes[1];
 
-                int idModelo = ObterNSidModeloPorIp(urlDevice);
+                // A device with no equipment or model row is logged as an error and skipped
+                if (!ObterModelo(urlDevice, nomeEquipErro, out int idModelo))
+                    continue;
 
                 switch (idModelo)
                 {
@@ -824,9 +845,11 @@ namespace VelvoDor.UserControls
         /// </summary>
         private void btn_AddFoto_Click(object sender, EventArgs e)
         {
-            F_Webcam formWebcam = new F_Webcam();
-            formWebcam.NovaFotoCapturada += AtualizarPictureBox;
-            formWebcam.ShowDialog();
+            using (F_Webcam formWebcam = new F_Webcam())
+            {
+                formWebcam.NovaFotoCapturada += AtualizarPictureBox;
+                formWebcam.ShowDialog();
+            }
         }
 
         /// <summary>

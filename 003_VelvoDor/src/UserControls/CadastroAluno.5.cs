@@ -131,7 +131,9 @@ namespace VelvoDor.UserControls
                 string ip = splitInfo[0];
                 string nomeEquipErro = splitInfo[1];
 
-                int nsidModelo = ObterNSidModeloPorIp(ip);
+                // A device with no equipment or model row is logged as an error and skipped
+                if (!ObterModelo(ip, nomeEquipErro, out int nsidModelo))
+                    continue;
 
                 switch (nsidModelo)
                 {
@@ -352,7 +354,9 @@ namespace VelvoDor.UserControls
                     using (MemoryStream stream = new MemoryStream(File.ReadAllBytes(destinationPath)))
                     {
                         pb_Foto.SizeMode = PictureBoxSizeMode.StretchImage;
-                        pb_Foto.Image = Image.FromStream(stream);
+                        // A copy, so the picture does not need the stream after the block
+                        using (Image lida = Image.FromStream(stream))
+                            pb_Foto.Image = new Bitmap(lida);
                     }
 
                     MessageBox.Show("Imagem salva com sucesso!", "Sucesso", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -449,7 +453,7 @@ namespace VelvoDor.UserControls
             try
             {
                 // Configuração do SMTP para enviar e-mail
-                SmtpClient smtpClient = new SmtpClient(Globais.servidorEmail)
+                using SmtpClient smtpClient = new SmtpClient(Globais.servidorEmail)
                 {
                     Port = 587,
                     Credentials = new NetworkCredential(Globais.emailAluno, Globais.senhaEmail),
@@ -459,7 +463,7 @@ namespace VelvoDor.UserControls
                 };
 
                 // Corpo do e-mail HTML com a imagem embutida
-                MailMessage mailMessage = new MailMessage
+                using MailMessage mailMessage = new MailMessage
                 {
                     From = new MailAddress(Globais.emailAluno),
                     Subject = "Link de acesso ao portal de treinos do aluno - JALLEVO",
@@ -740,7 +744,7 @@ namespace VelvoDor.UserControls
             try
             {
                 // Configuração do SMTP para enviar e-mail
-                SmtpClient smtpClient = new SmtpClient(Globais.servidorEmail)
+                using SmtpClient smtpClient = new SmtpClient(Globais.servidorEmail)
                 {
                     Port = 587,
                     Credentials = new NetworkCredential(Globais.emailAluno, Globais.senhaEmail),
@@ -750,7 +754,7 @@ namespace VelvoDor.UserControls
                 };
 
                 // Corpo do e-mail HTML com a imagem embutida
-                MailMessage mailMessage = new MailMessage
+                using MailMessage mailMessage = new MailMessage
                 {
                     From = new MailAddress(Globais.emailAluno),
                     Subject = "Link de acesso ao portal de treinos do professor - JALLEVO",

@@ -466,8 +466,15 @@ namespace VelvoDor.UserControls
                 {
                     // The training count is not filtered by company, unlike the lists loaded by
                     // atualizaTreino.
-                    int totalTreino = Convert.ToInt32(BancoTreino.RodaScript("SELECT COUNT(*) FROM tb_aluno").Rows[0][0]);
-                    lb_totalTreino.Text = "Total: " + totalTreino.ToString();
+                    try
+                    {
+                        int totalTreino = Convert.ToInt32(BancoTreino.RodaScript("SELECT COUNT(*) FROM tb_aluno").Rows[0][0]);
+                        lb_totalTreino.Text = "Total: " + totalTreino.ToString();
+                    }
+                    catch
+                    {
+                        MessageBox.Show("Não foi possível conectar com o banco de treinos, tente novamente.");
+                    }
                 }
             }               
         }

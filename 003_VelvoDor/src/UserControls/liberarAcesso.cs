@@ -121,6 +121,8 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
         static string FormatNumber(string numero)
         {
+            // The INTEGER column drops leading zeros: 10.0.0.5 is read back as 10000000005
+            numero = numero.PadLeft(12, '0');
             recebeIpAntesFormatar = numero;
             if (numero.Length != 12)
             {
@@ -1418,7 +1420,7 @@ FROM tb_aluno WHERE N_TIPO = 1 AND {coluna} LIKE '%{textoBuscar}%'";
 
         private void dataGridView1_RowPrePaint_1(object sender, DataGridViewRowPrePaintEventArgs e)
         {
-            if (e.RowIndex >= 0 && DateTime.ParseExact(dataGridView1.Rows[e.RowIndex].Cells["Vencimento"].Value.ToString(), "dd/MM/yyyy", CultureInfo.InvariantCulture) < DateTime.Today)
+            if (e.RowIndex >= 0 && DateTime.TryParseExact(dataGridView1.Rows[e.RowIndex].Cells["Vencimento"].Value?.ToString(), "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime vencimento) && vencimento < DateTime.Today)
             {
                 dataGridView1.Rows[e.RowIndex].Cells["Vencimento"].Style.ForeColor = Color.Red;
             }

@@ -146,6 +146,8 @@ namespace VelvoDor.UserControls
 
         static string FormatNumber(string numero)
         {
+            // The INTEGER column drops leading zeros: 10.0.0.5 is read back as 10000000005
+            numero = numero.PadLeft(12, '0');
             if (numero.Length != 12)
             {
                 throw new ArgumentException("O número não está no formato correto.");
@@ -196,7 +198,8 @@ namespace VelvoDor.UserControls
                 try
                 {
                     tb_logEnvio.Text += $"\r\n[{DateTime.Now}] Equipamento: {nomeEquip}";
-                    string loginResponse = ApiControlId.WebJson.Send("http://" + ip + "login", "{\"login\":\"admin\",\"password\":\"admin\"}", null);
+                    session = null;
+                    string loginResponse = ApiControlId.WebJson.Send("http://" + ip + "login", Globais.LoginEquipamento(ip), null);
                     if (loginResponse.Contains("session"))
                     {
                         var parts = loginResponse.Split('"');
@@ -272,7 +275,8 @@ namespace VelvoDor.UserControls
             }
             catch (Exception)
             {
-                return 0;
+                // The device's pointer must not be reset to 0: the caller logs this device as failed
+                throw;
             }
         }
 

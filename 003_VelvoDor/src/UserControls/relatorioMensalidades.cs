@@ -459,10 +459,9 @@ ORDER BY
                 result = result + " AND (";
 
                 // Status ranges with a threshold of 5, where D is SQLite's DATE('now') (a UTC
-                // date): 'em dia' is due on D or later, 'próximos' is due from D-5 through D-2
-                // inclusive, and 'vencidos' is due before D-5. A due date of D-1 matches none of
-                // the three. The comparisons are on text, so N_VENCIMENTO is expected in
-                // yyyy-MM-dd form.
+                // date): 'em dia' is due on D or later, 'próximos' is due from D-5 through D-1
+                // inclusive, and 'vencidos' is due before D-5. The comparisons are on text, so
+                // N_VENCIMENTO is expected in yyyy-MM-dd form.
                 if (cb_emDia.Checked == true)
                 {
                     result = result + "N_VENCIMENTO >= DATE('now')";
@@ -476,7 +475,7 @@ ORDER BY
                     {
                         result = result + " OR ";
                     }
-                    result = result + $"N_VENCIMENTO BETWEEN DATE('now', '-{numeroDias} days') AND DATE('now', '-2 days')";
+                    result = result + $"N_VENCIMENTO BETWEEN DATE('now', '-{numeroDias} days') AND DATE('now', '-1 days')";
                 }
                 if (cb_vencidos.Checked == true)
                 {
@@ -1049,7 +1048,7 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
                                 {
                                     result = result + " OR ";
                                 }
-                                result = result + $"N_VENCIMENTO BETWEEN DATE('now', '-{numeroDias} days') AND DATE('now', '-2 days')";
+                                result = result + $"N_VENCIMENTO BETWEEN DATE('now', '-{numeroDias} days') AND DATE('now', '-1 days')";
                             }
                             if (cb_vencidos.Checked == true)
                             {
@@ -1416,7 +1415,7 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
                         {
                             result = result + " OR ";
                         }
-                        result = result + $"N_VENCIMENTO BETWEEN DATE('now', '-{numeroDias} days') AND DATE('now', '-2 days')";
+                        result = result + $"N_VENCIMENTO BETWEEN DATE('now', '-{numeroDias} days') AND DATE('now', '-1 days')";
                     }
                     if (cb_vencidos.Checked == true)
                     {
@@ -1504,7 +1503,7 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
         /// <summary>
         /// Same behaviour as cb_emDia_CheckedChanged, raised by the 'Próximos do vencimento' box.
         /// With a threshold of 5 and D as SQLite's UTC DATE('now'), its range is from D-5 through
-        /// D-2, both ends included.
+        /// D-1, both ends included.
         /// </summary>
         private void cb_proximosVencimentos_CheckedChanged(object sender, EventArgs e)
         {
@@ -1573,7 +1572,7 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
                         {
                             result = result + " OR ";
                         }
-                        result = result + $"N_VENCIMENTO BETWEEN DATE('now', '-{numeroDias} days') AND DATE('now', '-2 days')";
+                        result = result + $"N_VENCIMENTO BETWEEN DATE('now', '-{numeroDias} days') AND DATE('now', '-1 days')";
                     }
                     if (cb_vencidos.Checked == true)
                     {
@@ -1724,7 +1723,7 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
                         {
                             result = result + " OR ";
                         }
-                        result = result + $"N_VENCIMENTO BETWEEN DATE('now', '-{numeroDias} days') AND DATE('now', '-2 days')";
+                        result = result + $"N_VENCIMENTO BETWEEN DATE('now', '-{numeroDias} days') AND DATE('now', '-1 days')";
                     }
                     if (cb_vencidos.Checked == true)
                     {
@@ -1900,7 +1899,7 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
                         {
                             result = result + " OR ";
                         }
-                        result = result + $"N_VENCIMENTO BETWEEN DATE('now', '-{numeroDias} days') AND DATE('now', '-2 days')";
+                        result = result + $"N_VENCIMENTO BETWEEN DATE('now', '-{numeroDias} days') AND DATE('now', '-1 days')";
                     }
                     if (cb_vencidos.Checked == true)
                     {

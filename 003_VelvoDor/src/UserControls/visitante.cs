@@ -230,7 +230,7 @@ namespace Acesso_Jallevo.UserControls
 
         private void RealizarLogin(string urlDevice, string nomeEquipErro)
         {
-            var loginResponse = ApiControlId.WebJson.Send($"http://{urlDevice}login", "{\"login\":\"admin\",\"password\":\"admin\"}", null);
+            var loginResponse = ApiControlId.WebJson.Send($"http://{urlDevice}login", Globais.LoginEquipamento(urlDevice), null);
             if (loginResponse.Contains("session"))
             {
                 session = loginResponse.Split('"')[3];
