@@ -223,6 +223,8 @@ namespace VelvoDor.Tests
         {
             Preparar(("127.0.0.14", 2, 1), ("127.0.0.15", 4, 1));
             Aluno(1, "Ana Souza", 30);
+            // listed with no due date stored, drawn without an error
+            Ambiente.Sql("INSERT INTO tb_aluno (N_IDALUNO, T_NOMECOMPLETO, N_CPF, N_TIPO, N_IDHORARIO) VALUES (2, 'Sem Vencimento', '98765432100', 1, 1)");
             using (new Equipamento("127.0.0.14", "json"))
             using (var qs = new Equipamento("127.0.0.15", "qs"))
             {
@@ -230,6 +232,9 @@ namespace VelvoDor.Tests
                 using (Telas.NoPainel(tela))
                 {
                     var equipamentos = Reflexao.Campo<DataGridView>(tela, "dataGridView2");
+                    var alunos = Reflexao.Campo<DataGridView>(tela, "dataGridView1");
+                    using (var imagem = new Bitmap(alunos.Width, alunos.Height))
+                        alunos.DrawToBitmap(imagem, new Rectangle(Point.Empty, imagem.Size));
                     Assert.Contains(Dialogos.Capturar(() => Reflexao.Chamar(tela, "btn_liberarVisitante_Click")), m => m.Contains("Selecione pelo menos 1 equipamento"));
 
                     // The student on the second device (query-string family).

@@ -96,6 +96,8 @@ namespace VelvoDor.Tests
                 var grade = Controle<DataGridView>(tela, "dataGridView1");
                 Assert.Equal(new[] { "R$ 150,00", "R$ 90,50" }, grade.Rows.Cast<DataGridViewRow>().Select(l => l.Cells[3].FormattedValue.ToString()));
                 Assert.Equal(new[] { "Dinheiro", "PIX" }, grade.Rows.Cast<DataGridViewRow>().Select(l => l.Cells[4].FormattedValue.ToString()));
+                // an empty payment method is formatted like an empty fee, without an error
+                Reflexao.Chamar(tela, "dataGridView1_CellFormatting", grade, new DataGridViewCellFormattingEventArgs(4, 0, null, typeof(string), new DataGridViewCellStyle()));
 
                 // "Não" keeps everything; "Sim" deletes the payment, its report row, and puts the due date on today
                 grade.Rows[0].Selected = true;
