@@ -645,6 +645,33 @@ namespace VelvoDor.Tests
             }
         }
 
+        /// <summary>SQL as MariaDB's root, through the socket scripts/namespace starts it on.</summary>
+        static void ComoRoot(string sql)
+        {
+            var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mariadb",
+                $"--no-defaults -uroot --socket={Environment.GetEnvironmentVariable("VELVODOR_MYSQL_SOCKET")} -e \"{sql}\"") { UseShellExecute = false });
+            p.WaitForExit();
+            Assert.Equal(0, p.ExitCode);
+        }
+
+        [Fact]
+        public void TreinoForaDoArAvisaEATelaDoAlunoAbre()
+        {
+            ModuloTreino();
+            ComoRoot("ALTER USER 'USUARIO_TREINO'@'localhost' ACCOUNT LOCK; ALTER USER 'USUARIO_TREINO'@'127.0.0.1' ACCOUNT LOCK");
+            MySql.Data.MySqlClient.MySqlConnection.ClearAllPools();
+            try
+            {
+                var tela = new CadastroAluno();
+                var mensagens = new List<string>();
+                using (NoPainel(tela, mensagens))
+                    // the student and teacher lists and the count each say so
+                    Assert.Equal(3, mensagens.Count(m => m.Contains("Não foi possível conectar com o banco de treinos, tente novamente.")));
+                Assert.Equal("Total: 0", Controle<Label>(tela, "lb_total").Text);
+            }
+            finally { ComoRoot("ALTER USER 'USUARIO_TREINO'@'localhost' ACCOUNT UNLOCK; ALTER USER 'USUARIO_TREINO'@'127.0.0.1' ACCOUNT UNLOCK"); }
+        }
+
         [Fact]
         public void ProfessorCadastradoListadoEExcluido()
         {
