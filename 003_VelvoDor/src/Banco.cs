@@ -22,7 +22,8 @@ namespace VelvoDor
             }
             return conexao;
         }
-        public static DataTable RodaScript(string sql)
+        // Consultas novas: os valores vão como parâmetros
+        public static DataTable RodaScript(string sql, params SQLiteParameter[] parametros)
         {
             DataTable tabela = new DataTable();
             try
@@ -31,6 +32,7 @@ namespace VelvoDor
                 using (SQLiteCommand comando = conexao.CreateCommand())
                 {
                     comando.CommandText = sql;
+                    comando.Parameters.AddRange(parametros);
                     SQLiteDataAdapter da = new SQLiteDataAdapter(comando);
                     da.Fill(tabela);
                     return tabela;
@@ -40,18 +42,6 @@ namespace VelvoDor
             {
                 throw ex;
             }
-        }
-        // Consultas novas: os valores vão como parâmetros
-        public static DataTable RodaScript(string sql, params SQLiteParameter[] parametros)
-        {
-            DataTable tabela = new DataTable();
-            using (SQLiteConnection conexao = ConexaoBanco())
-            using (SQLiteCommand comando = new SQLiteCommand(sql, conexao))
-            {
-                comando.Parameters.AddRange(parametros);
-                new SQLiteDataAdapter(comando).Fill(tabela);
-            }
-            return tabela;
         }
 
     }

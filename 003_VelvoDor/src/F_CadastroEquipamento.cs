@@ -80,7 +80,7 @@ namespace VelvoDor
         }
 
         // 192.168.1.10 -> 192168001010; devolve "" quando o endereço não é válido
-        private static string IpParaNumero(string ip)
+        internal static string IpParaNumero(string ip)
         {
             string[] partes = ip.Trim().Split('.');
             if (partes.Length != 4)

@@ -61,8 +61,8 @@ namespace VelvoDor
 
         /// <summary>
         /// Runs for each frame the device raises, on the capture thread. The clone is disposed by
-        /// the using block, and only the scaled copy is kept. Example: a 1280x720 frame drawn into the 600x600 box set
-        /// in the designer is stretched, and its aspect ratio is not kept.
+        /// the using block, and only the scaled copy is kept. Example: a 1280x720 frame drawn into
+        /// the 600x600 box set in the designer is stretched, and its aspect ratio is not kept.
         /// </summary>
         private void videoSource_NewFrame(object sender, NewFrameEventArgs eventArgs)
         {

@@ -11,7 +11,6 @@ using Newtonsoft.Json;
 using System;
 using System.Data;
 using System.Data.SQLite;
-using System.Linq;
 using System.Web;
 using System.Windows.Forms;
 
@@ -279,7 +278,7 @@ namespace VelvoDor
         /// </summary>
         public static string LoginEquipamento(string urlDevice)
         {
-            string ip = string.Concat(urlDevice.Replace("/", "").Split('.').Select(parte => parte.PadLeft(3, '0')));
+            string ip = F_CadastroEquipamento.IpParaNumero(urlDevice.Replace("/", ""));
             DataRow equipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = @ip", new SQLiteParameter("@ip", ip)).Rows[0];
             return JsonConvert.SerializeObject(new { login = equipamento["T_USUARIO"].ToString(), password = equipamento["T_SENHA"].ToString() });
         }

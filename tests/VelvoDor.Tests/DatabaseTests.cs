@@ -33,13 +33,8 @@ namespace VelvoDor.Tests
         }
 
         /// <summary>This process's open file handles whose path ends in nome.</summary>
-        static int ArquivosAbertos(string nome)
-        {
-            var ls = Process.Start(new ProcessStartInfo("ls", $"-l /proc/{Process.GetCurrentProcess().Id}/fd") { UseShellExecute = false, RedirectStandardOutput = true });
-            int n = ls.StandardOutput.ReadToEnd().Split('\n').Count(l => l.EndsWith(nome));
-            ls.WaitForExit();
-            return n;
-        }
+        static int ArquivosAbertos(string nome) =>
+            Processos.Rodar("ls", $"-l /proc/{Process.GetCurrentProcess().Id}/fd").Split('\n').Count(l => l.EndsWith(nome));
 
         [Fact]
         public void VerificacaoDoRegistroEncerraOPrograma()

@@ -646,13 +646,8 @@ namespace VelvoDor.Tests
         }
 
         /// <summary>SQL as MariaDB's root, through the socket scripts/namespace starts it on.</summary>
-        static void ComoRoot(string sql)
-        {
-            var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mariadb",
-                $"--no-defaults -uroot --socket={Environment.GetEnvironmentVariable("VELVODOR_MYSQL_SOCKET")} -e \"{sql}\"") { UseShellExecute = false });
-            p.WaitForExit();
-            Assert.Equal(0, p.ExitCode);
-        }
+        static void ComoRoot(string sql) =>
+            Processos.Rodar("mariadb", $"--no-defaults -uroot --socket={Environment.GetEnvironmentVariable("VELVODOR_MYSQL_SOCKET")} -e \"{sql}\"");
 
         [Fact]
         public void TreinoForaDoArAvisaEATelaDoAlunoAbre()

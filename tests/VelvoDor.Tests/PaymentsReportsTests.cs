@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -55,17 +54,8 @@ namespace VelvoDor.Tests
         }
 
         /// <summary>The PDF's text as pdftotext reads it, each run of blanks and line breaks made one space.</summary>
-        static string TextoDoPdf(string arquivo)
-        {
-            var psi = new ProcessStartInfo("pdftotext", $"\"{arquivo}\" -") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 };
-            using (var p = Process.Start(psi))
-            {
-                string texto = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-                Assert.Equal(0, p.ExitCode);
-                return System.Text.RegularExpressions.Regex.Replace(texto, @"\s+", " ");
-            }
-        }
+        static string TextoDoPdf(string arquivo) =>
+            System.Text.RegularExpressions.Regex.Replace(Processos.Rodar("pdftotext", $"\"{arquivo}\" -"), @"\s+", " ");
 
         static void Empresa() =>
             Ambiente.Sql("INSERT INTO tb_empresa (N_IDEMPRESA, T_RAZAO, T_FANTASIA, N_CNPJ, N_REGISTRO) VALUES (1, 'Academia Teste Ltda', 'Academia Teste', '12345678000199', 30)");
