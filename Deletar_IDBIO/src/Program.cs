@@ -147,8 +147,7 @@ namespace Deletar_IDBIO
         //Pega o IP da máquina em que o serviço esta rodando
         private static string GetLocalIPAddress()
         {
-            IPHostEntry host;
-            host = Dns.GetHostEntry(Dns.GetHostName()); // Obtém o nome do host e suas entradas de endereço IP
+            IPHostEntry host = Dns.GetHostEntry(Dns.GetHostName()); // Obtém o nome do host e suas entradas de endereço IP
             foreach (IPAddress ip in host.AddressList) // Percorre a lista de endereços IP
             {
                 if (ip.AddressFamily == AddressFamily.InterNetwork) // Verifica se o endereço é IPv4
