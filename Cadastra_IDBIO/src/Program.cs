@@ -118,8 +118,8 @@ namespace Cadastra_IDBIO
                 {
                     string jsonString = requestText.Substring(jsonStartIndex, jsonEndIndex - jsonStartIndex + 1);
 
-                    dynamic jsonResponse = JsonConvert.DeserializeObject(jsonString);
-                    long userId = jsonResponse.userId;
+                    dynamic data = JsonConvert.DeserializeObject(jsonString);
+                    long userId = data.userId;
 
                     Console.WriteLine("ID CADASTRANDO: " + userId);
 
