@@ -1,5 +1,5 @@
 // Stand-in for Guna.UI2.WinForms (a Windows Forms controls library that no package registry serves),
-// written from its callers in 003_VelvoDor/src (F_MenuPrincipal.Designer.cs, F_MonitorConexao.cs,
+// written from its callers in VelvoDor/src (F_MenuPrincipal.Designer.cs, F_MonitorConexao.cs,
 // UserControls/CadastroAluno.7.cs, Globais.cs). Each control is the WinForms control it resembles;
 // a property with a WinForms counterpart sets it, the rest are kept as set.
 using System.Drawing;
