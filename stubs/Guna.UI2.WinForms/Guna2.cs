@@ -1,6 +1,6 @@
 // Stand-in for Guna.UI2.WinForms (a Windows Forms controls library that no package registry serves),
 // written from its callers in VelvoDor/src (F_MenuPrincipal.Designer.cs, F_MonitorConexao.cs,
-// UserControls/CadastroAluno.7.cs, Globais.cs). Each control is the WinForms control it resembles;
+// UserControls/CadastroAluno.Designer.cs, Globais.cs). Each control is the WinForms control it resembles;
 // a property with a WinForms counterpart sets it, the rest are kept as set.
 using System.Drawing;
 using System.Windows.Forms;
