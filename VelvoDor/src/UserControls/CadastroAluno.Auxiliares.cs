@@ -52,7 +52,7 @@ namespace VelvoDor.UserControls
         async Task EnviarParaEquipAsync(string urlDevice, string nomeEquipErro)
         {
             // Monta URL
-            var caminho = $"http://{urlDevice.Replace("/", "")}:80/salvaUsuario?" +
+            var url = $"http://{urlDevice.Replace("/", "")}:80/salvaUsuario?" +
                       $"id={Uri.EscapeDataString($"{recebeID}")}&" +
                       $"nome={Uri.EscapeDataString($"{recebeNome}")}&" +
                       $"cartao=&" +
@@ -63,7 +63,7 @@ namespace VelvoDor.UserControls
                 try
                 {
                     var content = new StringContent("");
-                    var resposta = await client.PostAsync(caminho, content);
+                    var resposta = await client.PostAsync(url, content);
 
                     if (resposta.IsSuccessStatusCode)
                     {

@@ -55,7 +55,6 @@ namespace VelvoDor.UserControls
                     // int.Parse throws on an empty or non-numeric ID; the catch below logs it as
                     // an error for this device.
                     int idAlunoDeletar = int.Parse(idAlunoTexto);
-                    string nomeAlunoDeletar = nomeCompleto.Text;
                     // Doubled braces in the interpolated string emit single braces, so ID 42 gives
                     // {"object":"users","where":{"users":{"id":42}}}.
                     string deletaAlunoObjeto = $"{{\"object\":\"users\",\"where\":{{\"users\":{{\"id\":{idAlunoDeletar}}}}}}}";
@@ -182,7 +181,6 @@ namespace VelvoDor.UserControls
                 {
                     if (ObterNSidModeloPorIp(urlDevice) is not (4 or 5)) continue;
                     int idAlunoDeletar = int.Parse(idAlunoTexto);
-                    string nomeAlunoDeletar = nomeCompleto.Text;
 
                     string url = $"http://{urlDevice.Replace("/", "")}:80/excluirUsuario?id={idAlunoDeletar}";
 
@@ -652,23 +650,23 @@ namespace VelvoDor.UserControls
                     string objetoSenha = "{\"password\":\"" + recebeSenha + "\"}";
                     // The response is parsed by text position rather than with a JSON parser, so
                     // it depends on the exact field order and quoting the device returns.
-                    var createSenhaHash = ApiControlId.WebJson.Send($"http://{urlDevice}user_hash_password", objetoSenha, session);
+                    var respostaHash = ApiControlId.WebJson.Send($"http://{urlDevice}user_hash_password", objetoSenha, session);
 
                     // Encontra o campo "password" e pega o valor até o próximo aspas
-                    int startPassword = createSenhaHash.IndexOf("\"password\":\"") + "\"password\":\"".Length;
+                    int startPassword = respostaHash.IndexOf("\"password\":\"") + "\"password\":\"".Length;
                     // For {"password":"ab12","salt":"xy"} the hash runs from after "password":" up
                     // to the next "," giving ab12, so password must not be the last field. If the
                     // closing marker is missing, IndexOf returns -1, Substring gets a negative
                     // length and throws, and the catch logs it.
-                    int endPassword = createSenhaHash.IndexOf("\",\"", startPassword);
-                    string HashPassword = createSenhaHash.Substring(startPassword, endPassword - startPassword);
+                    int endPassword = respostaHash.IndexOf("\",\"", startPassword);
+                    string HashPassword = respostaHash.Substring(startPassword, endPassword - startPassword);
 
                     // Encontra o campo "salt" e pega o valor até o fim das aspas
-                    int startSalt = createSenhaHash.IndexOf("\"salt\":\"") + "\"salt\":\"".Length;
+                    int startSalt = respostaHash.IndexOf("\"salt\":\"") + "\"salt\":\"".Length;
                     // The salt ends at the first "} after its start, so salt must be the last
                     // field of the response.
-                    int endSalt = createSenhaHash.IndexOf("\"}", startSalt);
-                    string Salt = createSenhaHash.Substring(startSalt, endSalt - startSalt);
+                    int endSalt = respostaHash.IndexOf("\"}", startSalt);
+                    string Salt = respostaHash.Substring(startSalt, endSalt - startSalt);
 
                     // These fields are overwritten on every device, so with several ticked devices
                     // the hash and salt from the last successful one are what the send methods use
@@ -768,10 +766,10 @@ namespace VelvoDor.UserControls
             if (selectedItem != null)
             {
                 // An item value of 1 searches by name, and any other value searches by CPF.
-                string bucarPor = selectedItem.Value == 1 ? "T_NOMECOMPLETO" : "N_CPF";
+                string buscarPor = selectedItem.Value == 1 ? "T_NOMECOMPLETO" : "N_CPF";
                 // Single quotes are doubled so the typed text stays inside the SQL string literal,
                 // e.g. D'Avila becomes D''Avila.
-                string teste = tb_buscarAluno.Text.Replace("'", "''");
+                string textoBusca = tb_buscarAluno.Text.Replace("'", "''");
 
                 string att = $@"SELECT 
                                     N_IDALUNO as 'ID',
@@ -791,7 +789,7 @@ namespace VelvoDor.UserControls
                                     N_IDHORARIO as 'Horario',
                                     T_OBSERVACAO as 'Observação',
                                     T_EMAIL as 'E-mail'
-                                FROM tb_aluno WHERE {bucarPor} LIKE '%{teste}%' AND N_TIPO = 1";
+                                FROM tb_aluno WHERE {buscarPor} LIKE '%{textoBusca}%' AND N_TIPO = 1";
                 // A substring match: empty text gives LIKE '%%', which returns every N_TIPO = 1
                 // row with a non-null value in the searched column.
                 dataGridView1.DataSource = Banco.RodaScript(att);
@@ -835,8 +833,7 @@ namespace VelvoDor.UserControls
         private void AtualizarPictureBox(Image novaFoto)
         {
             // Ajusta o tamanho da imagem ao tamanho do PictureBox
-            Image resizedImage = ResizeImage(novaFoto, pb_Foto.Width, pb_Foto.Height);
-            pb_Foto.Image = resizedImage;
+            pb_Foto.Image = ResizeImage(novaFoto, pb_Foto.Width, pb_Foto.Height);
         }
 
         /// <summary>
@@ -882,8 +879,8 @@ namespace VelvoDor.UserControls
         /// </summary>
         private void btn_enviaFoto_Click_1(object sender, EventArgs e)
         {
-            F_enviarFotoEquip fefe = new F_enviarFotoEquip();
-            fefe.ShowDialog();
+            F_enviarFotoEquip formEnviarFoto = new F_enviarFotoEquip();
+            formEnviarFoto.ShowDialog();
         }
 
         /// <summary>
@@ -892,9 +889,9 @@ namespace VelvoDor.UserControls
         /// </summary>
         private void btn_pagamentos_Click(object sender, EventArgs e)
         {
-            F_Pagamentos fP = new F_Pagamentos();
-            fP.FormClosed += F_Pagamentos_FormClosed;
-            fP.ShowDialog();
+            F_Pagamentos formPagamentos = new F_Pagamentos();
+            formPagamentos.FormClosed += F_Pagamentos_FormClosed;
+            formPagamentos.ShowDialog();
         }
 
         private void F_Pagamentos_FormClosed(object sender, FormClosedEventArgs e)

@@ -18,10 +18,10 @@ namespace VelvoDor.UserControls
                 MessageBox.Show("Não foi possível enviar o aluno!\r\nMotivo: E-mail não cadastrado.");
                 return;
             }
-            DataTable rs = Banco.RodaScript("SELECT N_IDEMPRESA FROM tb_empresa LIMIT 1");
-            if (rs.Rows.Count > 0)
+            DataTable idEmpresaTable = Banco.RodaScript("SELECT N_IDEMPRESA FROM tb_empresa LIMIT 1");
+            if (idEmpresaTable.Rows.Count > 0)
             {
-                string empresaId = Escapar(rs.Rows[0]["N_IDEMPRESA"].ToString());
+                string empresaId = Escapar(idEmpresaTable.Rows[0]["N_IDEMPRESA"].ToString());
                 string alunoId = Escapar(tb_id.Text);
                 string nome = Escapar(nomeCompleto.Text);
                 DataTable checkRs = BancoTreino.RodaScript($"SELECT COUNT(*) FROM tb_aluno WHERE N_IDALUNO = '{alunoId}' AND N_IDEMPRESA = '{empresaId}'");

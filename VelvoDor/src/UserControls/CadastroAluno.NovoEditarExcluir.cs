@@ -151,8 +151,7 @@ namespace VelvoDor.UserControls
                 {
                     using (Image img = Image.FromStream(stream))
                     {
-                        var resized = ResizeImage(img, pb_Foto.Width, pb_Foto.Height);
-                        pb_Foto.Image = resized;
+                        pb_Foto.Image = ResizeImage(img, pb_Foto.Width, pb_Foto.Height);
                     }
                 }
             }
@@ -287,11 +286,9 @@ namespace VelvoDor.UserControls
                 tb_id.Text = novoId.ToString();
 
                 dt.Rows[dt.Rows.Count - 1]["N_ULTIMOIDALUNO"] = novoId;
-                string idToStr = novoId.ToString();
-                int idOld = lastId;
 
                 // Matching on the old value limits the change to the counter row just read.
-                Banco.RodaScript($"UPDATE tb_saveUltimoIDAluno SET N_ULTIMOIDALUNO = {idToStr} WHERE N_ULTIMOIDALUNO = {idOld}");
+                Banco.RodaScript($"UPDATE tb_saveUltimoIDAluno SET N_ULTIMOIDALUNO = {novoId} WHERE N_ULTIMOIDALUNO = {lastId}");
             }
             else
             {
@@ -405,15 +402,15 @@ namespace VelvoDor.UserControls
                     }
 
                     // Abrir Deleta_IDBIO
-                    string appCadastroBIO = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "integra_IDBIO", "Deletar_IDBIO.exe");
+                    string appDeletaBIO = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "integra_IDBIO", "Deletar_IDBIO.exe");
 
 
                     // Deletar_IDBIO.exe is looked up in integra_IDBIO under the application folder
                     // and started without waiting for it to exit. If it is missing, a message is
                     // shown and the deletion continues anyway.
-                    if (System.IO.File.Exists(appCadastroBIO))
+                    if (System.IO.File.Exists(appDeletaBIO))
                     {
-                        Process.Start(appCadastroBIO);
+                        Process.Start(appDeletaBIO);
                         await AguardarPorta(8058);
                     }
                     else

@@ -38,7 +38,6 @@ namespace VelvoDor.UserControls
                 // USUARIO QUE NÃO COLOCAR CPF - QTD retorno = 0
                 // CPF CORRETO - QTD retorno = 14
                 // maior que 11, porém menor que 14 - O usuário começou a escrever o CPF mas não finalizou, os números são diferentes de 14
-                string comprimentoString = Convert.ToString(CPF.Text.Length);
                 // Only the length is tested: a masked entry of 10 characters such as 123.456.78 is
                 // rejected, while any text of 11 or more characters passes on to the next check.
                 MessageBox.Show("Verifique o número do CPF!");
@@ -54,11 +53,11 @@ namespace VelvoDor.UserControls
                 // Only the date parts are compared, so the time held by the pickers has no effect;
                 // a negative result means enrolment comes before the due date, which is the only
                 // case that goes on to save.
-                var data1 = dateTimePicker1.Value.Date; //inscrição
-                var data2 = dateTimePicker2.Value.Date; //vencimento
-                var result23 = DateTime.Compare(data1, data2);
+                var dataInscricao = dateTimePicker1.Value.Date; //inscrição
+                var dataVencimento = dateTimePicker2.Value.Date; //vencimento
+                var comparacaoDatas = DateTime.Compare(dataInscricao, dataVencimento);
                 //data 1 deve ser menor que data 2 e diferente de 0
-                if (result23 < 0)
+                if (comparacaoDatas < 0)
                 {
                     var today = DateTime.Now.Date; //HOJE
                     var datanasc = dateTimePicker3.Value.Date; //DATANASC
@@ -191,18 +190,18 @@ namespace VelvoDor.UserControls
                                         {
                                             // Obter o maior ID existente em tb_historicoPagamentos
                                             DataTable resultado = Banco.RodaScript("SELECT MAX(N_IDPAGAMENTO) AS maxId FROM tb_historicoPagamentos");
-                                            // proximoId stays 1 when tb_historicoPagamentos gives
+                                            // idUltimoPagamento stays 1 when tb_historicoPagamentos gives
                                             // no row or a null MAX, and otherwise takes the
                                             // MAX(N_IDPAGAMENTO) value as read.
-                                            int proximoId = 1;
+                                            int idUltimoPagamento = 1;
                                             if (resultado.Rows.Count > 0 && resultado.Rows[0]["maxId"] != DBNull.Value)
                                             {
-                                                proximoId = Convert.ToInt32(resultado.Rows[0]["maxId"]);
+                                                idUltimoPagamento = Convert.ToInt32(resultado.Rows[0]["maxId"]);
                                             }
 
                                             // Inserir o pagamento relacionado no banco de dados Treino
                                             BancoTreino.RodaScript($"INSERT INTO tb_pagamentos (N_IDPAGAMENTO, N_IDALUNO, N_VALOR, T_DATA, T_VENCIMENTO, N_IDEMPRESA) " +
-                                                                   $"VALUES ('{proximoId}', '{EscapaSql(pegaIDultimoAluno)}', '{EscapaSql(Mensalidade.Text.Replace(",", "").Replace(".", ""))}', '{DateTime.Now:dd/MM/yyyy HH:mm:ss}', '{dateTimePicker2.Value:dd-MM-yyyy}', '{Globais.guardaIDempresa}')");
+                                                                   $"VALUES ('{idUltimoPagamento}', '{EscapaSql(pegaIDultimoAluno)}', '{EscapaSql(Mensalidade.Text.Replace(",", "").Replace(".", ""))}', '{DateTime.Now:dd/MM/yyyy HH:mm:ss}', '{dateTimePicker2.Value:dd-MM-yyyy}', '{Globais.guardaIDempresa}')");
                                         }
                                     }
                                 }
@@ -284,18 +283,18 @@ namespace VelvoDor.UserControls
                                         {
                                             // Obter o maior ID existente em tb_historicoPagamentos
                                             DataTable resultado = Banco.RodaScript("SELECT MAX(N_IDPAGAMENTO) AS maxId FROM tb_historicoPagamentos");
-                                            int proximoId = 1;
+                                            int idUltimoPagamento = 1;
                                             if (resultado.Rows.Count > 0 && resultado.Rows[0]["maxId"] != DBNull.Value)
                                             {
                                                 // Same ID rule as in the new-student path: 1 for an
                                                 // empty or null MAX, otherwise the MAX value as
                                                 // read.
-                                                proximoId = Convert.ToInt32(resultado.Rows[0]["maxId"]);
+                                                idUltimoPagamento = Convert.ToInt32(resultado.Rows[0]["maxId"]);
                                             }
 
                                             // Inserir dados na tabela tb_pagamentos
                                             BancoTreino.RodaScript($"INSERT INTO tb_pagamentos (N_IDPAGAMENTO, N_IDALUNO, N_VALOR, T_DATA, T_VENCIMENTO, N_IDEMPRESA) " +
-                                                $"VALUES ('{proximoId}', '{EscapaSql(tb_id.Text)}', '{EscapaSql(Mensalidade.Text.Replace(",", "").Replace(".", ""))}', '{DateTime.Now:dd/MM/yyyy HH:mm:ss}', '{dateTimePicker2.Value:dd-MM-yyyy}', '{Globais.guardaIDempresa}')");
+                                                $"VALUES ('{idUltimoPagamento}', '{EscapaSql(tb_id.Text)}', '{EscapaSql(Mensalidade.Text.Replace(",", "").Replace(".", ""))}', '{DateTime.Now:dd/MM/yyyy HH:mm:ss}', '{dateTimePicker2.Value:dd-MM-yyyy}', '{Globais.guardaIDempresa}')");
                                         }
                                     }
                                 }
@@ -401,7 +400,7 @@ namespace VelvoDor.UserControls
                     }
                 }
                 //verifica se a data 1 (inscrição) é igual a data 2
-                else if (result23 == 0)
+                else if (comparacaoDatas == 0)
                 {
                     // Equal dates get this message; a due date before enrolment gets the similar
                     // one in the branch below.

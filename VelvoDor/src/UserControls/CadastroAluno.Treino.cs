@@ -36,22 +36,22 @@ namespace VelvoDor.UserControls
         }
         private void btn_gerarQrCode_Click(object sender, EventArgs e)
         {
-            var AbrirFormularioQrCode = new F_QRcode();
-            AbrirFormularioQrCode.ShowDialog();
+            var formQrCode = new F_QRcode();
+            formQrCode.ShowDialog();
         }
         public void AtualizarFoto(string caminhoDaFoto)
         {
             using (FileStream stream = new FileStream(caminhoDaFoto, FileMode.Open, FileAccess.Read))
             {
-                var cadastroAluno = new Bitmap(Image.FromStream(stream), pb_Foto.Width, pb_Foto.Height);
-                pb_Foto.Image = cadastroAluno;
+                var fotoRedimensionada = new Bitmap(Image.FromStream(stream), pb_Foto.Width, pb_Foto.Height);
+                pb_Foto.Image = fotoRedimensionada;
             }
         }
 
         private void AbrirFormularioSelecionarEquipamento()
         {
-            var AbrirFormularioEquipamento = new F_selecionarEquipamento(this);
-            AbrirFormularioEquipamento.ShowDialog();
+            var formSelecionarEquipamento = new F_selecionarEquipamento(this);
+            formSelecionarEquipamento.ShowDialog();
             Globais.cpfAlunoCadastroEquip = CPF.Text;
         }
 
@@ -372,10 +372,10 @@ namespace VelvoDor.UserControls
 
         private void btn_excluirAlunoTreino_Click(object sender, EventArgs e)
         {
-            DataTable getId = Banco.RodaScript("SELECT N_IDEMPRESA FROM tb_empresa LIMIT 1");
-            if (getId.Rows.Count > 0)
+            DataTable idEmpresaTable = Banco.RodaScript("SELECT N_IDEMPRESA FROM tb_empresa LIMIT 1");
+            if (idEmpresaTable.Rows.Count > 0)
             {
-                var idEmpresa = getId.Rows[0]["N_IDEMPRESA"].ToString();
+                var idEmpresa = idEmpresaTable.Rows[0]["N_IDEMPRESA"].ToString();
 
                 if (string.IsNullOrWhiteSpace(tb_idExcluirAlunoTreino.Text))
                 {
@@ -557,10 +557,10 @@ namespace VelvoDor.UserControls
 
         private void tb_buscaAlunoTreino_TextChanged(object sender, EventArgs e)
         {
-            DataTable getId = Banco.RodaScript("SELECT N_IDEMPRESA FROM tb_empresa LIMIT 1");
-            if (getId.Rows.Count > 0)
+            DataTable idEmpresaTable = Banco.RodaScript("SELECT N_IDEMPRESA FROM tb_empresa LIMIT 1");
+            if (idEmpresaTable.Rows.Count > 0)
             {
-                var idEmpresa = getId.Rows[0]["N_IDEMPRESA"].ToString();
+                var idEmpresa = idEmpresaTable.Rows[0]["N_IDEMPRESA"].ToString();
                 tb_idExcluirAlunoTreino.Text = string.Empty;
                 string nomeAluno = tb_buscaAlunoTreino.Text;
 
@@ -580,10 +580,10 @@ namespace VelvoDor.UserControls
             tb_buscaAlunoTreino.Text = string.Empty;
 
             // Busca o idEmpresa da tabela tb_empresa
-            DataTable getId = Banco.RodaScript("SELECT N_IDEMPRESA FROM tb_empresa LIMIT 1");
-            if (getId.Rows.Count > 0)
+            DataTable idEmpresaTable = Banco.RodaScript("SELECT N_IDEMPRESA FROM tb_empresa LIMIT 1");
+            if (idEmpresaTable.Rows.Count > 0)
             {
-                var idEmpresa = getId.Rows[0]["N_IDEMPRESA"].ToString();
+                var idEmpresa = idEmpresaTable.Rows[0]["N_IDEMPRESA"].ToString();
 
                 // Busca os alunos relacionados à empresa
                 DataTable result = BancoTreino.RodaScript($"SELECT N_IDALUNO as 'ID', T_NOMEALUNO as 'Aluno' FROM tb_aluno WHERE N_IDEMPRESA = '{idEmpresa}'");
@@ -648,10 +648,10 @@ namespace VelvoDor.UserControls
             }
 
             // Busca o idEmpresa da tabela tb_empresa
-            DataTable getId = Banco.RodaScript("SELECT N_IDEMPRESA FROM tb_empresa LIMIT 1");
-            if (getId.Rows.Count > 0)
+            DataTable idEmpresaTable = Banco.RodaScript("SELECT N_IDEMPRESA FROM tb_empresa LIMIT 1");
+            if (idEmpresaTable.Rows.Count > 0)
             {
-                var idEmpresa = getId.Rows[0]["N_IDEMPRESA"].ToString();
+                var idEmpresa = idEmpresaTable.Rows[0]["N_IDEMPRESA"].ToString();
                 BancoTreino.RodaScript($@"
         INSERT INTO tb_login (N_IDUSUARIO, T_USUARIO, T_NOMEPROFESSOR, T_CPF, T_EMAIL, N_NIVEL, N_IDEMPRESA) 
         VALUES ({id}, 
@@ -688,10 +688,10 @@ namespace VelvoDor.UserControls
 
         private void btn_excluirProfessor_Click(object sender, EventArgs e)
         {
-            DataTable getId = Banco.RodaScript("SELECT N_IDEMPRESA FROM tb_empresa LIMIT 1");
-            if (getId.Rows.Count > 0)
+            DataTable idEmpresaTable = Banco.RodaScript("SELECT N_IDEMPRESA FROM tb_empresa LIMIT 1");
+            if (idEmpresaTable.Rows.Count > 0)
             {
-                var idEmpresa = getId.Rows[0]["N_IDEMPRESA"].ToString();
+                var idEmpresa = idEmpresaTable.Rows[0]["N_IDEMPRESA"].ToString();
                 var confirmacao = MessageBox.Show("Tem certeza que deseja excluir este professor?", "Confirmação",
                                                   MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
@@ -725,16 +725,16 @@ namespace VelvoDor.UserControls
                 return;
             }
 
-            string emailAluno = result.Rows[0]["T_EMAIL"].ToString();
+            string emailProfessor = result.Rows[0]["T_EMAIL"].ToString();
 
-            if (string.IsNullOrEmpty(emailAluno))
+            if (string.IsNullOrEmpty(emailProfessor))
             {
                 MessageBox.Show("O aluno não possui um e-mail cadastrado.", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
             // Confirmar o envio do e-mail
-            var resultado = MessageBox.Show($"O e-mail do aluno é: {emailAluno}\n\nDeseja enviar o e-mail?", "Confirmar E-mail", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            var resultado = MessageBox.Show($"O e-mail do aluno é: {emailProfessor}\n\nDeseja enviar o e-mail?", "Confirmar E-mail", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
             if (resultado != DialogResult.Yes)
             {
@@ -827,7 +827,7 @@ namespace VelvoDor.UserControls
                 };
 
                 // Adiciona o e-mail do professor na lista de destinatários
-                mailMessage.To.Add(emailAluno);
+                mailMessage.To.Add(emailProfessor);
 
                 // Adicionando imagem embutida no corpo do e-mail usando "cid:logoHeader"
                 Attachment inline = new Attachment(AppDomain.CurrentDomain.BaseDirectory + @"DADOS\IMG\logojallevo300x80.png");

@@ -166,8 +166,7 @@ namespace VelvoDor.UserControls
             // Only the first settings row is read, so both flags come from the same row.
             string validacaoTreino = "SELECT N_IDBIO, N_TREINOS FROM tb_configuracoesGerais";
 
-            DataTable dt = new DataTable();
-            dt = Banco.RodaScript(validacaoTreino);
+            DataTable dt = Banco.RodaScript(validacaoTreino);
 
             // With no settings row at all, both module buttons are hidden, but the training tabs
             // are left as they are.
@@ -253,12 +252,11 @@ namespace VelvoDor.UserControls
             // Convert.ToInt32, which throws on a NULL column value.
             string verificaPermissao = "SELECT P_NOVOALUNO, P_SALVARALUNO, P_EDITARALUNO, P_EXCLUIRALUNO, P_ENVIARALUNO, P_RENOVACAOALUNO, P_RECIBOSALUNO, P_ENVIARFOTOALUNO, P_CADASTROREMOTOALUNO, P_ADICIONARFOTOALUNO, P_ENVIARTODOS, P_WEBCAM FROM tb_permissaoUsuarios WHERE N_IDUSUARIOSISTEMA = " + Globais.idUsuarioLogado;
 
-            DataTable dt2 = new DataTable();
-            dt2 = Banco.RodaScript(verificaPermissao);
+            DataTable permissoes = Banco.RodaScript(verificaPermissao);
 
-            if (dt2.Rows.Count > 0) // configurar visibilidade dos botões de acordo com as permissões do usuário
+            if (permissoes.Rows.Count > 0) // configurar visibilidade dos botões de acordo com as permissões do usuário
             {
-                DataRow row = dt2.Rows[0];
+                DataRow row = permissoes.Rows[0];
 
                 Globais.permissaoUsuarioSystem.ConfigurarBotaoVisible(btn_novo, Convert.ToInt32(row["P_NOVOALUNO"]));
                 Globais.permissaoUsuarioSystem.ConfigurarBotaoVisible(btn_salvar, Convert.ToInt32(row["P_SALVARALUNO"]));
@@ -418,13 +416,12 @@ namespace VelvoDor.UserControls
 
             string horario = "SELECT N_IDHORARIO, T_NOMEHORARIO FROM tb_horario";
 
-            DataTable dt3 = new DataTable();
-            dt3 = Banco.RodaScript(horario);
+            DataTable dtHorarios = Banco.RodaScript(horario);
 
             // If there are no schedules, the combo stays unbound and empty.
-            if (dt3.Rows.Count > 0)
+            if (dtHorarios.Rows.Count > 0)
             {
-                cb_horario.DataSource = dt3;
+                cb_horario.DataSource = dtHorarios;
                 cb_horario.ValueMember = "N_IDHORARIO";
                 cb_horario.DisplayMember = "T_NOMEHORARIO";
                 // Index -1 leaves no schedule selected, so a new student does not silently get the
@@ -457,8 +454,7 @@ namespace VelvoDor.UserControls
 
             string validacaoTreino = "SELECT N_TREINOS FROM tb_configuracoesGerais";
 
-            DataTable dt = new DataTable();
-            dt = Banco.RodaScript(validacaoTreino);
+            DataTable dt = Banco.RodaScript(validacaoTreino);
 
             if (dt.Rows.Count > 0)
             {

@@ -248,13 +248,13 @@ namespace Acesso_Jallevo.UserControls
 
             tb_logEnvio.Text += $"\r\n[{DateTime.Now}] Enviando visitante para equipamento: {nomeEquipErro}";
 
-            var createSenhaHash = ApiControlId.WebJson.Send($"http://{urlDevice}user_hash_password", "{\"password\":\"\"}", session);
-            int startPassword = createSenhaHash.IndexOf("\"password\":\"") + "\"password\":\"".Length;
-            int endPassword = createSenhaHash.IndexOf("\",\"", startPassword);
-            string hashPassword = createSenhaHash.Substring(startPassword, endPassword - startPassword);
-            int startSalt = createSenhaHash.IndexOf("\"salt\":\"") + "\"salt\":\"".Length;
-            int endSalt = createSenhaHash.IndexOf("\"}", startSalt);
-            string salt = createSenhaHash.Substring(startSalt, endSalt - startSalt);
+            var respostaHash = ApiControlId.WebJson.Send($"http://{urlDevice}user_hash_password", "{\"password\":\"\"}", session);
+            int startPassword = respostaHash.IndexOf("\"password\":\"") + "\"password\":\"".Length;
+            int endPassword = respostaHash.IndexOf("\",\"", startPassword);
+            string hashPassword = respostaHash.Substring(startPassword, endPassword - startPassword);
+            int startSalt = respostaHash.IndexOf("\"salt\":\"") + "\"salt\":\"".Length;
+            int endSalt = respostaHash.IndexOf("\"}", startSalt);
+            string salt = respostaHash.Substring(startSalt, endSalt - startSalt);
 
             string apenasVisitante = "{\"object\":\"users\",\"values\":[{\"id\":" + idVisitante + ",\"registration\":\"" + idVisitante + "\",\"name\":\"" + nome + "\",\"password\":\"" + hashPassword + "\",\"salt\":\"" + salt + "\"}]}";
             ApiControlId.WebJson.Send($"http://{urlDevice}create_objects", apenasVisitante, session);
@@ -264,7 +264,7 @@ namespace Acesso_Jallevo.UserControls
 
         private async Task EnviarParaJallevo(string urlDevice, string nomeEquipErro, string idVisitante, string nome)
         {
-            var caminho = $"http://{urlDevice.Replace("/", "")}:80/salvaUsuario?" +
+            var url = $"http://{urlDevice.Replace("/", "")}:80/salvaUsuario?" +
                       $"id={Uri.EscapeDataString(idVisitante)}&" +
                       $"nome={Uri.EscapeDataString(nome)}&" +
                       $"cartao=&" +
@@ -272,7 +272,7 @@ namespace Acesso_Jallevo.UserControls
 
             using (HttpClient client = new HttpClient())
             {
-                HttpResponseMessage postResponse = await client.PostAsync(caminho, new StringContent(""));
+                HttpResponseMessage postResponse = await client.PostAsync(url, new StringContent(""));
                 if (postResponse.IsSuccessStatusCode)
                 {
                     tb_logEnvio.Text += $"\r\n[{DateTime.Now}] Visitante cadastrado com sucesso no equipamento: {nomeEquipErro}\r\n";
