@@ -82,10 +82,9 @@ namespace VelvoDor
             string query = $@"SELECT P_EMPRESA, P_CADASTROALUNO, P_LIBERACAODEGIRO, P_RELATORIODEMENSALIDADES, P_RELATORIOACESSOS, P_RELATORIODEFREQUENCIA, P_HORARIOS, P_USUARIOSDOSISTEMA, P_EQUIPAMENTOS, P_CONFIGURACOESGERAIS FROM tb_permissaoUsuarios WHERE N_IDUSUARIOSISTEMA = {Globais.idUsuarioLogado}";
 
 
-            DataTable resultado = new DataTable();
             // The Count check below treats a missing row as "no permissions configured". Extra
             // rows are never read.
-            resultado = Banco.RodaScript(query);
+            DataTable resultado = Banco.RodaScript(query);
             if (resultado.Rows.Count > 0)
             {
                 // Only the first row is used. Each P_ column is converted to int and handed over

@@ -41,12 +41,10 @@ namespace VelvoDor
 
              
 
-                    string jsonString = requestString.ToString();
-
                     // Captures the first quoted value of a "name" key, allowing spaces around the
                     // colon.
                     string pattern = "\\\"name\\\" *: *\\\"([^\\\"]+)\\\"";
-                    Match match = Regex.Match(jsonString, pattern);
+                    Match match = Regex.Match(requestString, pattern);
 
                     if (match.Success)
                     {

@@ -41,7 +41,7 @@ namespace VelvoDor
                     F_MonitorConexao formControle = Application.OpenForms.OfType<F_MonitorConexao>().FirstOrDefault();
                     if (formControle != null)
                     {
-                        formControle.ExibirFoto(Convert.ToInt64(idAlunoRec));
+                        formControle.ExibirFoto(idAlunoRec);
                     }
                     string responseMessage = "HTTP/1.1 200 OK\r\nContent-Type: text/plain; charset=UTF-8\r\nContent-Length: 2\r\n\r\nOK";
 
@@ -133,9 +133,8 @@ namespace VelvoDor
                         Globais.horarioNoIntervalo = false;
                     }
 
-                    string entradaAccessDate = requestData.ToString();
                     string padraoAccessDate = @"time=(\d+)";
-                    Match matchDataAccess = Regex.Match(entradaAccessDate, padraoAccessDate);
+                    Match matchDataAccess = Regex.Match(requestData, padraoAccessDate);
 
                     if (matchDataAccess.Success)
                     {
@@ -215,11 +214,11 @@ namespace VelvoDor
 
                             try
                             {
-                                string selectUrl = $"http://{clientIp}:80/liberacaoGiro?libera={Globais.sentidoGiroLiberacao}";
+                                string urlLiberacao = $"http://{clientIp}:80/liberacaoGiro?libera={Globais.sentidoGiroLiberacao}";
 
                                 using (HttpClient client = new HttpClient())
                                 {
-                                    HttpResponseMessage response = await client.PostAsync(selectUrl, null);
+                                    HttpResponseMessage response = await client.PostAsync(urlLiberacao, null);
 
                                     if (response.IsSuccessStatusCode)
                                     {
@@ -271,7 +270,7 @@ namespace VelvoDor
                     F_MonitorConexao formControle = Application.OpenForms.OfType<F_MonitorConexao>().FirstOrDefault();
                     if (formControle != null)
                     {
-                        formControle.ExibirFoto(Convert.ToInt64(idAlunoRec));
+                        formControle.ExibirFoto(idAlunoRec);
                     }
 
                     bool horarioValido = false;
@@ -318,9 +317,8 @@ namespace VelvoDor
 
                     Globais.horarioNoIntervalo = horarioValido;
 
-                    string entradaAccessDate = requestData.ToString();
                     string padraoAccessDate = @"time=(\d+)";
-                    Match matchDataAccess = Regex.Match(entradaAccessDate, padraoAccessDate);
+                    Match matchDataAccess = Regex.Match(requestData, padraoAccessDate);
 
                     if (matchDataAccess.Success)
                     {
@@ -501,9 +499,8 @@ namespace VelvoDor
 
                     Globais.horarioNoIntervalo = horarioValido;
 
-                    string entradaAccessDate = requestData.ToString();
                     string padraoAccessDate = @"time=(\d+)";
-                    Match matchDataAccess = Regex.Match(entradaAccessDate, padraoAccessDate);
+                    Match matchDataAccess = Regex.Match(requestData, padraoAccessDate);
 
                     if (matchDataAccess.Success)
                     {
@@ -590,9 +587,8 @@ namespace VelvoDor
                 string tipoCatraca = "";
 
                 // Tipo Catraca
-                string entradaidTipoCatraca = requestData.ToString();
                 string padraoidTipoCatraca = @"component_id=(\d+)";
-                Match matchidTipoCatraca = Regex.Match(entradaidTipoCatraca, padraoidTipoCatraca);
+                Match matchidTipoCatraca = Regex.Match(requestData, padraoidTipoCatraca);
 
                 if (matchidTipoCatraca.Success)
                 {
@@ -603,9 +599,8 @@ namespace VelvoDor
                 }
 
                 // ID Usuario
-                string entradaIdAcesso = requestData.ToString();
                 string padraoIdAcesso = @"user_id=(\d+)";
-                Match matchIdAcesso = Regex.Match(entradaIdAcesso, padraoIdAcesso);
+                Match matchIdAcesso = Regex.Match(requestData, padraoIdAcesso);
 
                 if (matchIdAcesso.Success)
                 {
@@ -614,15 +609,14 @@ namespace VelvoDor
 
                 F_MonitorConexao formControle = Application.OpenForms.OfType<F_MonitorConexao>().FirstOrDefault();
 
-                if (formControle != null && long.TryParse(Globais.idAluno, out long teste))
+                if (formControle != null && long.TryParse(Globais.idAluno, out long idAlunoNumero))
                 {
-                    formControle.ExibirFoto(teste);
+                    formControle.ExibirFoto(idAlunoNumero);
                 }
 
                 // Nome
-                string entradaNomeAcesso = requestData.ToString();
                 string padraoNomeAcesso = @"user_name=([^&]+)";
-                Match matchNomeAcesso = Regex.Match(entradaNomeAcesso, padraoNomeAcesso);
+                Match matchNomeAcesso = Regex.Match(requestData, padraoNomeAcesso);
 
                 if (matchNomeAcesso.Success)
                 {
@@ -718,9 +712,8 @@ namespace VelvoDor
                 }
 
                 //Access Date
-                string entradaAccessDate = requestData.ToString();
                 string padraoAccessDate = @"time=(\d+)";
-                Match matchDataAccess = Regex.Match(entradaAccessDate, padraoAccessDate);
+                Match matchDataAccess = Regex.Match(requestData, padraoAccessDate);
 
                 if (matchDataAccess.Success)
                 {
@@ -744,44 +737,44 @@ namespace VelvoDor
                     string invertSide = "";
                     string sIDModelo = "";
 
-                    string deviceLastActiveIp = ((IPEndPoint)clientSocket.RemoteEndPoint).Address.ToString();
-                    string ipEquip = string.Join(".", deviceLastActiveIp.Split('.').Select(s => s.PadLeft(3, '0')));
-                    string ipInverso = ipEquip.Replace(".", "");
+                    string ipCliente = ((IPEndPoint)clientSocket.RemoteEndPoint).Address.ToString();
+                    string ipEquip = string.Join(".", ipCliente.Split('.').Select(s => s.PadLeft(3, '0')));
+                    string ipSemPontos = ipEquip.Replace(".", "");
 
                     DataTable resultadoEquip = Banco.RodaScript(   "SELECT 'tb_equipamento' AS tabela, N_IDEQUIP, N_SENTIDO, N_SIDMODELO, N_INVERTEGIRO " +
                                                                    "FROM tb_equipamento " +
                                                                    "JOIN tb_savemodelo ON tb_equipamento.N_IDEQUIP = tb_savemodelo.N_IDEQUIPAMENTO " +
-                                                                   $"WHERE N_IPEQUIPAMENTO = '{ipInverso}' " +
+                                                                   $"WHERE N_IPEQUIPAMENTO = '{ipSemPontos}' " +
 
                                                                    " UNION ALL " +
                                                                    "SELECT 'tb_facialControladora' AS tabela, N_IDEQUIP, N_SENTIDOCONTROLADORA AS N_SENTIDO, N_SIDMODELO, NULL AS N_INVERTEGIRO " +
                                                                    "FROM tb_facialControladora " +
                                                                    "JOIN tb_savemodelo ON tb_facialControladora.N_IDEQUIP = tb_savemodelo.N_IDEQUIPAMENTO " +
-                                                                   $"WHERE N_IPCONTROLADORA = '{ipInverso}' " +
+                                                                   $"WHERE N_IPCONTROLADORA = '{ipSemPontos}' " +
 
                                                                    " UNION ALL " +
                                                                    "SELECT 'tb_facialControladora' AS tabela, N_IDEQUIP, N_SENTIDOFACIAL1 AS N_SENTIDO, N_SIDMODELO, NULL AS N_INVERTEGIRO " +
                                                                    "FROM tb_facialControladora " +
                                                                    "JOIN tb_savemodelo ON tb_facialControladora.N_IDEQUIP = tb_savemodelo.N_IDEQUIPAMENTO " +
-                                                                   $"WHERE N_IPFACIAL1 = '{ipInverso}' " +
+                                                                   $"WHERE N_IPFACIAL1 = '{ipSemPontos}' " +
 
                                                                    " UNION ALL " +
                                                                    "SELECT 'tb_duplaFacialControladora' AS tabela, N_IDEQUIP, N_SENTIDOCONTROLADORA AS N_SENTIDO, N_SIDMODELO, NULL AS N_INVERTEGIRO " +
                                                                    "FROM tb_duplaFacialControladora " +
                                                                    "JOIN tb_savemodelo ON tb_duplaFacialControladora.N_IDEQUIP = tb_savemodelo.N_IDEQUIPAMENTO " +
-                                                                   $"WHERE N_IPCONTROLADORA = '{ipInverso}' " +
+                                                                   $"WHERE N_IPCONTROLADORA = '{ipSemPontos}' " +
 
                                                                    " UNION ALL " +
                                                                    "SELECT 'tb_duplaFacialControladora' AS tabela, N_IDEQUIP, N_SENTIDOFACIAL1 AS N_SENTIDO, N_SIDMODELO, NULL AS N_INVERTEGIRO " +
                                                                    "FROM tb_duplaFacialControladora " +
                                                                    "JOIN tb_savemodelo ON tb_duplaFacialControladora.N_IDEQUIP = tb_savemodelo.N_IDEQUIPAMENTO " +
-                                                                   $"WHERE N_IPFACIAL1 = '{ipInverso}' " +
+                                                                   $"WHERE N_IPFACIAL1 = '{ipSemPontos}' " +
 
                                                                    " UNION ALL " +
                                                                    "SELECT 'tb_duplaFacialControladora' AS tabela, N_IDEQUIP, N_SENTIDOFACIAL2 AS N_SENTIDO, N_SIDMODELO, NULL AS N_INVERTEGIRO " +
                                                                    "FROM tb_duplaFacialControladora " +
                                                                    "JOIN tb_savemodelo ON tb_duplaFacialControladora.N_IDEQUIP = tb_savemodelo.N_IDEQUIPAMENTO " +
-                                                                   $"WHERE N_IPFACIAL2 = '{ipInverso}'");
+                                                                   $"WHERE N_IPFACIAL2 = '{ipSemPontos}'");
 
                     if (resultadoEquip.Rows.Count > 0)
                     {
@@ -2391,9 +2384,8 @@ namespace VelvoDor
                     }
                     else if (Globais.guardaTipoAcesso == "2")
                     {
-                        string tipoAcesso = "SELECT N_TIPOACESSO FROM tb_visitante WHERE N_IDVISITANTE = '" + Globais.idAluno + "'";
-                        DataTable resultadoTipoAcesso = new DataTable();
-                        resultadoTipoAcesso = Banco.RodaScript(tipoAcesso);
+                        string consultaTipoAcesso = "SELECT N_TIPOACESSO FROM tb_visitante WHERE N_IDVISITANTE = '" + Globais.idAluno + "'";
+                        DataTable resultadoTipoAcesso = Banco.RodaScript(consultaTipoAcesso);
 
                         string tipoAcessoVisitante = resultadoTipoAcesso.Rows.Count > 0
                             ? resultadoTipoAcesso.Rows[0]["N_TIPOACESSO"].ToString()

@@ -101,16 +101,16 @@ namespace VelvoDor
                 try
                     {
                         tb_log.Text += $"\r\n[{DateTime.Now}] Equipamento: {Globais.nomeEquip}";
-                        string query =
+                        string respostaLogin =
                             ApiControlId.WebJson.Send("http://" + urlDevice + "login", Globais.LoginEquipamento(urlDevice), null);
                         // Importa response do login para poder fazer o SET de entrada no Device
-                        if (query.Contains("session"))
+                        if (respostaLogin.Contains("session"))
                             {
                                 // Splitting on quotes puts the first value at index 3:
                                 // {"session":"abc"} splits into {, session, :, abc and }, which
                                 // gives abc. If the reply has no session, session keeps its
                                 // earlier value and the later calls still run.
-                                session = query.Split('"')[3];
+                                session = respostaLogin.Split('"')[3];
                                 tb_log.Text += $"\r\n[{DateTime.Now}] Login realizado com sucesso!";
                             }
 
@@ -123,14 +123,14 @@ namespace VelvoDor
                         // The reader answers create_objects with an ids array whose first entry is
                         // the new device's id. If the array is missing or empty,
                         // Globais.guardaDevice keeps its earlier value.
-                        var idx = JObject.Parse(
+                        var ids = JObject.Parse(
                                 ApiControlId.WebJson.Send("http://" + urlDevice + "create_objects", json,
                                     session))["ids"] as
                             JArray;
-                        if (idx != null && idx.Count > 0)
+                        if (ids != null && ids.Count > 0)
                             {
                                 // Pegando o id do device para poder setar o device apontando para o servidor jallevo.
-                                Globais.guardaDevice = idx[0].ToString();
+                                Globais.guardaDevice = ids[0].ToString();
                                 // Keeps only digits, so the id can sit inside the server_id string
                                 // below.
                                 Globais.guardaDevice =
@@ -139,11 +139,11 @@ namespace VelvoDor
 
                         // Must come after create_objects, because it points the reader's online
                         // client at the device entry just created.
-                        string g = "{\"online_client\":{\"server_id\":\"" + Globais.guardaDevice + "\"}}";
-                        ApiControlId.WebJson.Send("http://" + urlDevice + "set_configuration", g, session);
+                        string configServidorOnline = "{\"online_client\":{\"server_id\":\"" + Globais.guardaDevice + "\"}}";
+                        ApiControlId.WebJson.Send("http://" + urlDevice + "set_configuration", configServidorOnline, session);
 
-                        var response = "{\"general\":{\"local_identification\":\"1\"}}";
-                        ApiControlId.WebJson.Send("http://" + urlDevice + "set_configuration", response, session);
+                        var configIdentificacaoLocal = "{\"general\":{\"local_identification\":\"1\"}}";
+                        ApiControlId.WebJson.Send("http://" + urlDevice + "set_configuration", configIdentificacaoLocal, session);
 
                         tb_log.Text += $"\r\n[{DateTime.Now}] Servidor cadastrado com sucesso no equipamento: {Globais.nomeEquip}\r\n";
                     }

@@ -201,7 +201,7 @@ namespace VelvoDor
             // caller set just before the call are read before the caller's loop moves to the next
             // device.
             urlDevice = urlDevice.Replace("/", "");
-            string cadastraServidor = $"http://{urlDevice}:{Globais.portaEquip}/salvaOperacao?online={online}&servidor={"http://" + Globais.ipServer + ":8055/API"}";
+            string cadastraServidor = $"http://{urlDevice}:{Globais.portaEquip}/salvaOperacao?online={online}&servidor={"http://" + Globais.ipServer + ":" + Globais.serverPort1 + "/API"}";
 
 
 
@@ -250,8 +250,7 @@ namespace VelvoDor
             // external identification program in the app's base directory is started before any
             // device is registered.
             string consultaBio = "SELECT N_IDBIO FROM tb_configuracoesGerais";
-            DataTable configBio = new DataTable();
-            configBio = Banco.RodaScript(consultaBio);
+            DataTable configBio = Banco.RodaScript(consultaBio);
 
             if (configBio.Rows.Count > 0 && configBio.Rows[0]["N_IDBIO"].ToString() == "1")
             {
@@ -331,15 +330,14 @@ namespace VelvoDor
             if (dadosAluno.Rows.Count > 0)
             {
                 string cpf = dadosAluno.Rows[0]["N_CPF"].ToString();
-                string nomeString = dadosAluno.Rows[0]["T_NOMECOMPLETO"].ToString();
+                string nomeAluno = dadosAluno.Rows[0]["T_NOMECOMPLETO"].ToString();
                 // The photo file name combines the id and the CPF, so id 42 with CPF 12345678900
                 // looks for DADOS\WEBCAM\42_12345678900.jpg under the current directory.
                 string caminhoFoto = Path.Combine(Environment.CurrentDirectory, "DADOS", "WEBCAM", idRecebido.ToString() + "_" + cpf + ".jpg");
-                string defaultImagePath = Path.Combine(Application.StartupPath, "DADOS", "IMG", "aluno300x300.png");
 
                 lb_nome.Invoke(new MethodInvoker(() =>
                 {
-                    lb_nome.Text = "Nome: " + nomeString;
+                    lb_nome.Text = "Nome: " + nomeAluno;
                 }));
 
                 if (File.Exists(caminhoFoto))
@@ -390,7 +388,7 @@ namespace VelvoDor
                 // timer.
                 pb_Foto.Invoke(new MethodInvoker(() =>
                 {
-                    pb_Foto.Image = Image.FromFile(this.defaultImagePath);
+                    pb_Foto.Image = Image.FromFile(defaultImagePath);
                     lb_nome.Text = "Nome:";
                 }));
                 fotoTimer?.Dispose();

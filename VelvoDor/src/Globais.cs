@@ -260,9 +260,9 @@ namespace VelvoDor
         /// empty string when all are filled. Labels and buttons are tested as well. Text made only
         /// of spaces counts as filled.
         /// </summary>
-        public static string VerificaCampos(Control.ControlCollection textBox)
+        public static string VerificaCampos(Control.ControlCollection controles)
         {
-            foreach (Control ctrl in textBox)
+            foreach (Control ctrl in controles)
             {
                 if (String.IsNullOrEmpty(ctrl.Text))
                 {
@@ -288,9 +288,9 @@ namespace VelvoDor
         /// returned, so callers must catch the exception to learn which field is empty. Control
         /// types other than TextBox and ComboBox are skipped.
         /// </summary>
-        public static void CamposVazios(Control _ctrl)
+        public static void CamposVazios(Control controlePai)
         {
-            foreach (Control ctrl in _ctrl.Controls)
+            foreach (Control ctrl in controlePai.Controls)
             {
                 // A control that has children is searched but never tested itself, so the else
                 // branches only see leaf controls.
