@@ -1,7 +1,7 @@
 /*
  * Registers visitors. A visitor is a tb_aluno row with N_TIPO = 2, whose id comes from the same
  * counter as the students (tb_saveUltimoIDAluno), plus a tb_visitante row with N_TIPOACESSO = 1; the
- * access server lets such a person through twice and then refuses (F_MonitorConexao.3.cs). The
+ * access server lets such a person through twice and then refuses (F_MonitorConexao.TrataRequisicao.cs). The
  * visitor is also created on the devices ticked in dataGridView2 with the requests the student screen
  * sends: login, user_hash_password and create_objects for the JSON devices, salvaUsuario for models
  * 4 and 5. Deleting a visitor removes it from the same devices and from both tables.
