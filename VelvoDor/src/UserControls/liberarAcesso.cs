@@ -70,8 +70,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
             //======================CONFIGURAÇõES PELO BANCO======================
 
             //Buscar dados da tabela usuario`sistema
-            DataTable dados = new DataTable();
-            dados = Banco.RodaScript(QueryUsuario);
+            DataTable dados = Banco.RodaScript(QueryUsuario);
 
             //Configuando localização da informação
             if (dados.Rows.Count > 0)
@@ -151,7 +150,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
         private async void btn_liberarVisitante_Click(object sender, EventArgs e)
         {
             int contadorCheckBox = 0;
-            bool alAlgumSelecionado = false;
+            bool algumSelecionado = false;
 
             listaIPs.Clear();
 
@@ -160,16 +159,16 @@ FROM tb_aluno WHERE N_TIPO = 1";
                 if (!row.IsNewRow && Convert.ToBoolean(row.Cells[0].FormattedValue)) // coluna 0 é a checkbox
                 {
                     contadorCheckBox++;
-                    alAlgumSelecionado = true;
+                    algumSelecionado = true;
 
-                    var getIpEquipamento = FormatNumber(row.Cells[3].Value.ToString());
-                    var getNomeEquipamento = row.Cells[2].Value.ToString();
+                    var ipEquipamento = FormatNumber(row.Cells[3].Value.ToString());
+                    var nomeEquipamento = row.Cells[2].Value.ToString();
 
-                    listaIPs.Add($"{getIpEquipamento}|{getNomeEquipamento}");
+                    listaIPs.Add($"{ipEquipamento}|{nomeEquipamento}");
                 }
             }
 
-            if (alAlgumSelecionado)
+            if (algumSelecionado)
             {
                 if (contadorCheckBox > 1)
                 {
@@ -178,14 +177,14 @@ FROM tb_aluno WHERE N_TIPO = 1";
                 else
                 {
                     // Executa para cada IP selecionado
-                    foreach (string listaIP in listaIPs)
+                    foreach (string equipamentoSelecionado in listaIPs)
                     {
-                        string[] validaIP = listaIP.Split('|');
+                        string[] partesEquipamento = equipamentoSelecionado.Split('|');
 
                         //Recebe IP formatado
-                        string ipSelecionado = validaIP[0] + '/';
+                        string ipSelecionado = partesEquipamento[0] + '/';
                         //Recebe nome do equipamento
-                        string nomeEquipamento = validaIP[1];
+                        string nomeEquipamento = partesEquipamento[1];
 
                         DataTable equipamento = Banco.RodaScript("SELECT tb_equipamento.N_IDEQUIP, tb_equipamento.N_SENTIDO, tb_savemodelo.N_SIDMODELO FROM tb_equipamento JOIN tb_savemodelo ON tb_equipamento.N_IDEQUIP = tb_savemodelo.N_IDEQUIPAMENTO WHERE N_IPEQUIPAMENTO = @ip", new SQLiteParameter("@ip", recebeIpAntesFormatar));
 
@@ -198,7 +197,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                             //==================SALVANDO LIBERAÇÃO NA TABELA RELATORIO CONTROLE DE ACESSO======================
 
-                            var relatorioLiberacao = $"INSERT INTO tb_relatorioAcessos (N_IDUSUARIO, T_DATAEHORA, N_IDEQUIP, T_TIPODEACESSO) VALUES ('{tb_idAluno.Text.ToString()}', '{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}', {idEquip}, 'Liberado')";
+                            var relatorioLiberacao = $"INSERT INTO tb_relatorioAcessos (N_IDUSUARIO, T_DATAEHORA, N_IDEQUIP, T_TIPODEACESSO) VALUES ('{tb_idAluno.Text}', '{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}', {idEquip}, 'Liberado')";
                             Banco.RodaScript(relatorioLiberacao);
 
 
@@ -211,16 +210,12 @@ FROM tb_aluno WHERE N_TIPO = 1";
                             {
                                 try
                                 {
-                                    DataTable LiberarAcessoLoginControlId = new DataTable();
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
 
-                                    string ipCusult = recebeIpAntesFormatar;
-
-                                    LiberarAcessoLoginControlId = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ ipCusult);
-
-                                    if (LiberarAcessoLoginControlId.Rows.Count > 0)
+                                    if (credenciaisEquipamento.Rows.Count > 0)
                                     {
-                                        string loginEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_USUARIO"].ToString();
-                                        string senhaEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_SENHA"].ToString();
+                                        string loginEquipamento = credenciaisEquipamento.Rows[0]["T_USUARIO"].ToString();
+                                        string senhaEquipamento = credenciaisEquipamento.Rows[0]["T_SENHA"].ToString();
 
                                         string endereco = "http://" + ipSelecionado + "login";
 
@@ -241,10 +236,10 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                                         string endpoint = "http://" + ipSelecionado + "remote_user_authorization";
 
-                                        string dados_aleatorios = $@"{{""event"":7,""user_id"":{recebeID},""user_name"":""{recebeNome}"",""user_image"":false,""portal_id"":1,""actions"":[{{""action"":""sec_box"",""parameters"":""id=65793, reason=1""}}]}}";
+                                        string dadosLiberacao = $@"{{""event"":7,""user_id"":{recebeID},""user_name"":""{recebeNome}"",""user_image"":false,""portal_id"":1,""actions"":[{{""action"":""sec_box"",""parameters"":""id=65793, reason=1""}}]}}";
 
                                         // Enviar dados de liberação para a catraca
-                                        var resposta2 = WebJson.Send(endpoint, dados_aleatorios, session);
+                                        WebJson.Send(endpoint, dadosLiberacao, session);
 
                                         MessageBox.Show($"[{DateTime.Now}]  Liberado com sucesso equipamento: {nomeEquipamento}");
                                     }
@@ -282,16 +277,12 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                                 try
                                 {
-                                    DataTable LiberarAcessoLoginControlId = new DataTable();
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
 
-                                    string ipCusult = recebeIpAntesFormatar;
-
-                                    LiberarAcessoLoginControlId = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + ipCusult);
-
-                                    if (LiberarAcessoLoginControlId.Rows.Count > 0)
+                                    if (credenciaisEquipamento.Rows.Count > 0)
                                     {
-                                        string loginEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_USUARIO"].ToString();
-                                        string senhaEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_SENHA"].ToString();
+                                        string loginEquipamento = credenciaisEquipamento.Rows[0]["T_USUARIO"].ToString();
+                                        string senhaEquipamento = credenciaisEquipamento.Rows[0]["T_SENHA"].ToString();
 
                                         string endereco = "http://" + ipSelecionado + "login";
 
@@ -331,16 +322,12 @@ FROM tb_aluno WHERE N_TIPO = 1";
                             {
                                 try
                                 {
-                                    DataTable LiberarAcessoLoginControlId = new DataTable();
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
 
-                                    string ipCusult = recebeIpAntesFormatar;
-
-                                    LiberarAcessoLoginControlId = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + ipCusult);
-
-                                    if (LiberarAcessoLoginControlId.Rows.Count > 0)
+                                    if (credenciaisEquipamento.Rows.Count > 0)
                                     {
-                                        string loginEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_USUARIO"].ToString();
-                                        string senhaEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_SENHA"].ToString();
+                                        string loginEquipamento = credenciaisEquipamento.Rows[0]["T_USUARIO"].ToString();
+                                        string senhaEquipamento = credenciaisEquipamento.Rows[0]["T_SENHA"].ToString();
 
                                         string endereco = "http://" + ipSelecionado + "login";
 
@@ -361,10 +348,10 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                                             string endpoint = "http://" + ipSelecionado + "remote_user_authorization";
 
-                                            string dados_aleatorios = $@"{{""event"":7,""user_id"":{recebeID},""user_name"":""{recebeNome}"",""user_image"":false,""portal_id"":1,""actions"":[{{""action"":""sec_box"",""parameters"":""id=65793, reason=1""}}]}}";
+                                            string dadosLiberacao = $@"{{""event"":7,""user_id"":{recebeID},""user_name"":""{recebeNome}"",""user_image"":false,""portal_id"":1,""actions"":[{{""action"":""sec_box"",""parameters"":""id=65793, reason=1""}}]}}";
 
                                         // Enviar dados de liberação para a catraca
-                                        var resposta2 = WebJson.Send(endpoint, dados_aleatorios, session);
+                                        WebJson.Send(endpoint, dadosLiberacao, session);
 
                                         MessageBox.Show($"[{DateTime.Now}]  Liberado com sucesso equipamento: {nomeEquipamento}");
                                     }
@@ -384,7 +371,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
                             {
                                 //CATRACA CIP
 
-                                string urlRequest = "http://" + validaIP[0] + ":80/liberacaoGiro?libera=1";//endereco da API para liberarGiro
+                                string urlRequest = "http://" + partesEquipamento[0] + ":80/liberacaoGiro?libera=1";//endereco da API para liberarGiro
 
                                 // Enviar o POST sem nenhum dado
                                 using (HttpClient client = new HttpClient())
@@ -417,7 +404,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
                             {
                                 //CATRACA CIP
 
-                                string urlRequest = "http://" + validaIP[0] + ":80/liberacaoGiro?libera=1";//endereco da API para liberarGiro
+                                string urlRequest = "http://" + partesEquipamento[0] + ":80/liberacaoGiro?libera=1";//endereco da API para liberarGiro
 
                                 // Enviar o POST sem nenhum dado
                                 using (HttpClient client = new HttpClient())
@@ -479,16 +466,12 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                                 try
                                 {
-                                    DataTable LiberarAcessoLoginControlId = new DataTable();
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
 
-                                    string ipCusult = recebeIpAntesFormatar;
-
-                                    LiberarAcessoLoginControlId = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + ipCusult);
-
-                                    if (LiberarAcessoLoginControlId.Rows.Count > 0)
+                                    if (credenciaisEquipamento.Rows.Count > 0)
                                     {
-                                        string loginEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_USUARIO"].ToString();
-                                        string senhaEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_SENHA"].ToString();
+                                        string loginEquipamento = credenciaisEquipamento.Rows[0]["T_USUARIO"].ToString();
+                                        string senhaEquipamento = credenciaisEquipamento.Rows[0]["T_SENHA"].ToString();
 
                                         string endereco = "http://" + ipSelecionado + "login";
 
@@ -548,16 +531,12 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                                 try
                                 {
-                                    DataTable LiberarAcessoLoginControlId = new DataTable();
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
 
-                                    string ipCusult = recebeIpAntesFormatar;
-
-                                    LiberarAcessoLoginControlId = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + ipCusult);
-
-                                    if (LiberarAcessoLoginControlId.Rows.Count > 0)
+                                    if (credenciaisEquipamento.Rows.Count > 0)
                                     {
-                                        string loginEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_USUARIO"].ToString();
-                                        string senhaEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_SENHA"].ToString();
+                                        string loginEquipamento = credenciaisEquipamento.Rows[0]["T_USUARIO"].ToString();
+                                        string senhaEquipamento = credenciaisEquipamento.Rows[0]["T_SENHA"].ToString();
 
                                         string endereco = "http://" + ipSelecionado + "login";
 
@@ -617,16 +596,12 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                                 try
                                 {
-                                    DataTable LiberarAcessoLoginControlId = new DataTable();
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
 
-                                    string ipCusult = recebeIpAntesFormatar;
-
-                                    LiberarAcessoLoginControlId = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + ipCusult);
-
-                                    if (LiberarAcessoLoginControlId.Rows.Count > 0)
+                                    if (credenciaisEquipamento.Rows.Count > 0)
                                     {
-                                        string loginEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_USUARIO"].ToString();
-                                        string senhaEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_SENHA"].ToString();
+                                        string loginEquipamento = credenciaisEquipamento.Rows[0]["T_USUARIO"].ToString();
+                                        string senhaEquipamento = credenciaisEquipamento.Rows[0]["T_SENHA"].ToString();
 
                                         string endereco = "http://" + ipSelecionado + "login";
 
@@ -686,16 +661,12 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                                 try
                                 {
-                                    DataTable LiberarAcessoLoginControlId = new DataTable();
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
 
-                                    string ipCusult = recebeIpAntesFormatar;
-
-                                    LiberarAcessoLoginControlId = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + ipCusult);
-
-                                    if (LiberarAcessoLoginControlId.Rows.Count > 0)
+                                    if (credenciaisEquipamento.Rows.Count > 0)
                                     {
-                                        string loginEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_USUARIO"].ToString();
-                                        string senhaEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_SENHA"].ToString();
+                                        string loginEquipamento = credenciaisEquipamento.Rows[0]["T_USUARIO"].ToString();
+                                        string senhaEquipamento = credenciaisEquipamento.Rows[0]["T_SENHA"].ToString();
 
                                         string endereco = "http://" + ipSelecionado + "login";
 
@@ -767,23 +738,23 @@ FROM tb_aluno WHERE N_TIPO = 1";
             List<string> listaIPs = new List<string>();
 
             int contadorCheckBox = 0;
-            bool alAlgumSelecionado = false;
+            bool algumSelecionado = false;
 
             foreach (DataGridViewRow row in dataGridView2.Rows)
             {
                 if (!row.IsNewRow && Convert.ToBoolean(row.Cells[0].FormattedValue)) // coluna 0 é a checkbox
                 {
                     contadorCheckBox++;
-                    alAlgumSelecionado = true;
+                    algumSelecionado = true;
 
-                    var getIpEquipamento = FormatNumber(row.Cells[3].Value.ToString());
-                    var getNomeEquipamento = row.Cells[2].Value.ToString();
+                    var ipEquipamento = FormatNumber(row.Cells[3].Value.ToString());
+                    var nomeEquipamento = row.Cells[2].Value.ToString();
 
-                    listaIPs.Add($"{getIpEquipamento}|{getNomeEquipamento}");
+                    listaIPs.Add($"{ipEquipamento}|{nomeEquipamento}");
                 }
             }
 
-            if (alAlgumSelecionado)
+            if (algumSelecionado)
             {
                 if (contadorCheckBox > 1)
                 {
@@ -792,11 +763,11 @@ FROM tb_aluno WHERE N_TIPO = 1";
                 else
                 {
                     // Executa para cada IP selecionado, pra imaginar caso precise salvar em um array
-                    foreach (string listaIP in listaIPs)
+                    foreach (string equipamentoSelecionado in listaIPs)
                     {
-                        string[] validaIP = listaIP.Split('|');
-                        string ipSelecionado = validaIP[0] + '/';
-                        string nomeEquipamento = validaIP[1];
+                        string[] partesEquipamento = equipamentoSelecionado.Split('|');
+                        string ipSelecionado = partesEquipamento[0] + '/';
+                        string nomeEquipamento = partesEquipamento[1];
 
                         DataTable equipamento = Banco.RodaScript("SELECT tb_equipamento.N_IDEQUIP, tb_equipamento.N_SENTIDO, tb_savemodelo.N_SIDMODELO FROM tb_equipamento JOIN tb_savemodelo ON tb_equipamento.N_IDEQUIP = tb_savemodelo.N_IDEQUIPAMENTO WHERE N_IPEQUIPAMENTO = @ip", new SQLiteParameter("@ip", recebeIpAntesFormatar));
 
@@ -808,7 +779,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                             //==================SALVANDO LIBERAÇÃO NA TABELA RELATORIO CONTROLE DE ACESSO======================
 
-                            var relatorioLiberacao = $"INSERT INTO tb_relatorioAcessos (N_IDUSUARIO, T_DATAEHORA, N_IDEQUIP, T_TIPODEACESSO) VALUES ('{tb_idAluno.Text.ToString()}', '{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}', {idEquip}, 'Liberado')";
+                            var relatorioLiberacao = $"INSERT INTO tb_relatorioAcessos (N_IDUSUARIO, T_DATAEHORA, N_IDEQUIP, T_TIPODEACESSO) VALUES ('{tb_idAluno.Text}', '{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}', {idEquip}, 'Liberado')";
                             Banco.RodaScript(relatorioLiberacao);
 
 
@@ -822,16 +793,12 @@ FROM tb_aluno WHERE N_TIPO = 1";
                             {
                                 try
                                 {
-                                    DataTable LiberarAcessoLoginControlId = new DataTable();
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
 
-                                    string ipCusult = recebeIpAntesFormatar;
-
-                                    LiberarAcessoLoginControlId = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + ipCusult);
-
-                                    if (LiberarAcessoLoginControlId.Rows.Count > 0)
+                                    if (credenciaisEquipamento.Rows.Count > 0)
                                     {
-                                        string loginEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_USUARIO"].ToString();
-                                        string senhaEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_SENHA"].ToString();
+                                        string loginEquipamento = credenciaisEquipamento.Rows[0]["T_USUARIO"].ToString();
+                                        string senhaEquipamento = credenciaisEquipamento.Rows[0]["T_SENHA"].ToString();
 
                                         string endereco = "http://" + ipSelecionado + "login";
 
@@ -853,12 +820,12 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                                         string endpoint = "http://" + ipSelecionado + "remote_user_authorization";
 
-                                        string dados_aleatorios = $@"{{""event"":7,""user_id"":{recebeID},""user_name"":""{recebeNome}"",""user_image"":false,""portal_id"":1,""actions"":[{{""action"":""sec_box"",""parameters"":""id=65793, reason=1""}}]}}";
+                                        string dadosLiberacao = $@"{{""event"":7,""user_id"":{recebeID},""user_name"":""{recebeNome}"",""user_image"":false,""portal_id"":1,""actions"":[{{""action"":""sec_box"",""parameters"":""id=65793, reason=1""}}]}}";
 
 
 
                                         // Enviar dados de liberação para a catraca
-                                        var resposta2 = WebJson.Send(endpoint, dados_aleatorios, session);
+                                        WebJson.Send(endpoint, dadosLiberacao, session);
 
                                         MessageBox.Show($"[{DateTime.Now}]  Liberado com sucesso equipamento: {nomeEquipamento}");
                                     }
@@ -896,16 +863,12 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                                 try
                                 {
-                                    DataTable LiberarAcessoLoginControlId = new DataTable();
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
 
-                                    string ipCusult = recebeIpAntesFormatar;
-
-                                    LiberarAcessoLoginControlId = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + ipCusult);
-
-                                    if (LiberarAcessoLoginControlId.Rows.Count > 0)
+                                    if (credenciaisEquipamento.Rows.Count > 0)
                                     {
-                                        string loginEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_USUARIO"].ToString();
-                                        string senhaEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_SENHA"].ToString();
+                                        string loginEquipamento = credenciaisEquipamento.Rows[0]["T_USUARIO"].ToString();
+                                        string senhaEquipamento = credenciaisEquipamento.Rows[0]["T_SENHA"].ToString();
 
                                         string endereco = "http://" + ipSelecionado + "login";
 
@@ -947,16 +910,12 @@ FROM tb_aluno WHERE N_TIPO = 1";
                             {
                                 try
                                 {
-                                    DataTable LiberarAcessoLoginControlId = new DataTable();
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
 
-                                    string ipCusult = recebeIpAntesFormatar;
-
-                                    LiberarAcessoLoginControlId = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + ipCusult);
-
-                                    if (LiberarAcessoLoginControlId.Rows.Count > 0)
+                                    if (credenciaisEquipamento.Rows.Count > 0)
                                     {
-                                        string loginEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_USUARIO"].ToString();
-                                        string senhaEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_SENHA"].ToString();
+                                        string loginEquipamento = credenciaisEquipamento.Rows[0]["T_USUARIO"].ToString();
+                                        string senhaEquipamento = credenciaisEquipamento.Rows[0]["T_SENHA"].ToString();
 
                                         string endereco = "http://" + ipSelecionado + "login";
 
@@ -979,9 +938,9 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                                         string endpoint = "http://" + ipSelecionado + "remote_user_authorization";
 
-                                        string dados_aleatorios = $@"{{""event"":7,""user_id"":{recebeID},""user_name"":""{recebeNome}"",""user_image"":false,""portal_id"":1,""actions"":[{{""action"":""sec_box"",""parameters"":""id=65793, reason=1""}}]}}";
+                                        string dadosLiberacao = $@"{{""event"":7,""user_id"":{recebeID},""user_name"":""{recebeNome}"",""user_image"":false,""portal_id"":1,""actions"":[{{""action"":""sec_box"",""parameters"":""id=65793, reason=1""}}]}}";
                                         // Enviar dados de liberação para a catraca
-                                        var resposta2 = WebJson.Send(endpoint, dados_aleatorios, session);
+                                        WebJson.Send(endpoint, dadosLiberacao, session);
 
                                         MessageBox.Show($"[{DateTime.Now}]  Liberado com sucesso equipamento: {nomeEquipamento}");
                                     }
@@ -1001,7 +960,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
                             {
                                 //CATRACA CIP
 
-                                string urlRequest = "http://" + validaIP[0] + ":80/liberacaoGiro?libera=1";//endereco da API para liberarGiro
+                                string urlRequest = "http://" + partesEquipamento[0] + ":80/liberacaoGiro?libera=1";//endereco da API para liberarGiro
 
                                 // Enviar o POST sem nenhum dado
                                 using (HttpClient client = new HttpClient())
@@ -1047,7 +1006,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
                             {
                                 //CATRACA CIP
 
-                                string urlRequest = "http://" + validaIP[0] + ":80/liberacaoGiro?libera=1";//endereco da API para liberarGiro
+                                string urlRequest = "http://" + partesEquipamento[0] + ":80/liberacaoGiro?libera=1";//endereco da API para liberarGiro
 
                                 // Enviar o POST sem nenhum dado
                                 using (HttpClient client = new HttpClient())
@@ -1108,16 +1067,12 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                                 try
                                 {
-                                    DataTable LiberarAcessoLoginControlId = new DataTable();
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
 
-                                    string ipCusult = recebeIpAntesFormatar;
-
-                                    LiberarAcessoLoginControlId = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + ipCusult);
-
-                                    if (LiberarAcessoLoginControlId.Rows.Count > 0)
+                                    if (credenciaisEquipamento.Rows.Count > 0)
                                     {
-                                        string loginEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_USUARIO"].ToString();
-                                        string senhaEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_SENHA"].ToString();
+                                        string loginEquipamento = credenciaisEquipamento.Rows[0]["T_USUARIO"].ToString();
+                                        string senhaEquipamento = credenciaisEquipamento.Rows[0]["T_SENHA"].ToString();
 
                                         string endereco = "http://" + ipSelecionado + "login";
 
@@ -1179,16 +1134,12 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                                 try
                                 {
-                                    DataTable LiberarAcessoLoginControlId = new DataTable();
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
 
-                                    string ipCusult = recebeIpAntesFormatar;
-
-                                    LiberarAcessoLoginControlId = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + ipCusult);
-
-                                    if (LiberarAcessoLoginControlId.Rows.Count > 0)
+                                    if (credenciaisEquipamento.Rows.Count > 0)
                                     {
-                                        string loginEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_USUARIO"].ToString();
-                                        string senhaEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_SENHA"].ToString();
+                                        string loginEquipamento = credenciaisEquipamento.Rows[0]["T_USUARIO"].ToString();
+                                        string senhaEquipamento = credenciaisEquipamento.Rows[0]["T_SENHA"].ToString();
 
                                         string endereco = "http://" + ipSelecionado + "login";
 
@@ -1250,16 +1201,12 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                                 try
                                 {
-                                    DataTable LiberarAcessoLoginControlId = new DataTable();
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
 
-                                    string ipCusult = recebeIpAntesFormatar;
-
-                                    LiberarAcessoLoginControlId = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + ipCusult);
-
-                                    if (LiberarAcessoLoginControlId.Rows.Count > 0)
+                                    if (credenciaisEquipamento.Rows.Count > 0)
                                     {
-                                        string loginEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_USUARIO"].ToString();
-                                        string senhaEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_SENHA"].ToString();
+                                        string loginEquipamento = credenciaisEquipamento.Rows[0]["T_USUARIO"].ToString();
+                                        string senhaEquipamento = credenciaisEquipamento.Rows[0]["T_SENHA"].ToString();
 
                                         string endereco = "http://" + ipSelecionado + "login";
 
@@ -1321,16 +1268,12 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                                 try
                                 {
-                                    DataTable LiberarAcessoLoginControlId = new DataTable();
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
 
-                                    string ipCusult = recebeIpAntesFormatar;
-
-                                    LiberarAcessoLoginControlId = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + ipCusult);
-
-                                    if (LiberarAcessoLoginControlId.Rows.Count > 0)
+                                    if (credenciaisEquipamento.Rows.Count > 0)
                                     {
-                                        string loginEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_USUARIO"].ToString();
-                                        string senhaEquipamento = LiberarAcessoLoginControlId.Rows[0]["T_SENHA"].ToString();
+                                        string loginEquipamento = credenciaisEquipamento.Rows[0]["T_USUARIO"].ToString();
+                                        string senhaEquipamento = credenciaisEquipamento.Rows[0]["T_SENHA"].ToString();
 
                                         string endereco = "http://" + ipSelecionado + "login";
 
