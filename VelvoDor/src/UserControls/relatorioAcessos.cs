@@ -24,8 +24,8 @@ namespace VelvoDor.UserControls
         private void relatorioAcessos_Load(object sender, EventArgs e)
         {
             dataGridView2.ClearSelection();
-            string scrpt = "SELECT N_IDEQUIP as 'ID', T_NOMEEQUIPAMENTO as 'EQUIPAMENTO', N_IPEQUIPAMENTO as 'IP', N_ULTIMOIDACESSO as 'Ultimo acesso' FROM tb_equipamento";
-            dataGridView2.DataSource = Banco.RodaScript(scrpt);
+            string script = "SELECT N_IDEQUIP as 'ID', T_NOMEEQUIPAMENTO as 'EQUIPAMENTO', N_IPEQUIPAMENTO as 'IP', N_ULTIMOIDACESSO as 'Ultimo acesso' FROM tb_equipamento";
+            dataGridView2.DataSource = Banco.RodaScript(script);
             dataGridView2.Columns[3].DefaultCellStyle.Format = @"000\.000\.000\.000";
 
             this.dataGridView2.Columns[0].Width = 50;
@@ -77,14 +77,13 @@ namespace VelvoDor.UserControls
             ContextMenuStrip cms = new ContextMenuStrip();
             dataGridView1.ContextMenuStrip = cms;
             cms.Items.Clear();
-            ToolStripMenuItem isen1 = new ToolStripMenuItem();
-            isen1.Font = new System.Drawing.Font("Segoe UI", 9);
-            isen1.BackColor = Color.FromArgb(240, 240, 240);
-            isen1.ForeColor = Color.Black;
-            isen1.Text = "Deletar";
-            isen1.Alignment = ToolStripItemAlignment.Right;
-            ToolStripMenuItem isencoes1 = isen1;
-            cms.Items.Add(isencoes1);
+            ToolStripMenuItem itemDeletar = new ToolStripMenuItem();
+            itemDeletar.Font = new System.Drawing.Font("Segoe UI", 9);
+            itemDeletar.BackColor = Color.FromArgb(240, 240, 240);
+            itemDeletar.ForeColor = Color.Black;
+            itemDeletar.Text = "Deletar";
+            itemDeletar.Alignment = ToolStripItemAlignment.Right;
+            cms.Items.Add(itemDeletar);
             cms.ItemClicked += new ToolStripItemClickedEventHandler(cmsDgvGrd_Click);
 
             cb_liberado.Checked = true;
@@ -105,12 +104,12 @@ namespace VelvoDor.UserControls
 
                     if (Globais.confirmaDecisao == true)
                     {
-                        int N_NIDUSUARIO = Convert.ToInt32(dataGridView1.SelectedRows[0].Cells[2].Value);
+                        int idUsuario = Convert.ToInt32(dataGridView1.SelectedRows[0].Cells[2].Value);
                         DateTime T_DATAEHORA = Convert.ToDateTime(dataGridView1.SelectedRows[0].Cells[4].Value);
-                        int N_NIDEQUIP = Convert.ToInt32(dataGridView1.SelectedRows[0].Cells[0].Value);
+                        int idEquip = Convert.ToInt32(dataGridView1.SelectedRows[0].Cells[0].Value);
                         string T_TIPODEACESSO = dataGridView1.SelectedRows[0].Cells[5].Value.ToString();
 
-                        Banco.RodaScript($"DELETE FROM tb_relatorioAcessos WHERE N_IDUSUARIO = {N_NIDUSUARIO} AND T_DATAEHORA = '{T_DATAEHORA.ToString("yyyy-MM-dd HH:mm:ss")}' AND N_IDEQUIP = {N_NIDEQUIP} AND T_TIPODEACESSO = '{T_TIPODEACESSO}'");
+                        Banco.RodaScript($"DELETE FROM tb_relatorioAcessos WHERE N_IDUSUARIO = {idUsuario} AND T_DATAEHORA = '{T_DATAEHORA.ToString("yyyy-MM-dd HH:mm:ss")}' AND N_IDEQUIP = {idEquip} AND T_TIPODEACESSO = '{T_TIPODEACESSO}'");
                         MessageBox.Show("Acesso deletado com sucesso!");
                         AtualizarDataGridView();
                     }
@@ -260,8 +259,8 @@ namespace VelvoDor.UserControls
             }
 
             dataGridView2.ClearSelection();
-            string scrpt = "SELECT N_IDEQUIP as 'ID', T_NOMEEQUIPAMENTO as 'EQUIPAMENTO', N_IPEQUIPAMENTO as 'IP', N_ULTIMOIDACESSO as 'Ultimo acesso' FROM tb_equipamento";
-            dataGridView2.DataSource = Banco.RodaScript(scrpt);
+            string script = "SELECT N_IDEQUIP as 'ID', T_NOMEEQUIPAMENTO as 'EQUIPAMENTO', N_IPEQUIPAMENTO as 'IP', N_ULTIMOIDACESSO as 'Ultimo acesso' FROM tb_equipamento";
+            dataGridView2.DataSource = Banco.RodaScript(script);
             AtualizarDataGridView();
             MessageBox.Show("Operação concluída com sucesso!");
         }
@@ -318,28 +317,28 @@ namespace VelvoDor.UserControls
 
         private void btn_gravaInicial_Click(object sender, EventArgs e)
         {
-            bool a = false;
+            bool algumSelecionado = false;
             foreach (DataGridViewRow row in dataGridView2.Rows)
             {
                 if (!row.IsNewRow && Convert.ToBoolean(row.Cells[0].FormattedValue))
                 {
-                    a = true;
+                    algumSelecionado = true;
                     string idequipamento = row.Cells[1].Value.ToString();
-                    string ipEquip = row.Cells[2].Value.ToString();
+                    string nomeEquip = row.Cells[2].Value.ToString();
                     string id = new string(tb_IDinicial.Text.Where(char.IsDigit).ToArray());
                     Banco.RodaScript($"UPDATE tb_equipamento SET N_ULTIMOIDACESSO = '{id}' WHERE N_IDEQUIP = '{idequipamento}'");
                     tb_IDinicial.Text = "0";
-                    tb_logEnvio.Text += $"\r\n[{DateTime.Now}] Gravando ID inicial do equipamento: {ipEquip}\r\n[{DateTime.Now}] Novo ID inicial da coleta: {id}\r\n";
+                    tb_logEnvio.Text += $"\r\n[{DateTime.Now}] Gravando ID inicial do equipamento: {nomeEquip}\r\n[{DateTime.Now}] Novo ID inicial da coleta: {id}\r\n";
                 }
             }
-            if (a == false)
+            if (algumSelecionado == false)
             {
                 MessageBox.Show("Selecione pelo menos um equipamento antes de continuar!");
             }
             cb_gravaIDinicial.Checked = false;
             dataGridView2.ClearSelection();
-            string scrpt = "SELECT N_IDEQUIP as 'ID', T_NOMEEQUIPAMENTO as 'EQUIPAMENTO', N_IPEQUIPAMENTO as 'IP', N_ULTIMOIDACESSO as 'Ultimo acesso' FROM tb_equipamento";
-            dataGridView2.DataSource = Banco.RodaScript(scrpt);
+            string script = "SELECT N_IDEQUIP as 'ID', T_NOMEEQUIPAMENTO as 'EQUIPAMENTO', N_IPEQUIPAMENTO as 'IP', N_ULTIMOIDACESSO as 'Ultimo acesso' FROM tb_equipamento";
+            dataGridView2.DataSource = Banco.RodaScript(script);
         }
 
         private void cb_gravaIDinicial_CheckedChanged(object sender, EventArgs e)
@@ -361,7 +360,7 @@ namespace VelvoDor.UserControls
             DateTime dataInicial = dateTimePicker1.Value;
             DateTime dataFinal = dateTimePicker2.Value;
 
-            string quer = $"SELECT tb_equipamento.N_IDEQUIP as 'ID', tb_equipamento.T_NOMEEQUIPAMENTO as 'EQUIPAMENTO', tb_relatorioAcessos.N_IDUSUARIO as 'ID Usuário', tb_aluno.T_NOMECOMPLETO as 'Nome', FORMAT(tb_relatorioAcessos.T_DATAEHORA, 'dd/MM/yyyy HH:mm:ss') as 'Data e Hora', tb_relatorioAcessos.T_TIPODEACESSO as 'Tipo de acesso' FROM tb_relatorioAcessos JOIN tb_equipamento ON tb_relatorioAcessos.N_IDEQUIP = tb_equipamento.N_IDEQUIP JOIN tb_aluno ON tb_relatorioAcessos.N_IDUSUARIO = tb_aluno.N_IDALUNO WHERE tb_relatorioAcessos.T_DATAEHORA BETWEEN '{dataInicial.ToString("yyyy-MM-dd HH:mm:ss")}' AND '{dataFinal.ToString("yyyy-MM-dd HH:mm:ss")}'";
+            string query = $"SELECT tb_equipamento.N_IDEQUIP as 'ID', tb_equipamento.T_NOMEEQUIPAMENTO as 'EQUIPAMENTO', tb_relatorioAcessos.N_IDUSUARIO as 'ID Usuário', tb_aluno.T_NOMECOMPLETO as 'Nome', FORMAT(tb_relatorioAcessos.T_DATAEHORA, 'dd/MM/yyyy HH:mm:ss') as 'Data e Hora', tb_relatorioAcessos.T_TIPODEACESSO as 'Tipo de acesso' FROM tb_relatorioAcessos JOIN tb_equipamento ON tb_relatorioAcessos.N_IDEQUIP = tb_equipamento.N_IDEQUIP JOIN tb_aluno ON tb_relatorioAcessos.N_IDUSUARIO = tb_aluno.N_IDALUNO WHERE tb_relatorioAcessos.T_DATAEHORA BETWEEN '{dataInicial.ToString("yyyy-MM-dd HH:mm:ss")}' AND '{dataFinal.ToString("yyyy-MM-dd HH:mm:ss")}'";
 
             var tiposSelecionados = new List<string>();
             if (cb_liberado.Checked)
@@ -374,11 +373,11 @@ namespace VelvoDor.UserControls
             if (tiposSelecionados.Any())
             {
                 string filtroTipo = string.Join(" OR ", tiposSelecionados.Select(tipo => $"tb_relatorioAcessos.T_TIPODEACESSO = '{tipo}'"));
-                quer += $" AND ({filtroTipo})";
+                query += $" AND ({filtroTipo})";
             }
 
-            quer += " ORDER BY tb_relatorioAcessos.T_DATAEHORA ASC";
-            dataGridView1.DataSource = Banco.RodaScript(quer);
+            query += " ORDER BY tb_relatorioAcessos.T_DATAEHORA ASC";
+            dataGridView1.DataSource = Banco.RodaScript(query);
         }
 
         private void dateTimePicker1_ValueChanged_1(object sender, EventArgs e)
@@ -495,27 +494,27 @@ namespace VelvoDor.UserControls
 
                                 if (empresaTable.Rows[0]["T_DATAINICIO"] != DBNull.Value && empresaTable.Rows[0]["T_DATAFIM"] != DBNull.Value)
                                 {
-                                    DateTime dataInicionPeriodo = Convert.ToDateTime(empresaTable.Rows[0]["T_DATAINICIO"]);
+                                    DateTime dataInicioPeriodo = Convert.ToDateTime(empresaTable.Rows[0]["T_DATAINICIO"]);
                                     DateTime dataFimPeriodo = Convert.ToDateTime(empresaTable.Rows[0]["T_DATAFIM"]);
 
-                                    var dataInicionPeriodoFormatada = dataInicionPeriodo.ToString("dd/MM/yyyy");
+                                    var dataInicioPeriodoFormatada = dataInicioPeriodo.ToString("dd/MM/yyyy");
                                     var dataFimPeriodoFormatada = dataFimPeriodo.ToString("dd/MM/yyyy");
-                                    document.Add(new Paragraph($"PERÍODO: " + dataInicionPeriodoFormatada + " ATÉ " + dataFimPeriodoFormatada));
+                                    document.Add(new Paragraph($"PERÍODO: " + dataInicioPeriodoFormatada + " ATÉ " + dataFimPeriodoFormatada));
                                 }
                             }
 
-                            var empresaInfouaro = $"RELATÓRIO DE ACESSOS";
-                            var fontEmpresaInfos = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 16);
-                            var paragraphEmpresaInfos = new Paragraph(empresaInfouaro, fontEmpresaInfos);
+                            var titulo = $"RELATÓRIO DE ACESSOS";
+                            var fonteTitulo = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 16);
+                            var paragrafoTitulo = new Paragraph(titulo, fonteTitulo);
 
-                            paragraphEmpresaInfos.Alignment = Element.ALIGN_CENTER;
-                            paragraphEmpresaInfos.SpacingAfter = 10f;
-                            document.Add(paragraphEmpresaInfos);
+                            paragrafoTitulo.Alignment = Element.ALIGN_CENTER;
+                            paragrafoTitulo.SpacingAfter = 10f;
+                            document.Add(paragrafoTitulo);
 
                             DateTime dataInicial = dateTimePicker1.Value;
                             DateTime dataFinal = dateTimePicker2.Value;
 
-                            string quer = $"SELECT tb_equipamento.T_NOMEEQUIPAMENTO as 'EQUIPAMENTO', tb_relatorioAcessos.N_IDUSUARIO as 'ID Usuário', tb_aluno.T_NOMECOMPLETO as 'Nome completo', FORMAT(tb_relatorioAcessos.T_DATAEHORA, 'dd/MM/yyyy HH:mm:ss') as 'Data e Hora', tb_relatorioAcessos.T_TIPODEACESSO as 'Tipo de acesso' FROM tb_relatorioAcessos JOIN tb_equipamento ON tb_relatorioAcessos.N_IDEQUIP = tb_equipamento.N_IDEQUIP JOIN tb_aluno ON tb_relatorioAcessos.N_IDUSUARIO = tb_aluno.N_IDALUNO WHERE tb_relatorioAcessos.T_DATAEHORA BETWEEN '{dataInicial.ToString("yyyy-MM-dd HH:mm:ss")}' AND '{dataFinal.ToString("yyyy-MM-dd HH:mm:ss")}'";
+                            string query = $"SELECT tb_equipamento.T_NOMEEQUIPAMENTO as 'EQUIPAMENTO', tb_relatorioAcessos.N_IDUSUARIO as 'ID Usuário', tb_aluno.T_NOMECOMPLETO as 'Nome completo', FORMAT(tb_relatorioAcessos.T_DATAEHORA, 'dd/MM/yyyy HH:mm:ss') as 'Data e Hora', tb_relatorioAcessos.T_TIPODEACESSO as 'Tipo de acesso' FROM tb_relatorioAcessos JOIN tb_equipamento ON tb_relatorioAcessos.N_IDEQUIP = tb_equipamento.N_IDEQUIP JOIN tb_aluno ON tb_relatorioAcessos.N_IDUSUARIO = tb_aluno.N_IDALUNO WHERE tb_relatorioAcessos.T_DATAEHORA BETWEEN '{dataInicial.ToString("yyyy-MM-dd HH:mm:ss")}' AND '{dataFinal.ToString("yyyy-MM-dd HH:mm:ss")}'";
 
                             var tiposSelecionados = new List<string>();
                             if (cb_liberado.Checked)
@@ -528,12 +527,12 @@ namespace VelvoDor.UserControls
                             if (tiposSelecionados.Any())
                             {
                                 string filtroTipo = string.Join(" OR ", tiposSelecionados.Select(tipo => $"tb_relatorioAcessos.T_TIPODEACESSO = '{tipo}'"));
-                                quer += $" AND ({filtroTipo})";
+                                query += $" AND ({filtroTipo})";
                             }
 
-                            quer += " ORDER BY tb_relatorioAcessos.T_DATAEHORA ASC";
+                            query += " ORDER BY tb_relatorioAcessos.T_DATAEHORA ASC";
 
-                            DataTable originalResults = Banco.RodaScript(quer);
+                            DataTable originalResults = Banco.RodaScript(query);
                             originalResults.DefaultView.Sort = "Data e Hora ASC";
                             DataTable sortedResults = originalResults.DefaultView.ToTable();
                             PdfPTable table = new PdfPTable(sortedResults.Columns.Count);
@@ -556,33 +555,33 @@ namespace VelvoDor.UserControls
 
                             foreach (DataRow row in sortedResults.Rows)
                             {
-                                foreach (DataColumn cell in sortedResults.Columns)
+                                foreach (DataColumn coluna in sortedResults.Columns)
                                 {
                                     PdfPCell pdfCell;
-                                    var cellValues = row[cell];
+                                    var valorCelula = row[coluna];
 
-                                    if (new int[] { 0, 1, 2, 3, 4 }.Contains(sortedResults.Columns.IndexOf(cell)))
+                                    if (new int[] { 0, 1, 2, 3, 4 }.Contains(sortedResults.Columns.IndexOf(coluna)))
                                     {
-                                        if (sortedResults.Columns.IndexOf(cell) == 3)
+                                        if (sortedResults.Columns.IndexOf(coluna) == 3)
                                         {
-                                            pdfCell = new PdfPCell(new Phrase(Convert.ToDateTime(cellValues).ToString("dd/MM/yyyy HH:mm:ss"), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.UNDEFINED, 8, iTextSharp.text.Font.NORMAL, new iTextSharp.text.BaseColor(0, 0, 0))));
+                                            pdfCell = new PdfPCell(new Phrase(Convert.ToDateTime(valorCelula).ToString("dd/MM/yyyy HH:mm:ss"), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.UNDEFINED, 8, iTextSharp.text.Font.NORMAL, new iTextSharp.text.BaseColor(0, 0, 0))));
                                         }
                                         else
                                         {
-                                            pdfCell = new PdfPCell(new Phrase(cellValues.ToString(), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.UNDEFINED, 8, iTextSharp.text.Font.NORMAL, new iTextSharp.text.BaseColor(0, 0, 0))));
+                                            pdfCell = new PdfPCell(new Phrase(valorCelula.ToString(), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.UNDEFINED, 8, iTextSharp.text.Font.NORMAL, new iTextSharp.text.BaseColor(0, 0, 0))));
                                             pdfCell.HorizontalAlignment = Element.ALIGN_CENTER;
                                         }
                                     }
                                     else
                                     {
-                                        pdfCell = new PdfPCell(new Phrase(cellValues.ToString(), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.UNDEFINED, 8, iTextSharp.text.Font.NORMAL, new iTextSharp.text.BaseColor(0, 0, 0))));
+                                        pdfCell = new PdfPCell(new Phrase(valorCelula.ToString(), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.UNDEFINED, 8, iTextSharp.text.Font.NORMAL, new iTextSharp.text.BaseColor(0, 0, 0))));
                                     }
 
                                     pdfCell.VerticalAlignment = Element.ALIGN_MIDDLE;
                                     pdfCell.Padding = 5f;
-                                    if (sortedResults.Columns.IndexOf(cell) == 4)
+                                    if (sortedResults.Columns.IndexOf(coluna) == 4)
                                     {
-                                        switch (cellValues.ToString())
+                                        switch (valorCelula.ToString())
                                         {
                                             case "Liberado":
                                                 pdfCell.Phrase.Font.Color = (new iTextSharp.text.BaseColor(0, 100, 0));
