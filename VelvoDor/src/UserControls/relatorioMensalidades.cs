@@ -240,17 +240,17 @@ ORDER BY
             // Clone copies the schema but no rows. That matters because DataColumn.DataType can be
             // changed only while the table holds no data, and the next two lines retype columns
             // before any row is added.
-            DataTable result2 = result.Clone();  // Clona o DataTable original
+            DataTable diariasExibicao = result.Clone();  // Clona o DataTable original
 
             // The DataTable column indexer first tries an exact match and then falls back to a
             // case-insensitive one, so 'VALOR' finds the column aliased 'Valor'. Retyping both
             // columns to string lets them hold currency text or payment names in place of numbers.
-            result2.Columns["VALOR"].DataType = typeof(string);
-            result2.Columns["FORMA DE PAGAMENTO"].DataType = typeof(string);
+            diariasExibicao.Columns["VALOR"].DataType = typeof(string);
+            diariasExibicao.Columns["FORMA DE PAGAMENTO"].DataType = typeof(string);
 
             foreach (DataRow row in result.Rows)
             {
-                DataRow newRow = result2.NewRow();
+                DataRow newRow = diariasExibicao.NewRow();
 
                 // The name tests use C#'s case-sensitive ==, unlike the indexer lookups inside
                 // them. A cell that matches no branch is copied unchanged, and a number copied
@@ -276,13 +276,13 @@ ORDER BY
                         newRow[col.ColumnName] = row[col.ColumnName];
                     }
                 }
-                result2.Rows.Add(newRow);
+                diariasExibicao.Rows.Add(newRow);
             }
 
             // dataGridView2_CellFormatting and CalcularSomaColunaDiarias both read column index 2,
             // the 'Valor' position in this SELECT, and divide it by 100. The column order above
             // must therefore stay as it is.
-            dataGridView2.DataSource = result2;
+            dataGridView2.DataSource = diariasExibicao;
 
         }
         /// <summary>
@@ -341,11 +341,8 @@ ORDER BY
         /// </summary>
         private void btn_periodoSelecionado_Click(object sender, EventArgs e)
         {
-            // Cria um novo Data Table
-            DataTable dadosRecebidos = new DataTable();
-
             // Select no sqlite
-            dadosRecebidos = Banco.RodaScript($"SELECT * FROM tb_guardaPeriodoRelatorio");
+            DataTable dadosRecebidos = Banco.RodaScript($"SELECT * FROM tb_guardaPeriodoRelatorio");
 
             // Verificações pra inserir ou atualizar o banco
             if (dadosRecebidos.Rows.Count == 1)
@@ -365,11 +362,6 @@ ORDER BY
             // Pega as datas selecionadas pelo usuário
             DateTime dataInicial = dateTimePicker1.Value;
             DateTime dataFinal = dateTimePicker2.Value;
-
-            // Converte as datas para o formato que o SQLite aceita
-            string formato = "yyyy-MM-dd";
-            string dataInicialStr = dataInicial.ToString(formato);
-            string dataFinalStr = dataFinal.ToString(formato);
 
             // Valida se a data fina é mior que a inicial
             if (dataFinal < dataInicial)
@@ -418,7 +410,7 @@ ORDER BY
             int numeroDias = int.Parse(Globais.guardaDiasVencimento); // Exemplo: 5
 
             // Cria a query Inicial
-            string result = $"SELECT N_IDALUNORELATORIO as 'ID', T_NOMECOMPLETO as 'Nome', strftime('%d/%m/%Y',N_INSCRICAO) as 'Inscrição / Renovação', strftime('%d/%m/%Y',N_VENCIMENTO) as 'Vencimento', N_MENSALIDADERELATORIO as 'Mensalidade', N_FORMADEPAGAMENTO as 'Forma de pagamento', T_DATAEHORA as 'Data e hora' FROM tb_relatorioMensalidade JOIN tb_aluno ON tb_relatorioMensalidade.N_IDALUNORELATORIO=tb_aluno.N_IDALUNO WHERE N_INSCRICAO BETWEEN '{dataInicialStr}' AND '{dataFinalStr}'";
+            string query = $"SELECT N_IDALUNORELATORIO as 'ID', T_NOMECOMPLETO as 'Nome', strftime('%d/%m/%Y',N_INSCRICAO) as 'Inscrição / Renovação', strftime('%d/%m/%Y',N_VENCIMENTO) as 'Vencimento', N_MENSALIDADERELATORIO as 'Mensalidade', N_FORMADEPAGAMENTO as 'Forma de pagamento', T_DATAEHORA as 'Data e hora' FROM tb_relatorioMensalidade JOIN tb_aluno ON tb_relatorioMensalidade.N_IDALUNORELATORIO=tb_aluno.N_IDALUNO WHERE N_INSCRICAO BETWEEN '{dataInicialStr}' AND '{dataFinalStr}'";
 
             // Checa se algum dos checkbox estão selecionados para fazer a busca
             if ((cb_emDia.Checked == false) && (cb_proximosVencimentos.Checked == false) && (cb_vencidos.Checked == false))
@@ -456,7 +448,7 @@ ORDER BY
             else
             {
                 // Adiciona condições à consulta de acordo com os checkboxes
-                result = result + " AND (";
+                query = query + " AND (";
 
                 // Status ranges with a threshold of 5, where D is SQLite's DATE('now') (a UTC
                 // date): 'em dia' is due on D or later, 'próximos' is due from D-5 through D-1
@@ -464,7 +456,7 @@ ORDER BY
                 // N_VENCIMENTO is expected in yyyy-MM-dd form.
                 if (cb_emDia.Checked == true)
                 {
-                    result = result + "N_VENCIMENTO >= DATE('now')";
+                    query = query + "N_VENCIMENTO >= DATE('now')";
                 }
                 if (cb_proximosVencimentos.Checked == true)
                 {
@@ -473,20 +465,20 @@ ORDER BY
                     // condition, for example AND (N_VENCIMENTO < DATE('now', '-5 days')).
                     if (cb_emDia.Checked == true)
                     {
-                        result = result + " OR ";
+                        query = query + " OR ";
                     }
-                    result = result + $"N_VENCIMENTO BETWEEN DATE('now', '-{numeroDias} days') AND DATE('now', '-1 days')";
+                    query = query + $"N_VENCIMENTO BETWEEN DATE('now', '-{numeroDias} days') AND DATE('now', '-1 days')";
                 }
                 if (cb_vencidos.Checked == true)
                 {
                     if (cb_emDia.Checked == true || cb_proximosVencimentos.Checked == true)
                     {
-                        result = result + " OR ";
+                        query = query + " OR ";
                     }
-                    result = result + $"N_VENCIMENTO < DATE('now', '-{numeroDias} days')";
+                    query = query + $"N_VENCIMENTO < DATE('now', '-{numeroDias} days')";
                 }
 
-                result = result + ")";
+                query = query + ")";
             }
 
             // Index 0 is 'Todas' and adds no payment condition. Any other index becomes code
@@ -496,14 +488,14 @@ ORDER BY
             {
                 int codigoFormaPagamento = cb_formaDePagamento.SelectedIndex - 1;
 
-                result = result + $" AND N_FORMADEPAGAMENTO = {codigoFormaPagamento}";
+                query = query + $" AND N_FORMADEPAGAMENTO = {codigoFormaPagamento}";
             }
 
             // Adiciona a ordenação pela data de vencimento
-            result = result + " ORDER BY N_VENCIMENTO";
+            query = query + " ORDER BY N_VENCIMENTO";
 
             // Exibe o datagrid
-            dataGridView1.DataSource = Banco.RodaScript(result);
+            dataGridView1.DataSource = Banco.RodaScript(query);
 
             // Atualiza a coluna para exibir corretamente o nome da forma de pagamento
             string[] formasPagamento = { "Dinheiro", "PIX", "Débito", "Crédito", "Boleto Bancário", "Outro" };
@@ -581,11 +573,11 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
             foreach (DataRow linha in dataTableMensalidadePorMes.Rows)
             {
                 // Obtém o mês e o nível
-                DateTime dataVencimentoDate = DateTime.ParseExact(linha["MesAno"].ToString(), "MM-yyyy", CultureInfo.InvariantCulture);
+                DateTime mesInscricao = DateTime.ParseExact(linha["MesAno"].ToString(), "MM-yyyy", CultureInfo.InvariantCulture);
                 // The row's month text comes back as MM-yyyy, the layout ParseExact expects, with
                 // the day defaulting to 1. MMM then gives the current culture's abbreviated month
                 // name, which is upper-cased for the series title.
-                string MesAno = dataVencimentoDate.ToString("MMM/yyyy").ToUpper();  // Formato MMM/yyyy em maiúsculas
+                string MesAno = mesInscricao.ToString("MMM/yyyy").ToUpper();  // Formato MMM/yyyy em maiúsculas
 
                 // Obtém o valor
                 decimal ValorTotalMensalidade = Convert.ToDecimal(linha["ValorTotalMensalidade"]) / 100;
@@ -910,10 +902,10 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
                         doc.Open();
 
                         // Monta o caminho completo da logo
-                        string relativePathLogo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"DADOS\IMG\logo 200x60.png");
+                        string caminhoLogo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"DADOS\IMG\logo 200x60.png");
 
                         // Obtém a instância da imagem a partir do caminho relativo
-                        iTextSharp.text.Image logo = iTextSharp.text.Image.GetInstance(relativePathLogo);
+                        iTextSharp.text.Image logo = iTextSharp.text.Image.GetInstance(caminhoLogo);
                         // Image.GetInstance above throws if the logo is missing from DADOS\IMG
                         // under the application's base directory. ScaleToFit keeps the aspect
                         // ratio while fitting the logo inside 160 by 140 points.
@@ -924,7 +916,6 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
                         doc.Add(logo);
 
                         // Adiciona os dados da empresa ao PDF
-                        var returnDadosEmpresa = new System.Data.DataTable();
                         // A JOIN with no ON clause is a cross join, so the result is exactly one
                         // row only when both tables hold one row each. Otherwise the whole company
                         // and period block is left out, and the PDF starts with the title after
@@ -1002,7 +993,7 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
                         int numeroDias = int.Parse(Globais.guardaDiasVencimento); // Exemplo: 5
 
                         // Cria a query Inicial
-                        string result = $"SELECT N_IDALUNORELATORIO as 'ID', T_NOMECOMPLETO as 'Nome', strftime('%d/%m/%Y',N_INSCRICAO) as 'Inscrição / Renovação', strftime('%d/%m/%Y',N_VENCIMENTO) as 'Vencimento', N_MENSALIDADERELATORIO as 'Mensalidade', N_FORMADEPAGAMENTO as 'Forma de pagamento', T_DATAEHORA as 'Data e hora' FROM tb_relatorioMensalidade JOIN tb_aluno ON tb_relatorioMensalidade.N_IDALUNORELATORIO=tb_aluno.N_IDALUNO WHERE N_INSCRICAO BETWEEN '{dataInicialStr}' AND '{dataFinalStr}'";
+                        string query = $"SELECT N_IDALUNORELATORIO as 'ID', T_NOMECOMPLETO as 'Nome', strftime('%d/%m/%Y',N_INSCRICAO) as 'Inscrição / Renovação', strftime('%d/%m/%Y',N_VENCIMENTO) as 'Vencimento', N_MENSALIDADERELATORIO as 'Mensalidade', N_FORMADEPAGAMENTO as 'Forma de pagamento', T_DATAEHORA as 'Data e hora' FROM tb_relatorioMensalidade JOIN tb_aluno ON tb_relatorioMensalidade.N_IDALUNORELATORIO=tb_aluno.N_IDALUNO WHERE N_INSCRICAO BETWEEN '{dataInicialStr}' AND '{dataFinalStr}'";
 
                         // Checa se algum dos checkbox estão selecionados para fazer a busca
                         if ((cb_emDia.Checked == false) && (cb_proximosVencimentos.Checked == false) && (cb_vencidos.Checked == false))
@@ -1036,30 +1027,30 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
                         else
                         {
                             // Adiciona condições à consulta de acordo com os checkboxes
-                            result = result + " AND (";
+                            query = query + " AND (";
 
                             if (cb_emDia.Checked == true)
                             {
-                                result = result + "N_VENCIMENTO >= DATE('now')";
+                                query = query + "N_VENCIMENTO >= DATE('now')";
                             }
                             if (cb_proximosVencimentos.Checked == true)
                             {
                                 if (cb_emDia.Checked == true)
                                 {
-                                    result = result + " OR ";
+                                    query = query + " OR ";
                                 }
-                                result = result + $"N_VENCIMENTO BETWEEN DATE('now', '-{numeroDias} days') AND DATE('now', '-1 days')";
+                                query = query + $"N_VENCIMENTO BETWEEN DATE('now', '-{numeroDias} days') AND DATE('now', '-1 days')";
                             }
                             if (cb_vencidos.Checked == true)
                             {
                                 if (cb_emDia.Checked == true || cb_proximosVencimentos.Checked == true)
                                 {
-                                    result = result + " OR ";
+                                    query = query + " OR ";
                                 }
-                                result = result + $"N_VENCIMENTO < DATE('now', '-{numeroDias} days')";
+                                query = query + $"N_VENCIMENTO < DATE('now', '-{numeroDias} days')";
                             }
 
-                            result = result + ")";
+                            query = query + ")";
 
                             // The payment condition is added only inside this else branch, that
                             // is, only when at least one status box is ticked.
@@ -1067,15 +1058,15 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
                             {
                                 int codigoFormaPagamento = cb_formaDePagamento.SelectedIndex - 1;
 
-                                result = result + $" AND N_FORMADEPAGAMENTO = {codigoFormaPagamento}";
+                                query = query + $" AND N_FORMADEPAGAMENTO = {codigoFormaPagamento}";
                             }
                         }
 
                         // Adiciona a ordenação pela data de vencimento
-                        result = result + " ORDER BY N_VENCIMENTO";
+                        query = query + " ORDER BY N_VENCIMENTO";
 
                         // Executa a consulta
-                        DataTable dataTable = Banco.RodaScript(result);
+                        DataTable dataTable = Banco.RodaScript(query);
 
                         // Troca o conteúdo da coluna "Forma de pagamento"
                         for (int i = 0; i < dataTable.Rows.Count; i++)
@@ -1366,7 +1357,7 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
 
 
                 // Cria a query Inicial
-                string result = $"SELECT N_IDALUNORELATORIO as 'ID', T_NOMECOMPLETO as 'Nome', strftime('%d/%m/%Y',N_INSCRICAO) as 'Inscrição / Renovação', strftime('%d/%m/%Y',N_VENCIMENTO) as 'Vencimento', N_MENSALIDADERELATORIO as 'Mensalidade', N_FORMADEPAGAMENTO as 'Forma de pagamento', T_DATAEHORA as 'Data e hora' FROM tb_relatorioMensalidade JOIN tb_aluno ON tb_relatorioMensalidade.N_IDALUNORELATORIO=tb_aluno.N_IDALUNO WHERE N_INSCRICAO BETWEEN '{dataInicialStr}' AND '{dataFinalStr}'";
+                string query = $"SELECT N_IDALUNORELATORIO as 'ID', T_NOMECOMPLETO as 'Nome', strftime('%d/%m/%Y',N_INSCRICAO) as 'Inscrição / Renovação', strftime('%d/%m/%Y',N_VENCIMENTO) as 'Vencimento', N_MENSALIDADERELATORIO as 'Mensalidade', N_FORMADEPAGAMENTO as 'Forma de pagamento', T_DATAEHORA as 'Data e hora' FROM tb_relatorioMensalidade JOIN tb_aluno ON tb_relatorioMensalidade.N_IDALUNORELATORIO=tb_aluno.N_IDALUNO WHERE N_INSCRICAO BETWEEN '{dataInicialStr}' AND '{dataFinalStr}'";
 
                 // Checa se algum dos checkbox estão selecionados para fazer a busca
                 if ((cb_emDia.Checked == false) && (cb_proximosVencimentos.Checked == false) && (cb_vencidos.Checked == false))
@@ -1403,40 +1394,40 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
                 else
                 {
                     // Adiciona condições à consulta de acordo com os checkboxes
-                    result = result + " AND (";
+                    query = query + " AND (";
 
                     if (cb_emDia.Checked == true)
                     {
-                        result = result + "N_VENCIMENTO >= DATE('now')";
+                        query = query + "N_VENCIMENTO >= DATE('now')";
                     }
                     if (cb_proximosVencimentos.Checked == true)
                     {
                         if (cb_emDia.Checked == true)
                         {
-                            result = result + " OR ";
+                            query = query + " OR ";
                         }
-                        result = result + $"N_VENCIMENTO BETWEEN DATE('now', '-{numeroDias} days') AND DATE('now', '-1 days')";
+                        query = query + $"N_VENCIMENTO BETWEEN DATE('now', '-{numeroDias} days') AND DATE('now', '-1 days')";
                     }
                     if (cb_vencidos.Checked == true)
                     {
                         if (cb_emDia.Checked == true || cb_proximosVencimentos.Checked == true)
                         {
-                            result = result + " OR ";
+                            query = query + " OR ";
                         }
-                        result = result + $"N_VENCIMENTO < DATE('now', '-{numeroDias} days')";
+                        query = query + $"N_VENCIMENTO < DATE('now', '-{numeroDias} days')";
                     }
 
-                    result = result + ")";
+                    query = query + ")";
 
                     if (cb_formaDePagamento.SelectedIndex != 0)
                     {
                         int codigoFormaPagamento = cb_formaDePagamento.SelectedIndex - 1;
 
-                        result = result + $" AND N_FORMADEPAGAMENTO = {codigoFormaPagamento}";
+                        query = query + $" AND N_FORMADEPAGAMENTO = {codigoFormaPagamento}";
                     }
 
                     // Adiciona a ordenação pela data de vencimento
-                    result = result + " ORDER BY N_VENCIMENTO";
+                    query = query + " ORDER BY N_VENCIMENTO";
 
                     // Exibe o datagrid
                     labelResultado.Visible = false;
@@ -1444,7 +1435,7 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
                     //Deixa o botao invisivel
                     btn_imprimirRelatorio.Visible = false;
 
-                    dataGridView1.DataSource = Banco.RodaScript(result);
+                    dataGridView1.DataSource = Banco.RodaScript(query);
 
                     // The payment column is located by header text. If no column has that header,
                     // the loop is skipped and the codes stay numeric.
@@ -1527,7 +1518,7 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
                 int numeroDias = int.Parse(Globais.guardaDiasVencimento); // Exemplo: 5
 
                 // Cria a query Inicial
-                string result = $"SELECT N_IDALUNORELATORIO as 'ID', T_NOMECOMPLETO as 'Nome', strftime('%d/%m/%Y',N_INSCRICAO) as 'Inscrição / Renovação', strftime('%d/%m/%Y',N_VENCIMENTO) as 'Vencimento', N_MENSALIDADERELATORIO as 'Mensalidade', N_FORMADEPAGAMENTO as 'Forma de pagamento', T_DATAEHORA as 'Data e hora' FROM tb_relatorioMensalidade JOIN tb_aluno ON tb_relatorioMensalidade.N_IDALUNORELATORIO=tb_aluno.N_IDALUNO WHERE N_INSCRICAO BETWEEN '{dataInicialStr}' AND '{dataFinalStr}'";
+                string query = $"SELECT N_IDALUNORELATORIO as 'ID', T_NOMECOMPLETO as 'Nome', strftime('%d/%m/%Y',N_INSCRICAO) as 'Inscrição / Renovação', strftime('%d/%m/%Y',N_VENCIMENTO) as 'Vencimento', N_MENSALIDADERELATORIO as 'Mensalidade', N_FORMADEPAGAMENTO as 'Forma de pagamento', T_DATAEHORA as 'Data e hora' FROM tb_relatorioMensalidade JOIN tb_aluno ON tb_relatorioMensalidade.N_IDALUNORELATORIO=tb_aluno.N_IDALUNO WHERE N_INSCRICAO BETWEEN '{dataInicialStr}' AND '{dataFinalStr}'";
 
                 // Checa se algum dos checkbox estão selecionados para fazer a busca
                 if ((cb_emDia.Checked == false) && (cb_proximosVencimentos.Checked == false) && (cb_vencidos.Checked == false))
@@ -1560,40 +1551,40 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
                 else
                 {
                     // Adiciona condições à consulta de acordo com os checkboxes
-                    result = result + " AND (";
+                    query = query + " AND (";
 
                     if (cb_emDia.Checked == true)
                     {
-                        result = result + "N_VENCIMENTO >= DATE('now')";
+                        query = query + "N_VENCIMENTO >= DATE('now')";
                     }
                     if (cb_proximosVencimentos.Checked == true)
                     {
                         if (cb_emDia.Checked == true)
                         {
-                            result = result + " OR ";
+                            query = query + " OR ";
                         }
-                        result = result + $"N_VENCIMENTO BETWEEN DATE('now', '-{numeroDias} days') AND DATE('now', '-1 days')";
+                        query = query + $"N_VENCIMENTO BETWEEN DATE('now', '-{numeroDias} days') AND DATE('now', '-1 days')";
                     }
                     if (cb_vencidos.Checked == true)
                     {
                         if (cb_emDia.Checked == true || cb_proximosVencimentos.Checked == true)
                         {
-                            result = result + " OR ";
+                            query = query + " OR ";
                         }
-                        result = result + $"N_VENCIMENTO < DATE('now', '-{numeroDias} days')";
+                        query = query + $"N_VENCIMENTO < DATE('now', '-{numeroDias} days')";
                     }
 
-                    result = result + ")";
+                    query = query + ")";
 
                     if (cb_formaDePagamento.SelectedIndex != 0)
                     {
                         int codigoFormaPagamento = cb_formaDePagamento.SelectedIndex - 1;
 
-                        result = result + $" AND N_FORMADEPAGAMENTO = {codigoFormaPagamento}";
+                        query = query + $" AND N_FORMADEPAGAMENTO = {codigoFormaPagamento}";
                     }
 
                     // Adiciona a ordenação pela data de vencimento
-                    result = result + " ORDER BY N_VENCIMENTO";
+                    query = query + " ORDER BY N_VENCIMENTO";
 
                     // Exibe o datagrid
                     labelResultado.Visible = false;
@@ -1601,7 +1592,7 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
                     //Deixa o botao invisivel
                     btn_imprimirRelatorio.Visible = false;
 
-                    dataGridView1.DataSource = Banco.RodaScript(result);
+                    dataGridView1.DataSource = Banco.RodaScript(query);
 
                     int columnIndex = -1;
                     for (int i = 0; i < dataGridView1.Columns.Count; i++)
@@ -1678,7 +1669,7 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
                 int numeroDias = int.Parse(Globais.guardaDiasVencimento); // Exemplo: 5
 
                 // Cria a query Inicial
-                string result = $"SELECT N_IDALUNORELATORIO as 'ID', T_NOMECOMPLETO as 'Nome', strftime('%d/%m/%Y',N_INSCRICAO) as 'Inscrição / Renovação', strftime('%d/%m/%Y',N_VENCIMENTO) as 'Vencimento', N_MENSALIDADERELATORIO as 'Mensalidade', N_FORMADEPAGAMENTO as 'Forma de pagamento', T_DATAEHORA as 'Data e hora' FROM tb_relatorioMensalidade JOIN tb_aluno ON tb_relatorioMensalidade.N_IDALUNORELATORIO=tb_aluno.N_IDALUNO WHERE N_INSCRICAO BETWEEN '{dataInicialStr}' AND '{dataFinalStr}'";
+                string query = $"SELECT N_IDALUNORELATORIO as 'ID', T_NOMECOMPLETO as 'Nome', strftime('%d/%m/%Y',N_INSCRICAO) as 'Inscrição / Renovação', strftime('%d/%m/%Y',N_VENCIMENTO) as 'Vencimento', N_MENSALIDADERELATORIO as 'Mensalidade', N_FORMADEPAGAMENTO as 'Forma de pagamento', T_DATAEHORA as 'Data e hora' FROM tb_relatorioMensalidade JOIN tb_aluno ON tb_relatorioMensalidade.N_IDALUNORELATORIO=tb_aluno.N_IDALUNO WHERE N_INSCRICAO BETWEEN '{dataInicialStr}' AND '{dataFinalStr}'";
 
                 // Checa se algum dos checkbox estão selecionados para fazer a busca
                 if ((cb_emDia.Checked == false) && (cb_proximosVencimentos.Checked == false) && (cb_vencidos.Checked == false))
@@ -1711,40 +1702,40 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
                 else
                 {
                     // Adiciona condições à consulta de acordo com os checkboxes
-                    result = result + " AND (";
+                    query = query + " AND (";
 
                     if (cb_emDia.Checked == true)
                     {
-                        result = result + "N_VENCIMENTO >= DATE('now')";
+                        query = query + "N_VENCIMENTO >= DATE('now')";
                     }
                     if (cb_proximosVencimentos.Checked == true)
                     {
                         if (cb_emDia.Checked == true)
                         {
-                            result = result + " OR ";
+                            query = query + " OR ";
                         }
-                        result = result + $"N_VENCIMENTO BETWEEN DATE('now', '-{numeroDias} days') AND DATE('now', '-1 days')";
+                        query = query + $"N_VENCIMENTO BETWEEN DATE('now', '-{numeroDias} days') AND DATE('now', '-1 days')";
                     }
                     if (cb_vencidos.Checked == true)
                     {
                         if (cb_emDia.Checked == true || cb_proximosVencimentos.Checked == true)
                         {
-                            result = result + " OR ";
+                            query = query + " OR ";
                         }
-                        result = result + $"N_VENCIMENTO < DATE('now', '-{numeroDias} days')";
+                        query = query + $"N_VENCIMENTO < DATE('now', '-{numeroDias} days')";
                     }
 
-                    result = result + ")";
+                    query = query + ")";
 
                     if (cb_formaDePagamento.SelectedIndex != 0)
                     {
                         int codigoFormaPagamento = cb_formaDePagamento.SelectedIndex - 1;
 
-                        result = result + $" AND N_FORMADEPAGAMENTO = {codigoFormaPagamento}";
+                        query = query + $" AND N_FORMADEPAGAMENTO = {codigoFormaPagamento}";
                     }
 
                     // Adiciona a ordenação pela data de vencimento
-                    result = result + " ORDER BY N_VENCIMENTO";
+                    query = query + " ORDER BY N_VENCIMENTO";
 
                     // Exibe o datagrid
                     labelResultado.Visible = false;
@@ -1752,7 +1743,7 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
                     //Deixa o botao invisivel
                     btn_imprimirRelatorio.Visible = false;
 
-                    dataGridView1.DataSource = Banco.RodaScript(result);
+                    dataGridView1.DataSource = Banco.RodaScript(query);
 
                     int columnIndex = -1;
                     for (int i = 0; i < dataGridView1.Columns.Count; i++)
@@ -1808,8 +1799,8 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
         /// </summary>
         private void btn_config_Click(object sender, EventArgs e)
         {
-            Form filtro = new F_configRelatorioMensalidade();
-            filtro.Show();
+            Form formConfig = new F_configRelatorioMensalidade();
+            formConfig.Show();
         }
 
         /// <summary>
@@ -1853,7 +1844,7 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
                 int numeroDias = int.Parse(Globais.guardaDiasVencimento); // Exemplo: 5
 
                 // Cria a query Inicial
-                string result = $"SELECT N_IDALUNORELATORIO as 'ID', T_NOMECOMPLETO as 'Nome', strftime('%d/%m/%Y',N_INSCRICAO) as 'Inscrição / Renovação', strftime('%d/%m/%Y',N_VENCIMENTO) as 'Vencimento', N_MENSALIDADERELATORIO as 'Mensalidade', N_FORMADEPAGAMENTO as 'Forma de pagamento', T_DATAEHORA as 'Data e hora' FROM tb_relatorioMensalidade JOIN tb_aluno ON tb_relatorioMensalidade.N_IDALUNORELATORIO=tb_aluno.N_IDALUNO WHERE N_INSCRICAO BETWEEN '{dataInicialStr}' AND '{dataFinalStr}'";
+                string query = $"SELECT N_IDALUNORELATORIO as 'ID', T_NOMECOMPLETO as 'Nome', strftime('%d/%m/%Y',N_INSCRICAO) as 'Inscrição / Renovação', strftime('%d/%m/%Y',N_VENCIMENTO) as 'Vencimento', N_MENSALIDADERELATORIO as 'Mensalidade', N_FORMADEPAGAMENTO as 'Forma de pagamento', T_DATAEHORA as 'Data e hora' FROM tb_relatorioMensalidade JOIN tb_aluno ON tb_relatorioMensalidade.N_IDALUNORELATORIO=tb_aluno.N_IDALUNO WHERE N_INSCRICAO BETWEEN '{dataInicialStr}' AND '{dataFinalStr}'";
 
                 // Checa se algum dos checkbox estão selecionados para fazer a busca
                 if ((cb_emDia.Checked == false) && (cb_proximosVencimentos.Checked == false) && (cb_vencidos.Checked == false))
@@ -1887,30 +1878,30 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
                 else
                 {
                     // Adiciona condições à consulta de acordo com os checkboxes
-                    result = result + " AND (";
+                    query = query + " AND (";
 
                     if (cb_emDia.Checked == true)
                     {
-                        result = result + "N_VENCIMENTO >= DATE('now')";
+                        query = query + "N_VENCIMENTO >= DATE('now')";
                     }
                     if (cb_proximosVencimentos.Checked == true)
                     {
                         if (cb_emDia.Checked == true)
                         {
-                            result = result + " OR ";
+                            query = query + " OR ";
                         }
-                        result = result + $"N_VENCIMENTO BETWEEN DATE('now', '-{numeroDias} days') AND DATE('now', '-1 days')";
+                        query = query + $"N_VENCIMENTO BETWEEN DATE('now', '-{numeroDias} days') AND DATE('now', '-1 days')";
                     }
                     if (cb_vencidos.Checked == true)
                     {
                         if (cb_emDia.Checked == true || cb_proximosVencimentos.Checked == true)
                         {
-                            result = result + " OR ";
+                            query = query + " OR ";
                         }
-                        result = result + $"N_VENCIMENTO < DATE('now', '-{numeroDias} days')";
+                        query = query + $"N_VENCIMENTO < DATE('now', '-{numeroDias} days')";
                     }
 
-                    result = result + ")";
+                    query = query + ")";
 
                     if (cb_formaDePagamento.SelectedIndex != 0)
                     {
@@ -1918,11 +1909,11 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
                         // index 0 never reaches this line because it stands for all methods.
                         int codigoFormaPagamento = cb_formaDePagamento.SelectedIndex - 1;
 
-                        result = result + $" AND N_FORMADEPAGAMENTO = {codigoFormaPagamento}";
+                        query = query + $" AND N_FORMADEPAGAMENTO = {codigoFormaPagamento}";
                     }
 
                     // Adiciona a ordenação pela data de vencimento
-                    result = result + " ORDER BY N_VENCIMENTO";
+                    query = query + " ORDER BY N_VENCIMENTO";
 
                     // Exibe o datagrid
                     labelResultado.Visible = false;
@@ -1930,7 +1921,7 @@ SELECT strftime('%m-%Y', N_INSCRICAO) AS MesAno, SUM(N_MENSALIDADERELATORIO) AS 
                     //Deixa o botao invisivel
                     btn_imprimirRelatorio.Visible = false;
 
-                    dataGridView1.DataSource = Banco.RodaScript(result);
+                    dataGridView1.DataSource = Banco.RodaScript(query);
 
                     int columnIndex = -1;
                     for (int i = 0; i < dataGridView1.Columns.Count; i++)
