@@ -112,9 +112,7 @@ namespace VelvoDor
         {
             try
             {
-                string item = e.ClickedItem.Text;
-
-                switch (item)
+                switch (e.ClickedItem.Text)
                 {
                     case "Deletar":
                         {
@@ -129,8 +127,8 @@ namespace VelvoDor
                                 Banco.RodaScript($"DELETE FROM tb_historicoPagamentos WHERE N_IDALUNO = {dataGridView1.SelectedRows[0].Cells[1].Value}" +
                                     $" AND N_IDPAGAMENTO = {dataGridView1.SelectedRows[0].Cells[0].Value}");
 
-                                DateTime dataUtil = DateTime.Parse(dataGridView1.SelectedRows[0].Cells[2].Value.ToString());
-                                string dataFormatada = dataUtil.ToString("yyyy-MM-dd");
+                                DateTime dataVencimento = DateTime.Parse(dataGridView1.SelectedRows[0].Cells[2].Value.ToString());
+                                string dataFormatada = dataVencimento.ToString("yyyy-MM-dd");
                                 Banco.RodaScript($"DELETE FROM tb_relatorioMensalidade WHERE N_IDALUNORELATORIO = {dataGridView1.SelectedRows[0].Cells[1].Value} AND N_VENCIMENTO = '{dataFormatada}'");
 
                                 // Atualiza o vencimento do aluno para a data atual
@@ -209,7 +207,7 @@ namespace VelvoDor
                         // Cria o stream de arquivo no caminho selecionado
                         using (FileStream stream = new FileStream(saveFileDialog.FileName, FileMode.Create))
                         {
-                            PdfWriter writer = PdfWriter.GetInstance(doc, stream);
+                            PdfWriter.GetInstance(doc, stream);
                             doc.Open();
 
                             // Adiciona uma linha em branco
@@ -249,8 +247,7 @@ namespace VelvoDor
 
                             // CPF do aluno
                             string selectCPFAlunoPagamento = $"SELECT N_CPF FROM tb_aluno WHERE N_IDALUNO = {tb_id.Text}";
-                            DataTable dtAlunoCpf = new DataTable();
-                            dtAlunoCpf = Banco.RodaScript(selectCPFAlunoPagamento);
+                            DataTable dtAlunoCpf = Banco.RodaScript(selectCPFAlunoPagamento);
                             string cpfAlunoPagamentoPDF = "";
                             if (dtAlunoCpf.Rows.Count > 0)
                             {
@@ -261,11 +258,11 @@ namespace VelvoDor
                             DataTable dataTable = Banco.RodaScript($"SELECT tb_historicoPagamentos.N_IDALUNO as 'ID', tb_aluno.T_NOMECOMPLETO as 'Nome', tb_historicoPagamentos.T_ULTIMOVENCIMENTO as 'Vencimento', tb_historicoPagamentos.N_ULTIMAMENSALIDADE as 'Mensalidade', N_FORMADEPAGAMENTO as 'Forma de Pagamento', tb_historicoPagamentos.T_DATAEHORA as 'Data e hora' FROM tb_historicoPagamentos JOIN tb_aluno ON tb_historicoPagamentos.N_IDALUNO = tb_aluno.N_IDALUNO WHERE tb_historicoPagamentos.N_IDALUNO = '{tb_id.Text}' AND tb_historicoPagamentos.N_IDPAGAMENTO = '{idPagamento}'" + $" ORDER BY T_ULTIMOVENCIMENTO ASC").DefaultView.ToTable();
 
                             // Cria a tabela
-                            PdfPTable dt = new PdfPTable(dataTable.Columns.Count);
-                            dt.WidthPercentage = 100;
+                            PdfPTable tabelaPdf = new PdfPTable(dataTable.Columns.Count);
+                            tabelaPdf.WidthPercentage = 100;
 
                             float[] columnWidths = { 60f, 210f, 100f, 110f, 100f, 100f };
-                            dt.SetWidths(columnWidths);
+                            tabelaPdf.SetWidths(columnWidths);
 
                             // Adiciona o cabeçalho da tabela
                             foreach (DataColumn column in dataTable.Columns)
@@ -281,7 +278,7 @@ namespace VelvoDor
                                 headerCell.VerticalAlignment = Element.ALIGN_MIDDLE;    // Alinhamento no Centro da célula
                                 headerCell.BackgroundColor = new BaseColor(233, 233, 233); // Cor de fundo do cabeçalho
                                 headerCell.Padding = 5;
-                                dt.AddCell(headerCell);
+                                tabelaPdf.AddCell(headerCell);
                             }
 
                             // Adiciona as linhas de dados
@@ -370,7 +367,7 @@ namespace VelvoDor
                                     }
 
                                     // Adiciona a célula na tabela
-                                    dt.AddCell(cell);
+                                    tabelaPdf.AddCell(cell);
                                 }
                             }
                             #endregion
@@ -379,7 +376,7 @@ namespace VelvoDor
                             doc.Add(new Paragraph(" ", new Font()));  // Linha em branco
 
                             // Adiciona a tabela no documento
-                            doc.Add(dt);
+                            doc.Add(tabelaPdf);
 
                             // Adiciona uma linha em branco após a tabela
                             doc.Add(new Paragraph(" ", new Font()));  // Linha em branco
@@ -433,7 +430,7 @@ namespace VelvoDor
                             doc.Add(new Paragraph(" ", new Font()));  // Linha em branco
 
                             // Adiciona a tabela no documento
-                            doc.Add(dt);
+                            doc.Add(tabelaPdf);
 
                             // Adiciona uma linha em branco após a tabela
                             doc.Add(new Paragraph(" ", new Font()));  // Linha em branco

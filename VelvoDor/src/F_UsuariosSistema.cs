@@ -145,8 +145,8 @@ namespace VelvoDor
                     else
                     {
                         Banco.RodaScript("INSERT INTO tb_usuarios (T_NOMEUSUARIO, T_SENHAUSUARIO) VALUES ('" + EscaparTexto(Usuario.Text) + "', '" + EscaparTexto(Senha.Text) + "');");
-                        var id = Banco.RodaScript("SELECT N_IDUSUARIO FROM tb_usuarios WHERE T_NOMEUSUARIO = '" + EscaparTexto(Usuario.Text) + "'");
-                        usuarioId = Convert.ToInt32(id.Rows[0]["N_IDUSUARIO"]);
+                        var usuarioInserido = Banco.RodaScript("SELECT N_IDUSUARIO FROM tb_usuarios WHERE T_NOMEUSUARIO = '" + EscaparTexto(Usuario.Text) + "'");
+                        usuarioId = Convert.ToInt32(usuarioInserido.Rows[0]["N_IDUSUARIO"]);
 
                         var insertPermissao = $@"INSERT INTO tb_permissaoUsuarios (
                             N_IDUSUARIOSISTEMA, P_EMPRESA, P_CADASTROALUNO, P_NOVOALUNO, P_SALVARALUNO, P_EDITARALUNO, 
