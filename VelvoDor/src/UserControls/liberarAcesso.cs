@@ -210,7 +210,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
                             {
                                 try
                                 {
-                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + recebeIpAntesFormatar);
 
                                     if (credenciaisEquipamento.Rows.Count > 0)
                                     {
@@ -277,7 +277,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                                 try
                                 {
-                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + recebeIpAntesFormatar);
 
                                     if (credenciaisEquipamento.Rows.Count > 0)
                                     {
@@ -322,7 +322,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
                             {
                                 try
                                 {
-                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + recebeIpAntesFormatar);
 
                                     if (credenciaisEquipamento.Rows.Count > 0)
                                     {
@@ -466,7 +466,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                                 try
                                 {
-                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + recebeIpAntesFormatar);
 
                                     if (credenciaisEquipamento.Rows.Count > 0)
                                     {
@@ -531,7 +531,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                                 try
                                 {
-                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + recebeIpAntesFormatar);
 
                                     if (credenciaisEquipamento.Rows.Count > 0)
                                     {
@@ -596,7 +596,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                                 try
                                 {
-                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + recebeIpAntesFormatar);
 
                                     if (credenciaisEquipamento.Rows.Count > 0)
                                     {
@@ -661,7 +661,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                                 try
                                 {
-                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + recebeIpAntesFormatar);
 
                                     if (credenciaisEquipamento.Rows.Count > 0)
                                     {
@@ -793,7 +793,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
                             {
                                 try
                                 {
-                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + recebeIpAntesFormatar);
 
                                     if (credenciaisEquipamento.Rows.Count > 0)
                                     {
@@ -863,7 +863,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                                 try
                                 {
-                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + recebeIpAntesFormatar);
 
                                     if (credenciaisEquipamento.Rows.Count > 0)
                                     {
@@ -910,7 +910,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
                             {
                                 try
                                 {
-                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + recebeIpAntesFormatar);
 
                                     if (credenciaisEquipamento.Rows.Count > 0)
                                     {
@@ -1067,7 +1067,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                                 try
                                 {
-                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + recebeIpAntesFormatar);
 
                                     if (credenciaisEquipamento.Rows.Count > 0)
                                     {
@@ -1134,7 +1134,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                                 try
                                 {
-                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + recebeIpAntesFormatar);
 
                                     if (credenciaisEquipamento.Rows.Count > 0)
                                     {
@@ -1201,7 +1201,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                                 try
                                 {
-                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + recebeIpAntesFormatar);
 
                                     if (credenciaisEquipamento.Rows.Count > 0)
                                     {
@@ -1268,7 +1268,7 @@ FROM tb_aluno WHERE N_TIPO = 1";
 
                                 try
                                 {
-                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = "+ recebeIpAntesFormatar);
+                                    DataTable credenciaisEquipamento = Banco.RodaScript("SELECT T_USUARIO, T_SENHA FROM tb_equipamento WHERE N_IPEQUIPAMENTO = " + recebeIpAntesFormatar);
 
                                     if (credenciaisEquipamento.Rows.Count > 0)
                                     {
